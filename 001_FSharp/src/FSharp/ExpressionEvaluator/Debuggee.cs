@@ -1,0 +1,615 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Reflection.Metadata;
+using System.Reflection.Metadata.Ecma335;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Control;
+using Microsoft.FSharp.Core;
+using Microsoft.VisualStudio.Debugger;
+using Microsoft.VisualStudio.Debugger.Clr;
+using static FSharp.ExpressionEvaluator.Evaluation;
+using static FSharp.ExpressionEvaluator.SessionBuild;
+
+namespace FSharp.ExpressionEvaluator
+{
+  [CompilationMapping(SourceConstructFlags.Module)]
+  static partial class Debuggee
+  {
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<string, Unit> Logger
+    {
+      get
+      {
+        return global::o.aa.ExpressionEvaluator.Debuggee.WriteLine;
+      }
+    }
+
+    internal static DkmClrModuleInstance[] modulesInAppDomain(DkmClrInstructionAddress address)
+    {
+      var appDomainId = address.ModuleInstance.AppDomain.Id;
+      var modules = ((DkmRuntimeInstance)address.RuntimeInstance).GetModuleInstances();
+      return SeqModule.ToArray(SeqModule.Choose<DkmModuleInstance, DkmClrModuleInstance>(FSharpFunc<DkmModuleInstance, FSharpOption<DkmClrModuleInstance>>.FromConverter(moduleInstance =>
+      {
+        if ((moduleInstance is DkmClrModuleInstance) && (((DkmDataContainer)((DkmClrModuleInstance)moduleInstance).AppDomain).IsUnloaded == false && ((DkmClrModuleInstance)moduleInstance).AppDomain.Id == appDomainId))
+        {
+          var m = (DkmClrModuleInstance)moduleInstance;
+          return FSharpOption<DkmClrModuleInstance>.Some(m);
+        }
+        else
+        {
+          return null;
+        }
+      }), modules));
+    }
+
+    [CompilationArgumentCounts(new[] { 1, 1 })]
+    internal static unsafe T readMetadata<T>(DkmClrModuleInstance m, FSharpFunc<MetadataReader, T> read)
+    {
+      uint size = 0U;
+      var pointer = m.GetMetaDataBytesPtr(out size);
+      return read.Invoke(new MetadataReader((byte*)pointer, (int)size));
+    }
+
+    [CompilationArgumentCounts(new[] { 1, 1, 1 })]
+    internal static byte[] readImage(DkmClrModuleInstance m, int offset, int size)
+    {
+      var buffer = ArrayModule.ZeroCreate<byte>(size);
+      var bytesRead = ((DkmModuleInstance)m).Process.ReadMemory(((DkmModuleInstance)m).BaseAddress + (ulong)offset, DkmReadMemoryFlags.None, buffer);
+
+      // A short read would leave zeros in the buffer, so anything less than the full size is an
+      // error and not a truncated result.
+      if (bytesRead != size)
+      {
+        throw new Exception("read " + bytesRead.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " of " + size.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " bytes at +0x" + string.Format((IFormatProvider)CultureInfo.InvariantCulture, "{0:X}", offset));
+      }
+
+      return buffer;
+    }
+
+    internal partial class AssemblyNameItem : DkmDataItem
+    {
+      internal string name;
+    }
+
+    internal static string assemblyName(DkmClrModuleInstance m)
+    {
+      // The name is cached on the module instance so the metadata is parsed only the first time.
+      var item = m.GetDataItem<AssemblyNameItem>();
+
+      if (item == null)
+      {
+        var name = readMetadata(m, FSharpFunc<MetadataReader, string>.FromConverter(md =>
+        {
+          return md.GetString(md.GetAssemblyDefinition().Name);
+        }));
+
+        m.SetDataItem<AssemblyNameItem>(DkmDataCreationDisposition.CreateAlways, new AssemblyNameItem(name));
+        return name;
+      }
+      else
+      {
+        return item.name;
+      }
+    }
+
+    internal static FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>> debuggeeModule(DkmClrModuleInstance m)
+    {
+      uint size = 0U;
+      var pointer = m.GetMetaDataBytesPtr(out size);
+      var item = m.GetDataItem<DebuggeeModuleItem>();
+
+      // The cached module is reused only while the metadata blob still has the same address and
+      // size; a changed blob means the module was reloaded or updated in place, so it is read
+      // again.
+      if (item != null && item.pointer == pointer && item.size == size)
+      {
+        return item.value;
+      }
+      else
+      {
+        var pair = readDebuggeeModule(m, pointer, size);
+        var value = pair.Item1;
+        var isValid = pair.Item2;
+
+        // An invalid read is returned to this caller but never cached, so the next query tries
+        // again rather than keeping a partial result.
+        if (isValid)
+        {
+          m.SetDataItem<DebuggeeModuleItem>(DkmDataCreationDisposition.CreateAlways, new DebuggeeModuleItem(pointer, size, value));
+        }
+        return value;
+      }
+    }
+
+    [CompilationArgumentCounts(new[] { 1, 1 })]
+    internal static FSharpOption<DebuggeeModule> referencedModule(DkmClrAppDomain appDomain, AssemblyName reference)
+    {
+      try
+      {
+        uint size = 0U;
+        var pointer = Phases.time("debugger", FSharpFunc<Unit, IntPtr>.FromConverter(unitVar =>
+        {
+          return appDomain.GetMetaDataBytesPtr(reference.FullName, out size);
+        }));
+
+        // A null pointer or a zero size means the debugger holds no metadata for this reference,
+        // so it is left out of the session instead of failing the build.
+        if (pointer == IntPtr.Zero || size == 0U)
+        {
+          Logger.Invoke("no metadata for " + reference.FullName + ": empty blob");
+          return null;
+        }
+        else
+        {
+          // The blob is copied before it is checked, so the module keeps its own bytes rather than
+          // depending on the debugger's pointer.
+          var metadata = copyBlob(pointer, size);
+          var error = assemblyMetadataError(metadata);
+
+          if (error == null)
+          {
+            // Referenced but not loaded assemblies get a path under the temp folder, keyed by
+            // simple name, and carry metadata only with an empty resource list.
+            return FSharpOption<DebuggeeModule>.Some(new DebuggeeModule(Path.Combine(Path.GetTempPath(), "FSharpExpressionEvaluator", "not-loaded", reference.Name + ".dll"), DebuggeeImage.NewMetadata(metadata, Microsoft.FSharp.Collections.FSharpList<Tuple<int, byte[]>>.Empty), true));
+          }
+          else
+          {
+            var y = ((FSharpOption<string>)error).Value;
+            Logger.Invoke("no metadata for " + reference.FullName + ": " + size.ToString() + " bytes that are not an assembly's metadata (" + y + ")");
+            return null;
+          }
+        }
+      }
+      catch (Exception exn)
+      {
+        Logger.Invoke("no metadata for " + reference.FullName + ": " + exn.GetType().Name);
+        return null;
+      }
+    }
+
+    internal static byte[] moveNextIL(DkmClrInstructionAddress address)
+    {
+      var m = address.ModuleInstance;
+      var token = readMetadata(m, FSharpFunc<MetadataReader, int>.FromConverter(md =>
+      {
+        // Only the low 24 bits of the token are the row number; the top byte is the table kind.
+        // For example 0x06000012 gives row 0x12.
+        var methodDef = md.GetMethodDefinition(MetadataTokens.MethodDefinitionHandle(address.MethodId.Token & 16777215));
+
+        if (!string.Equals(md.GetString(methodDef.Name), "MoveNext"))
+        {
+          return 0;
+        }
+        else
+        {
+          return methodDef.RelativeVirtualAddress;
+        }
+      }));
+
+      // A zero result means the method is not MoveNext or has no body. Methods that have been
+      // edited (version above 1) are skipped too, because the body in the image would be the old
+      // one.
+      if (token == 0 || address.MethodId.Version > 1U)
+      {
+        return Array.Empty<byte>();
+      }
+
+      FSharpFunc<int, FSharpFunc<int, byte[]>> read = FSharpFunc<int, FSharpFunc<int, byte[]>>.FromConverter(offset => FSharpFunc<int, byte[]>.FromConverter(size =>
+      {
+        return readImage(m, offset, size);
+      }));
+
+      // A module laid out as in memory is read at RVAs as they stand; any other layout maps RVAs
+      // to file offsets through the section table first.
+      var toImageOffset = ((DkmModuleInstance)m).MemoryLayout.ToString().Equals("MemoryPE") ? FSharpFunc<int, int>.FromConverter(x => x) : PeImage.cliResources(read, false).ToImageOffsetValue;
+      return PeImage.readMethodIL(read, toImageOffset, token);
+    }
+
+    internal static FSharpOption<AliasKind> aliasKind(DkmClrAliasKind kind)
+    {
+      switch (kind)
+      {
+        case DkmClrAliasKind.Exception:
+          return FSharpOption<AliasKind>.Some(AliasKind.Exception);
+        case DkmClrAliasKind.StowedException:
+          return FSharpOption<AliasKind>.Some(AliasKind.StowedException);
+        case DkmClrAliasKind.ReturnValue:
+          return FSharpOption<AliasKind>.Some(AliasKind.ReturnValue);
+        case DkmClrAliasKind.Variable:
+          return FSharpOption<AliasKind>.Some(AliasKind.Variable);
+        case DkmClrAliasKind.ObjectId:
+          return FSharpOption<AliasKind>.Some(AliasKind.ObjectId);
+        default:
+          return null;
+      }
+    }
+
+    internal partial class IntrinsicsAssemblyItem : DkmDataItem
+    {
+      internal string name;
+    }
+
+    internal static unsafe string intrinsicsAssembly(DkmClrRuntimeInstance runtime)
+    {
+      var item = runtime.GetDataItem<IntrinsicsAssemblyItem>();
+
+      if (item == null)
+      {
+        uint size = 0U;
+        var pointer = runtime.GetIntrinsicAssemblyMetaDataBytesPtr(out size);
+        // The intrinsics assembly name is read once for each runtime and cached on the runtime as
+        // a data item.
+        var md = new MetadataReader((byte*)pointer, (int)size);
+        var name = md.GetAssemblyDefinition().GetAssemblyName().FullName;
+        runtime.SetDataItem<IntrinsicsAssemblyItem>(DkmDataCreationDisposition.CreateAlways, new IntrinsicsAssemblyItem(name));
+        return name;
+      }
+      else
+      {
+        return item.name;
+      }
+    }
+
+    [CompilationArgumentCounts(new[] { 1, 1 })]
+    internal static void moduleLoaded(DkmModuleInstance moduleInstance, bool isFSharpCore)
+    {
+      var runtime = moduleInstance.RuntimeInstance;
+      var times0 = runtime.GetDataItem<LoadTimesItem>();
+      // The first module to load in a runtime creates the timing item and records that moment as
+      // the start for every later timing.
+      var times = times0 != null ? times0 : new Func<LoadTimesItem>(() =>
+      {
+        var times1 = new LoadTimesItem(System.Diagnostics.Stopwatch.GetTimestamp());
+        runtime.SetDataItem<LoadTimesItem>(DkmDataCreationDisposition.CreateAlways, times1);
+        Logger.Invoke("the runtime loaded its first module");
+        return times1;
+      })();
+
+      // Only the first FSharp.Core load is timed; later loads in the same runtime keep the first
+      // timestamp.
+      if (isFSharpCore && times.FSharpCore == 0L)
+      {
+        times.FSharpCore = System.Diagnostics.Stopwatch.GetTimestamp();
+        // Stopwatch ticks become milliseconds by multiplying by 1000 before dividing by the
+        // frequency; for example 30,000,000 ticks at a frequency of 10,000,000 give 3000 ms.
+        Logger.Invoke("FSharp.Core loaded, " + ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after the runtime's first module");
+      }
+    }
+
+    internal static string buildStart(DkmRuntimeInstance runtime)
+    {
+      var times = runtime.GetDataItem<LoadTimesItem>();
+
+      if (times != null)
+      {
+        if (times.FSharpCore != 0L)
+        {
+          return ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after the runtime's first module, " + ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FSharpCore) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after FSharp.Core";
+        }
+        else
+        {
+          return ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after the runtime's first module";
+        }
+      }
+      else
+      {
+        return "no module load seen";
+      }
+    }
+
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static Lazy<Task> compilerWarmUp
+    {
+      get
+      {
+        return global::o.aa.ExpressionEvaluator.Debuggee.StartupTask;
+      }
+    }
+
+    /// <summary>
+    /// The key is sorted so that the order in which the debugger lists modules does not affect it;
+    /// the same set always gives an equal array.
+    /// </summary>
+    internal static Guid[] modulesKey(DkmClrModuleInstance[] modules)
+    {
+      if (modules == null)
+      {
+        throw new ArgumentNullException("array");
+      }
+
+      var ids = new Guid[modules.Length];
+      for (var i = 0; i < ids.Length; i++)
+      {
+        ids[i] = modules[i].Mvid;
+      }
+
+      var sorted = ids;
+      ArrayModule.SortInPlace(sorted);
+      return sorted;
+    }
+
+    internal partial class SessionItem : DkmDataItem
+    {
+      internal Task<EvaluationSession> session;
+      internal Guid[] modules;
+    }
+
+    internal static SessionItem sessionItem(DkmClrInstructionAddress address)
+    {
+      var appDomain = address.ModuleInstance.AppDomain;
+      var modules = modulesInAppDomain(address);
+      var key = modulesKey(modules);
+      var item = appDomain.GetDataItem<SessionItem>();
+
+      // A session is reused only when the sorted MVIDs of the app domain's modules match exactly;
+      // any load or unload of a module builds a new session.
+      if (item != null && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(item.modules, key))
+      {
+        return item;
+      }
+      else
+      {
+        Logger.Invoke("session for AppDomain " + appDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": build starts, " + buildStart(address.RuntimeInstance));
+        var stopwatch = System.Diagnostics.Stopwatch.StartNew();
+        var loaded = ListModule.OfArray(ArrayModule.Choose(FSharpFunc<DkmClrModuleInstance, FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>>.FromConverter(m =>
+        {
+          return debuggeeModule(m);
+        }), modules));
+        var readLoaded = stopwatch.ElapsedMilliseconds;
+        var loadedNames = new FSharpSet<string>((IEnumerable<string>)ListModule.Map(FSharpFunc<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>, string>.FromConverter(tupledArg =>
+        {
+          return tupledArg.Item2;
+        }), loaded));
+
+        var value = Phases.record(FSharpFunc<Unit, FSharpList<DebuggeeModule>>.FromConverter(unitVar =>
+        {
+          return ListModule.Choose(FSharpFunc<AssemblyName, FSharpOption<DebuggeeModule>>.FromConverter(reference =>
+          {
+            return referencedModule(appDomain, reference);
+          }), ListModule.DistinctBy(FSharpFunc<AssemblyName, string>.FromConverter(assembly => assembly.Name), ListModule.Filter(FSharpFunc<AssemblyName, bool>.FromConverter(r =>
+          {
+            return !loadedNames.Contains(r.Name);
+          }), ListModule.Collect(FSharpFunc<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>, FSharpList<AssemblyName>>.FromConverter(tupledArg =>
+          {
+            return tupledArg.Item3;
+          }), loaded))));
+        }));
+
+        var pair = value;
+        var referencedTimes = pair.Item2;
+        var referenced = pair.Item1;
+        // Loaded modules come before referenced ones in the list given to the session.
+        var debuggeeModules = Microsoft.FSharp.Core.Operators.op_Append(ListModule.Map(FSharpFunc<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>, DebuggeeModule>.FromConverter(tupledArg =>
+        {
+          return tupledArg.Item1;
+        }), loaded), referenced);
+
+        FrameContext frame;
+
+        // If no frame can be made for this address, warm-up falls back to a method frame named by
+        // the assembly and method token, so a warm-up failure does not stop the build.
+        try
+        {
+          frame = frameWith(address, null);
+        }
+        catch (Exception ex)
+        {
+          Log.exn("EE", "warm-up frame", ex);
+          frame = Evaluation.EvaluationSession.MethodFrame(assemblyName(address.ModuleInstance), address.MethodId.Token);
+        }
+
+        // The build and warm-up run on a thread-pool task so the first query is not held for the
+        // whole build; callers wait on it with a timeout in session.
+        var session = Task.Run(new Func<EvaluationSession>(() =>
+        {
+          return BuildAndWarmUpSession(appDomain, loaded, readLoaded, referencedTimes, referenced, debuggeeModules, frame, null);
+        }));
+        // Storing with CreateAlways replaces the previous item, so a query racing an older build
+        // sees only the newest session.
+        var result = new SessionItem(key, session);
+        appDomain.SetDataItem<SessionItem>(DkmDataCreationDisposition.CreateAlways, result);
+        return result;
+      }
+    }
+
+    [CompilationArgumentCounts(new[] { 1, 1 })]
+    internal static SessionBuild.SessionState<EvaluationSession> session(TimeSpan timeout, DkmClrInstructionAddress address)
+    {
+      var item = sessionItem(address);
+      // Whether the task was unfinished is taken before waiting, so the wait is logged only for
+      // queries that were actually held up.
+      var wasBuilding = !item.session.IsCompleted;
+      var stopwatch = System.Diagnostics.Stopwatch.StartNew();
+      var state = SessionBuild.state(item.session, timeout);
+
+      // When the timeout passes, the query reports Building and the task carries on, so a later
+      // query can pick up the finished session.
+      if (state.IsBuilding)
+      {
+        Logger.Invoke("session for AppDomain " + address.ModuleInstance.AppDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": still building after " + timeout.TotalSeconds.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " s");
+        return SessionBuild.SessionState<EvaluationSession>.Building;
+      }
+
+      if (wasBuilding)
+      {
+        Logger.Invoke("session for AppDomain " + address.ModuleInstance.AppDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": a query waited " + stopwatch.ElapsedMilliseconds.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms for it");
+      }
+
+      return state;
+    }
+
+    internal static EvaluationSession BuildAndWarmUpSession(DkmClrAppDomain appDomain, FSharpList<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>> loaded, long readLoaded, string referencedTimes, FSharpList<DebuggeeModule> referenced, FSharpList<DebuggeeModule> debuggeeModules, FrameContext frame, Unit unitVar0)
+    {
+      var stopwatch = System.Diagnostics.Stopwatch.StartNew();
+      Tuple<EvaluationSession, string> value;
+
+      try
+      {
+        value = Phases.record(FSharpFunc<Unit, EvaluationSession>.FromConverter(unitVar =>
+        {
+          return EvaluationSession.Create(debuggeeModules);
+        }));
+      }
+      catch (Exception ex)
+      {
+        Log.exn("EE", "session for AppDomain " + appDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " (" + loaded.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " loaded and " + referenced.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " referenced modules; C# until they change)", ex);
+        throw;
+      }
+
+      var pair = value;
+      var session = pair.Item1;
+      var builtTime = pair.Item2;
+      var preWarm = stopwatch.ElapsedMilliseconds;
+      var compiled = session.WarmUp(frame);
+      Logger.Invoke("session for AppDomain " + appDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": " + loaded.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " loaded and " + referenced.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " referenced modules, read in " + readLoaded.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " + " + referencedTimes + ", built in " + builtTime + ", warmed up in " + (stopwatch.ElapsedMilliseconds - preWarm).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms (compiled: " + compiled.ToString() + ")");
+      return session;
+    }
+
+    internal static Tuple<FSharpList<FSharpOption<string>>, FSharpOption<string>> signatureTypeNames(DkmClrInstructionAddress address)
+    {
+      var item = address.ModuleInstance.AppDomain.GetDataItem<SessionItem>();
+
+      // Signature names come only from a finished session whose key still matches; otherwise the
+      // result is an empty list and no return type, and no build is started.
+      if (item != null && item.session.Status == TaskStatus.RanToCompletion && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(item.modules, modulesKey(modulesInAppDomain(address))))
+      {
+        return item.session.Result.SignatureTypeNames(assemblyName(address.ModuleInstance), address.MethodId.Token);
+      }
+      else
+      {
+        return new Tuple<FSharpList<FSharpOption<string>>, FSharpOption<string>>(FSharpList<FSharpOption<string>>.Empty, null);
+      }
+    }
+
+    internal sealed class LogWriter : FSharpFunc<string, Unit>
+    {
+      internal static readonly LogWriter Shared = new LogWriter();
+
+      public override Unit Invoke(string message)
+      {
+        Log.write("EE", message);
+        return null;
+      }
+    }
+
+    internal sealed class FSharpNamePredicate : FSharpFunc<Tuple<string, int>, bool>
+    {
+      internal static readonly FSharpNamePredicate Shared = new FSharpNamePredicate();
+
+      public override bool Invoke(Tuple<string, int> tupledArg)
+      {
+        return tupledArg.Item1.StartsWith("FSharp");
+      }
+    }
+
+    internal sealed class SecondItemSelector : FSharpFunc<Tuple<string, int>, int>
+    {
+      internal static readonly SecondItemSelector Shared = new SecondItemSelector();
+
+      public override int Invoke(Tuple<string, int> tupledArg)
+      {
+        return tupledArg.Item2;
+      }
+    }
+
+    internal sealed class ImageReaderFunc : OptimizedClosures.FSharpFunc<int, int, byte[]>
+    {
+      internal DkmClrModuleInstance moduleInstance;
+
+      internal ImageReaderFunc(DkmClrModuleInstance moduleInstance)
+      {
+        this.moduleInstance = moduleInstance;
+      }
+
+      public override byte[] Invoke(int offset, int size)
+      {
+        return readImage(moduleInstance, offset, size);
+      }
+    }
+
+    internal sealed class ResourceReader : FSharpFunc<int, Tuple<int, byte[]>>
+    {
+      internal FSharpFunc<int, FSharpFunc<int, byte[]>> read;
+      internal PeImage.CliResources cliResources;
+
+      internal ResourceReader(FSharpFunc<int, FSharpFunc<int, byte[]>> read, PeImage.CliResources cliResources)
+      {
+        this.read = read;
+        this.cliResources = cliResources;
+      }
+
+      public override Tuple<int, byte[]> Invoke(int offset)
+      {
+        return new Tuple<int, byte[]>(offset, PeImage.readResource(read, cliResources, offset));
+      }
+    }
+
+    internal partial class LoadTimesItem : DkmDataItem
+    {
+      internal long firstModule;
+      internal long fsharpCoreLoadTime;
+
+      internal long FirstModule
+      {
+        get
+        {
+          return firstModule;
+        }
+      }
+
+      internal long FSharpCore
+      {
+        [DebuggerNonUserCode]
+        get
+        {
+          return fsharpCoreLoadTime;
+        }
+        [DebuggerNonUserCode]
+        set
+        {
+          fsharpCoreLoadTime = value;
+        }
+      }
+    }
+
+    internal static class CompilerWarmUp2
+    {
+      internal static void Invoke()
+      {
+        var stopwatch = System.Diagnostics.Stopwatch.StartNew();
+
+        // Warm-up errors are logged and swallowed, so a failed warm-up never stops evaluation.
+        try
+        {
+          var result = Evaluation.EvaluationSession.WarmUpCompiler();
+          var moduleCount = result.Item1;
+          var compiled = result.Item2;
+          Logger.Invoke("compiler warmed up over " + moduleCount.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " modules in " + stopwatch.ElapsedMilliseconds.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms (compiled: " + compiled.ToString() + ")");
+        }
+        catch (Exception ex)
+        {
+          Log.exn("EE", "compiler warm-up", ex);
+        }
+      }
+    }
+
+    internal static class SessionDisposer
+    {
+      internal static void Invoke(Task<EvaluationSession> task)
+      {
+        // Only a session that finished building is disposed; a faulted, cancelled or still-running
+        // task holds nothing to release.
+        if (task.Status == TaskStatus.RanToCompletion)
+        {
+          ((IDisposable)task.Result).Dispose();
+        }
+      }
+    }
+  }
+}

@@ -1,0 +1,631 @@
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Microsoft.VisualStudio.Debugger;
+using Microsoft.VisualStudio.Debugger.CallStack;
+using Microsoft.VisualStudio.Debugger.Clr;
+using Microsoft.VisualStudio.Debugger.ComponentInterfaces;
+using Microsoft.VisualStudio.Debugger.Evaluation;
+using Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace FSharp.ExpressionEvaluator
+{
+  [Serializable]
+  [CompilationMapping(SourceConstructFlags.ObjectType)]
+  public partial class ResultProvider : IDkmClrResultProvider
+  {
+    internal static FSharpFunc<string, Unit> log;
+    internal static ReadOnlyCollection<string> noFormatSpecifiers;
+    internal static FSharpFunc<DkmClrCustomTypeInfo, FSharpOption<string>> fsharpTypeName;
+    internal static FSharpFunc<DkmClrCustomTypeInfo, FSharpOption<FSharpList<string>>> compilerGeneratedNames;
+    internal static FSharpFunc<DkmInspectionContext, DkmInspectionContext> rawContext;
+
+    DkmClrValue IDkmClrResultProvider.GetClrValue(DkmSuccessEvaluationResult successResult)
+    {
+      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = successResult;
+      ResultKind resultKind = ResultKind.Of(dkmSuccessEvaluationResult);
+      // Each result kind stores its value in a different place. Retyped rows must go back to the
+      // original result, because the row shown was rebuilt with a new data item.
+      switch (resultKind.Tag)
+      {
+        case 1:
+        case 4:
+          DkmClrValue clrValue = successResult.GetClrValue();
+          return clrValue;
+        case 2:
+          ResultKind.CompilerGeneratedResult compilerGeneratedResult = (ResultKind.CompilerGeneratedResult) resultKind;
+          CompilerGeneratedData compilerGeneratedData = compilerGeneratedResult.Item;
+          DkmClrValue clrValue1 = compilerGeneratedData.clrValue;
+          return clrValue1;
+        case 3:
+          ResultKind.RetypedResult retypedResult = (ResultKind.RetypedResult) resultKind;
+          RetypedData retypedData = retypedResult.Item;
+          // The original is always a success result, since retype only wraps
+          // DkmSuccessEvaluationResult.
+          DkmClrValue clrValue2 = ((DkmSuccessEvaluationResult) retypedData.original).GetClrValue();
+          return clrValue2;
+        default:
+          ResultKind.FSharpResult fsharpResult = (ResultKind.FSharpResult) resultKind;
+          FSharpResultData fsharpResultData = fsharpResult.Item;
+          DkmClrValue clrValue3 = fsharpResultData.clrValue;
+          return clrValue3;
+      }
+    }
+
+    string IDkmClrResultProvider.GetUnderlyingString(DkmEvaluationResult result)
+    {
+      DkmEvaluationResult dkmEvaluationResult = result;
+      // A retyped row shows a rewritten value, so the underlying string (for example the text
+      // opened in a string visualizer) must come from the original result, not from the rebuilt
+      // row.
+      RetypedData dataItem = dkmEvaluationResult.GetDataItem<RetypedData>();
+      if (dataItem == null)
+      {
+        return result.GetUnderlyingString();
+      }
+      else
+      {
+        RetypedData retypedData = dataItem;
+        DkmEvaluationResult original = retypedData.original;
+        return original.GetUnderlyingString();
+      }
+    }
+
+    internal static FSharpValues.Options optionsFor(DkmInspectionContext context)
+    {
+      // Options only follow the context's radix. Everything else uses the defaults.
+      return FSharpValues.withRadix(context.Radix, FSharpValues.defaultOptions);
+    }
+
+    internal static bool hasSpecifier(string name, ReadOnlyCollection<string> specifiers)
+    {
+      // A null specifier collection means no format specifiers, so the check returns false.
+      if (specifiers != null)
+      {
+        ReadOnlyCollection<string> readOnlyCollection = specifiers;
+        bool flag = readOnlyCollection.Contains(name);
+        return flag;
+      }
+      else
+      {
+        return false;
+      }
+    }
+
+    internal static FSharpOption<IType> lmrType(DkmClrType t)
+    {
+      if (t == null)
+      {
+        return null;
+      }
+      else
+      {
+        DkmClrType dkmClrType = t;
+        // Any failure while resolving the metadata type becomes None, so a type that cannot be
+        // loaded drops the declared type instead of failing the evaluation.
+        return Lmr.safe<FSharpOption<IType>>(FSharpOption<IType>.None, FSharpFunc<Unit, FSharpOption<IType>>.FromConverter(unit =>
+        FSharpOption<IType>.Some(Lmr.type(dkmClrType))));
+      }
+    }
+
+    /// <summary>
+    /// A missing custom type info gives None. A payload that fails to decode is logged under the
+    /// given label and also gives None, so bad type info never breaks the row.
+    /// </summary>
+    internal static FSharpOption<T> decodeTypeInfo<T>(string what, FSharpFunc<Guid, FSharpFunc<byte[], FSharpOption<T>>> tryDecode, DkmClrCustomTypeInfo customTypeInfo)
+    {
+      if (customTypeInfo == null)
+      {
+        return null;
+      }
+      else
+      {
+        DkmClrCustomTypeInfo dkmClrCustomTypeInfo = customTypeInfo;
+        try
+        {
+          Guid payloadTypeId = dkmClrCustomTypeInfo.PayloadTypeId;
+          // The payload is copied into an array before it is handed to the decoder.
+          byte[] array = SeqModule.ToArray<byte>((IEnumerable<byte>) dkmClrCustomTypeInfo.Payload);
+          FSharpFunc<Guid, FSharpFunc<byte[], FSharpOption<T>>> func = tryDecode;
+          Guid guid = payloadTypeId;
+          byte[] bytes = array;
+          FSharpFunc<Guid, FSharpFunc<byte[], FSharpOption<T>>> func1 = func;
+          FSharpOption<T> fsharpOption = FSharpFunc<Guid, byte[]>.InvokeFast<FSharpOption<T>>(func1, guid, bytes);
+          return fsharpOption;
+        }
+        catch (Exception e)
+        {
+          Log.exn("RP", what, e);
+          return null;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Group rows such as "Raw View" and compiler-generated groups have no value or type text of
+    /// their own. They are always read-only and expandable, and their children come from the
+    /// attached data item.
+    /// </summary>
+    internal static DkmSuccessEvaluationResult groupRow(DkmInspectionContext context, DkmStackWalkFrame frame, string name, string fullName, DkmDataItem data)
+    {
+      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(context, frame, name, fullName, DkmEvaluationResultFlags.ReadOnly | DkmEvaluationResultFlags.Expandable, "", (string) null, "", DkmEvaluationResultCategory.Data, DkmEvaluationResultAccessType.None, DkmEvaluationResultStorageType.None, DkmEvaluationResultTypeModifierFlags.None, (DkmDataAddress) null, (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null, (ReadOnlyCollection<DkmModuleInstance>) null, data);
+      return dkmSuccessEvaluationResult;
+    }
+
+    internal static DkmGetChildrenAsyncResult staticRows(DkmEvaluationResult[] rows, int initialRequestSize, DkmStackWalkFrame frame, DkmInspectionContext context)
+    {
+      // The enumeration context reports every row, while only the first initialRequestSize rows
+      // are returned now. The rest are read from SequenceRowsData when the debugger asks for more
+      // pages.
+      DkmEvaluationResultEnumContext enumContext = DkmEvaluationResultEnumContext.Create(rows.Length, frame, context, (DkmDataItem) new SequenceRowsData(rows));
+      DkmGetChildrenAsyncResult dkmGetChildrenAsyncResult = new DkmGetChildrenAsyncResult(ArrayModule.Truncate<DkmEvaluationResult>(initialRequestSize, rows), enumContext);
+      return dkmGetChildrenAsyncResult;
+    }
+
+    /// <summary>
+    /// The start is clamped to the array length, so a request past the end gives an empty page
+    /// instead of an error. For example, with 5 rows, start 7 and count 3, the result is empty;
+    /// with start 3 and count 3, it is rows 3 and 4.
+    /// </summary>
+    internal static T[] page<T>(int startIndex, int count, T[] rows)
+    {
+      T[] array = rows;
+      int num;
+      if (startIndex < ArrayModule.Length<T>(array))
+      {
+        num = startIndex;
+      }
+      else
+      {
+        num = ArrayModule.Length<T>(array);
+      }
+      int startIndex2 = num;
+      T[] rows1 = array;
+      T[] array1 = ArrayModule.Truncate<T>(count, ArrayModule.Skip<T>(startIndex2, rows1));
+      return array1;
+    }
+
+    internal static DkmSuccessEvaluationResult compilerGeneratedRow(DkmClrValue clrValue, DkmInspectionContext context, string name, FSharpList<string> names)
+    {
+      DkmStackWalkFrame stackFrame = clrValue.StackFrame;
+      // Compiler-generated groups get a null full name, so no expression can be built from them
+      // and they cannot be added to watch.
+      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = groupRow(context, stackFrame, name, (string) null, (DkmDataItem) new CompilerGeneratedData(clrValue, names));
+      return dkmSuccessEvaluationResult;
+    }
+
+    internal static DkmGetChildrenAsyncResult compilerGeneratedChildren(CompilerGeneratedData data, int initialRequestSize, DkmInspectionContext context)
+    {
+      DkmClrValue clrValue = data.clrValue;
+      DkmStackWalkFrame stackFrame = clrValue.StackFrame;
+      FSharpList<string> names = data.names;
+      DkmEvaluationResult[] rows = ArrayModule.OfList<DkmEvaluationResult>(ListModule.Map<string, DkmEvaluationResult>(FSharpFunc<string, DkmEvaluationResult>.FromConverter(name => ResultProvider.compilerGeneratedNameRow(context, stackFrame, name)), names));
+      DkmGetChildrenAsyncResult dkmGetChildrenAsyncResult = staticRows(rows, initialRequestSize, stackFrame, context);
+      return dkmGetChildrenAsyncResult;
+    }
+
+    internal static string typeColumn(FSharpOption<string> fsharpName, FSharpOption<IType> declared, IValue value)
+    {
+      if (declared != null)
+      {
+        FSharpOption<IType> type = declared;
+        IType declaredType = type.Value;
+        if (!value.IsNull)
+        {
+          FSharpTypes.Shape shape = FSharpTypes.shape(declaredType);
+          FSharpTypes.Shape shape1 = FSharpTypes.Shape.NotFSharp;
+          IEqualityComparer genericEqualityComparer = LanguagePrimitives.GenericEqualityComparer;
+          // Only a declared type with no F# shape, holding a non-null value, gets the runtime type
+          // added in braces, as in "obj {int list}". Everything else shows just a single type
+          // name.
+          if (shape.Equals(shape1, genericEqualityComparer))
+          {
+            string name = ResultProvider.declaredTypeName(fsharpName, declaredType);
+            string str = name + " {" + FSharpTypes.typeName(FSharpTypes.displayType(value.Type)) + "}";
+            return str;
+          }
+        }
+      }
+      // A type name decoded from the custom type info takes priority over the name worked out from
+      // the declared type and the value.
+      if (fsharpName != null)
+      {
+        return fsharpName.Value;
+      }
+      else
+      {
+        return FSharpValues.typeNameOf(declared, value);
+      }
+    }
+
+    internal static FSharpOption<DkmSuccessEvaluationResult> tryCreate(DkmClrValue clrValue, DkmClrType declaredType, FSharpOption<string> fsharpName, DkmInspectionContext context, string name, string fullName)
+    {
+      IValue concordValue = new ConcordValue(clrValue, context);
+      IValue value = concordValue;
+      FSharpOption<IType> lmrType = ResultProvider.lmrType(declaredType);
+      FSharpOption<IType> declared = lmrType;
+      FSharpValues.Options options = ResultProvider.optionsFor(context);
+      FSharpOption<string> fsharpOption = FSharpValues.tryPreview(options, declared, value);
+      // With no preview available, None is returned so the caller can fall back to the default
+      // display.
+      if (fsharpOption == null)
+      {
+        return null;
+      }
+      else
+      {
+        FSharpOption<string> fsharpOption1 = fsharpOption;
+        string preview = fsharpOption1.Value;
+        string str = preview;
+        // Rows made here are always read-only. They are expandable only when the value has
+        // children.
+        DkmEvaluationResultFlags flags = DkmEvaluationResultFlags.ReadOnly;
+        string str1 = str;
+        DkmEvaluationResultFlags dkmEvaluationResultFlags;
+        if (FSharpValues.hasChildren(value))
+        {
+          DkmEvaluationResultFlags dkmEvaluationResultFlags1 = flags;
+          dkmEvaluationResultFlags = dkmEvaluationResultFlags1 | DkmEvaluationResultFlags.Expandable;
+        }
+        else
+        {
+          dkmEvaluationResultFlags = flags;
+        }
+        DkmEvaluationResultFlags dkmEvaluationResultFlags2 = dkmEvaluationResultFlags;
+        string str3 = typeColumn(fsharpName, lmrType, value);
+        DkmEvaluationResultFlags evaluationResultFlags = dkmEvaluationResultFlags2;
+        string str5 = str1;
+        string str6 = str3;
+        DkmEvaluationResultCategory category = DkmEvaluationResultCategory.Data;
+        DkmEvaluationResultAccessType none = DkmEvaluationResultAccessType.None;
+        DkmEvaluationResultStorageType evaluationResultStorageType = DkmEvaluationResultStorageType.None;
+        DkmEvaluationResultStorageType storageType = evaluationResultStorageType;
+        DkmEvaluationResultTypeModifierFlags evaluationResultTypeModifierFlags = DkmEvaluationResultTypeModifierFlags.None;
+        DkmDataAddress dataAddress = clrValue.Address;
+        DkmDataAddress address = dataAddress;
+        ReadOnlyCollection<DkmCustomUIVisualizerInfo> customUIVisualizerInfos = (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null;
+        ReadOnlyCollection<DkmModuleInstance> dkmModuleInstances = (ReadOnlyCollection<DkmModuleInstance>) null;
+        // The full name is kept with the row so that child and raw-view full names can be built
+        // from it later. It may be null.
+        FSharpResultData fsharpResultData = new FSharpResultData(clrValue, value, declaredType, fullName);
+        DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(context, clrValue.StackFrame, name, fullName, evaluationResultFlags, str5, (string) null, str6, category, none, storageType, evaluationResultTypeModifierFlags, address, customUIVisualizerInfos, dkmModuleInstances, (DkmDataItem) fsharpResultData);
+        return FSharpOption<DkmSuccessEvaluationResult>.Some(dkmSuccessEvaluationResult);
+      }
+    }
+
+    internal static DkmEvaluationResult retype(DkmClrValue clrValue, DkmClrType declaredType, FSharpOption<string> fsharpName, DkmInspectionContext context, DkmEvaluationResult result)
+    {
+      if (result is DkmSuccessEvaluationResult successEvaluationResult)
+      {
+        IValue concordValue = new ConcordValue(clrValue, context);
+        IValue value = concordValue;
+        FSharpOption<IType> lmrType = ResultProvider.lmrType(declaredType);
+        FSharpOption<IType> declared = lmrType;
+        FSharpOption<string> typeColumnOption = FSharpValues.csharpTypeColumn(fsharpName, declared, value);
+        string str2 = successEvaluationResult.Type;
+        string str = typeColumnOption != null ? typeColumnOption.Value : str2;
+        FSharpValues.Options options = ResultProvider.optionsFor(context);
+        FSharpValues.Options options1 = options;
+        FSharpOption<string> fsharpOption = FSharpValues.trySeqPreview(options1, value);
+        FSharpOption<Tuple<string, string>> fsharpOption2;
+        DkmEvaluationResultFlags flags = successEvaluationResult.Flags;
+        // The primitive columns are only tried when there is no sequence preview and the engine
+        // did not already mark the value as a built-in type, so a sequence preview always wins
+        // over primitive formatting.
+        if (fsharpOption == null && !flags.HasFlag(DkmEvaluationResultFlags.IsBuiltInType))
+        {
+          fsharpOption2 = FSharpValues.tryPrimitiveColumns(options1.il, value);
+        }
+        else
+        {
+          fsharpOption2 = null;
+        }
+        string str3;
+        if (fsharpOption != null)
+        {
+          str3 = fsharpOption.Value;
+        }
+        else if (fsharpOption2 != null)
+        {
+          str3 = fsharpOption2.Value.Item1;
+        }
+        else
+        {
+          str3 = successEvaluationResult.Value;
+        }
+        string str7;
+        // The editable text from the primitive columns is used only when the original row was
+        // editable. This keeps a read-only original from gaining an edit box.
+        if (fsharpOption2 != null && successEvaluationResult.EditableValue != null)
+        {
+          Tuple<string, string> tuple2 = fsharpOption2.Value;
+          string editableValue = tuple2.Item2;
+          str7 = editableValue;
+        }
+        else
+        {
+          str7 = successEvaluationResult.EditableValue;
+        }
+        // Only a row with a sequence preview carries FSharpResultData. That is what lets its
+        // children later be listed as a sequence, and with no preview the row expands the way the
+        // engine's own row does.
+        FSharpResultData fsharpResultData;
+        if (fsharpOption == null)
+        {
+          fsharpResultData = null;
+        }
+        else
+        {
+          string fullName = successEvaluationResult.FullName;
+          fsharpResultData = new FSharpResultData(clrValue, value, declaredType, fullName);
+        }
+        // When nothing shown to the user would change, the engine's own result is returned
+        // untouched, so the row keeps its original data item and no RetypedData wrapper is added.
+        if (str == successEvaluationResult.Type && str3 == successEvaluationResult.Value && str7 == successEvaluationResult.EditableValue)
+        {
+          return result;
+        }
+        else
+        {
+          DkmInspectionContext inspectionContext = successEvaluationResult.InspectionContext;
+          DkmStackWalkFrame stackFrame = successEvaluationResult.StackFrame;
+          string name = successEvaluationResult.Name;
+          string fullName1 = successEvaluationResult.FullName;
+          DkmEvaluationResultFlags flags2 = successEvaluationResult.Flags;
+          DkmEvaluationResultCategory category = successEvaluationResult.Category;
+          DkmEvaluationResultAccessType access = successEvaluationResult.Access;
+          DkmEvaluationResultStorageType storageType = successEvaluationResult.StorageType;
+          DkmEvaluationResultTypeModifierFlags typeModifierFlags = successEvaluationResult.TypeModifierFlags;
+          DkmDataAddress address = successEvaluationResult.Address;
+          ReadOnlyCollection<DkmCustomUIVisualizerInfo> customUIVisualizers = successEvaluationResult.CustomUIVisualizers;
+          ReadOnlyCollection<DkmModuleInstance> externalModules = successEvaluationResult.ExternalModules;
+          RetypedData retypedData = new RetypedData(successEvaluationResult, fsharpResultData);
+          DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName1, flags2, str3, str7, str, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData);
+          return dkmSuccessEvaluationResult;
+        }
+      }
+      else
+      {
+        return result;
+      }
+    }
+
+    internal static FSharpValues.Paged<Row> rows(DkmInspectionContext context, FSharpResultData data)
+    {
+      FSharpOption<string> fullName = null;
+      string fullName1 = data.fullName;
+      FSharpOption<string> fsharpOption;
+      if (fullName1 == null)
+      {
+        fsharpOption = null;
+      }
+      else
+      {
+        fsharpOption = FSharpOption<string>.Some(fullName1);
+      }
+      fullName = fsharpOption;
+      FSharpValues.Options options = ResultProvider.optionsFor(context);
+      FSharpOption<FSharpValues.Paged<FSharpValues.Child>> fsharpOption1 = FSharpValues.tryChildPages(options, fullName, data.value);
+      FSharpValues.Paged<FSharpValues.Child> paged;
+      if (fsharpOption1 == null)
+      {
+        // When child pages cannot be produced, an empty page list is used, so the row still
+        // expands and may show only its raw view.
+        paged = FSharpValues.Paged.ofList<FSharpValues.Child>(FSharpList<FSharpValues.Child>.Empty);
+      }
+      else
+      {
+        paged = fsharpOption1.Value;
+      }
+      FSharpValues.Paged<FSharpValues.Child> children = paged;
+      FSharpValues.Paged<FSharpValues.Child> paged1 = children;
+      // The raw view adds one extra row after the children. For example, 10 children plus a raw
+      // view give a count of 11. A value with no child pages still gets the raw view row if it has
+      // one.
+      int count = paged1.count;
+      int num = count;
+      bool rawView = FSharpValues.hasRawView(data.value);
+      int num2 = ((!rawView) ? 0 : 1);
+      int count1 = num + num2;
+      FSharpValues.Paged<Row> result = new FSharpValues.Paged<Row>(count1, ResultProvider.rowPages(children));
+      return result;
+    }
+
+    internal static DkmClrType clrType(DkmClrAppDomain appDomain, FSharpOption<IType> t)
+    {
+      if (t == null)
+      {
+        return null;
+      }
+      else
+      {
+        FSharpOption<IType> type = t;
+        IType safeType = type.Value;
+        // As in lmrType, a failed conversion gives null instead of throwing.
+        DkmClrType dkmClrType = Lmr.safe<DkmClrType>((DkmClrType) null, FSharpFunc<Unit, DkmClrType>.FromConverter(unit => Lmr.clrType(appDomain, safeType)));
+        return dkmClrType;
+      }
+    }
+
+    internal static string rawFullName(FSharpResultData parent)
+    {
+      string str = parent.fullName;
+      if (str == null)
+      {
+        return null;
+      }
+      else
+      {
+        string fullName = parent.fullName;
+        // The raw view full name adds the ", raw" format specifier to the parent's expression. A
+        // parent with no full name gives a raw row with none either.
+        string str1 = fullName + ", raw";
+        return str1;
+      }
+    }
+
+    internal static void rawViewChildren(RawViewData raw, DkmWorkList workList, int initialRequestSize, DkmInspectionContext context, DkmCompletionRoutine<DkmGetChildrenAsyncResult> k)
+    {
+      FSharpResultData parent = raw.parent;
+      // Raw children are evaluated in a changed inspection context so the engine shows its default
+      // view instead of this provider's.
+      DkmInspectionContext result = rawContext.Invoke(context);
+      WorkLists.complete<DkmEvaluationAsyncResult>("RP", ResultProvider.rawViewFailed, workList, ResultProvider.rawViewStart(parent, result), ResultProvider.rawViewCompleted(workList, initialRequestSize, k, result));
+    }
+
+    internal static DkmEvaluationResult rawViewRow(DkmInspectionContext context, DkmStackWalkFrame frame, FSharpResultData parent)
+    {
+      string fullName = rawFullName(parent);
+      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = groupRow(context, frame, "Raw View", fullName, (DkmDataItem) new RawViewData(parent));
+      return dkmSuccessEvaluationResult;
+    }
+
+    internal static void sequenceChildren(RetypedData retyped, DkmWorkList workList, int initialRequestSize, DkmInspectionContext context, DkmCompletionRoutine<DkmGetChildrenAsyncResult> k)
+    {
+      FSharpResultData sequence = retyped.sequence;
+      DkmClrValue clrValue = sequence.clrValue;
+      DkmStackWalkFrame stackFrame = clrValue.StackFrame;
+      // The predicate lets the completion step recognize raw view rows among the engine's
+      // children.
+      FSharpFunc<DkmEvaluationResult, bool> isRawViewRow = FSharpFunc<DkmEvaluationResult, bool>.FromConverter(ResultProvider.isRawView);
+      WorkLists.complete<DkmGetChildrenAsyncResult>("RP", ResultProvider.sequenceChildrenFailed, workList, ResultProvider.sequenceChildrenStart(retyped, context), ResultProvider.sequenceChildrenCompleted(initialRequestSize, context, k, sequence, stackFrame, isRawViewRow));
+    }
+
+    internal static void logFullNames(string parentFullName, DkmEvaluationResult[] rows)
+    {
+      string str;
+      if (parentFullName == null)
+      {
+        str = "(none)";
+      }
+      else
+      {
+        str = parentFullName;
+      }
+      string parent = str;
+      // Names are logged only when full-name logging is switched on. Null rows are skipped, and a
+      // null array logs nothing.
+      if (Log.fullNames.Value)
+      {
+        if (rows != null)
+        {
+          for (int index = 0; index < rows.Length; ++index)
+          {
+            DkmEvaluationResult dkmEvaluationResult = rows[index];
+            if (dkmEvaluationResult != null)
+            {
+              DkmEvaluationResult dkmEvaluationResult1 = dkmEvaluationResult;
+              DkmSuccessEvaluationResult successEvaluationResult = dkmEvaluationResult as DkmSuccessEvaluationResult;
+              string str1;
+              if (successEvaluationResult != null && successEvaluationResult.Flags.HasFlag(DkmEvaluationResultFlags.ReadOnly))
+              {
+                str1 = " (read-only)";
+              }
+              else
+              {
+                str1 = "";
+              }
+              string str2 = str1;
+              string str4 = dkmEvaluationResult1.FullName;
+              string str3;
+              if (str4 == null)
+              {
+                str3 = "(none)";
+              }
+              else
+              {
+                string fullName = dkmEvaluationResult1.FullName;
+                str3 = "<" + fullName + ">";
+              }
+              string child = str3;
+              FSharpFunc<string, Unit> log2 = log;
+              log2.Invoke("full name of '" + parent + "' / '" + dkmEvaluationResult1.Name + "'" + str2 + ": " + child);
+            }
+          }
+          return;
+        }
+      }
+    }
+
+    internal static DkmEvaluationResult readOnly(DkmEvaluationResult result)
+    {
+      if (result is DkmSuccessEvaluationResult successEvaluationResult)
+      {
+        DkmEvaluationResultFlags flags = successEvaluationResult.Flags;
+        if (!flags.HasFlag(DkmEvaluationResultFlags.ReadOnly))
+        {
+          DkmSuccessEvaluationResult succ = successEvaluationResult;
+          FSharpOption<RetypedData> fsharpOption;
+          ResultKind resultKind = ResultKind.Of(succ);
+          // Only retyped results (tag 3) and tag 4 results are rewrapped here. For every other
+          // kind no data is built and the result goes back unchanged, even though it is not
+          // read-only.
+          switch (resultKind.Tag)
+          {
+            case 3:
+              ResultKind.RetypedResult retypedResult = (ResultKind.RetypedResult) resultKind;
+              RetypedData retyped = retypedResult.Item;
+              // A fresh RetypedData that still points at the same original is built, so
+              // GetClrValue and GetUnderlyingString keep resolving through the original after the
+              // row is recreated.
+              FSharpOption<RetypedData> fsharpOption1 = FSharpOption<RetypedData>.Some(new RetypedData(retyped.original, retyped.sequence));
+              fsharpOption = fsharpOption1;
+              break;
+            case 4:
+              // A tag 4 result becomes its own original with no sequence data, so later lookups
+              // reach its value through RetypedData.original.
+              fsharpOption = FSharpOption<RetypedData>.Some(new RetypedData(succ, (FSharpResultData) null));
+              break;
+            default:
+              fsharpOption = null;
+              break;
+          }
+          FSharpOption<RetypedData> data = fsharpOption;
+          if (data != null)
+          {
+            FSharpOption<RetypedData> fsharpOption2 = data;
+            RetypedData retypedData = fsharpOption2.Value;
+            DkmInspectionContext inspectionContext = succ.InspectionContext;
+            DkmStackWalkFrame stackFrame = succ.StackFrame;
+            string name = succ.Name;
+            string fullName = succ.FullName;
+            DkmEvaluationResultFlags flags1 = succ.Flags;
+            string value = succ.Value;
+            string editableValue = succ.EditableValue;
+            string type = succ.Type;
+            DkmEvaluationResultCategory category = succ.Category;
+            DkmEvaluationResultAccessType access = succ.Access;
+            DkmEvaluationResultStorageType storageType = succ.StorageType;
+            DkmEvaluationResultTypeModifierFlags typeModifierFlags = succ.TypeModifierFlags;
+            DkmDataAddress address = succ.Address;
+            ReadOnlyCollection<DkmCustomUIVisualizerInfo> customUIVisualizers = succ.CustomUIVisualizers;
+            ReadOnlyCollection<DkmModuleInstance> externalModules = succ.ExternalModules;
+            RetypedData retypedData1 = retypedData;
+            // Every field is copied from the incoming row and only ReadOnly is added, so the
+            // value, type and editable text shown stay the same.
+            DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName, flags1 | DkmEvaluationResultFlags.ReadOnly, value, editableValue, type, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData1);
+            return dkmSuccessEvaluationResult;
+          }
+          else
+          {
+            return result;
+          }
+        }
+      }
+      return result;
+    }
+
+    internal static void evaluateRows(DkmWorkList workList, DkmInspectionContext context, FSharpResultData parent, Row[] rows, FSharpFunc<DkmEvaluationResult[], Unit> k)
+    {
+      // The result array has one slot per row and is filled by index, starting from row 0, before
+      // the continuation gets the array.
+      DkmEvaluationResult[] array = ArrayModule.ZeroCreate<DkmEvaluationResult>(ArrayModule.Length<Row>(rows));
+      DkmClrValue clrValue = parent.clrValue;
+      DkmStackWalkFrame stackFrame = clrValue.StackFrame;
+      ResultProvider.evaluateRowsFrom(workList, context, parent, rows, k, array, stackFrame, 0);
+    }
+  }
+}

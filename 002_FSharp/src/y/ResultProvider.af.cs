@@ -1,0 +1,141 @@
+using FSharp.ExpressionEvaluator;
+using Microsoft.FSharp.Core;
+using Microsoft.VisualStudio.Debugger;
+using Microsoft.VisualStudio.Debugger.CallStack;
+using Microsoft.VisualStudio.Debugger.Clr;
+using Microsoft.VisualStudio.Debugger.Evaluation;
+using Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation;
+using System;
+
+namespace y
+{
+    internal static class af
+    {
+        internal static DkmEvaluationAsyncResult gp(
+          string resultName,
+          DkmInspectionContext inspectionContext,
+          DkmClrType declaredType,
+          DkmClrValue clrValue,
+          FSharpOption<string> fsharpName,
+          DkmEvaluationAsyncResult r)
+        {
+            DkmEvaluationResult result = r.Result;
+            // A missing result has nothing to retype, so r is passed through unchanged.
+            if (result == null)
+                return r;
+            DkmEvaluationAsyncResult evaluationAsyncResult;
+            try
+            {
+                evaluationAsyncResult = new DkmEvaluationAsyncResult(ResultProvider.retype(clrValue, declaredType, fsharpName, inspectionContext, result));
+            }
+            catch (Exception ex)
+            {
+                // Non-Exception throws arrive wrapped; unwrapping logs the thrown object itself
+                // rather than the wrapper.
+                object obj = !(ex is System.Runtime.CompilerServices.RuntimeWrappedException runtimeWrappedException) ? (object)ex : runtimeWrappedException.WrappedException;
+                Exception exn = (Exception)obj;
+                Log.exn("RP", "Type column of '" + resultName + "'", exn);
+                // If retyping fails, the untouched result from r is returned, so only the type
+                // column is affected.
+                evaluationAsyncResult = r;
+            }
+            return evaluationAsyncResult;
+        }
+
+        internal static void gq(
+          DkmEvaluationResult result,
+          DkmCompletionRoutine<DkmGetChildrenAsyncResult> completionRoutine,
+          FSharpFunc<Unit, Unit> f)
+        {
+            try
+            {
+                f.Invoke((Unit)null);
+            }
+            catch (Exception ex)
+            {
+                object obj = !(ex is System.Runtime.CompilerServices.RuntimeWrappedException runtimeWrappedException) ? (object)ex : runtimeWrappedException.WrappedException;
+                Exception exn = (Exception)obj;
+                Log.exn("RP", "GetChildren '" + result.Name + "'", exn);
+                // Errors raised while expanding are still reported through the completion routine,
+                // so the caller always receives a result.
+                completionRoutine.Invoke(DkmGetChildrenAsyncResult.CreateErrorResult(exn));
+            }
+        }
+
+        internal static void gr(
+          DkmWorkList workList,
+          DkmEvaluationResult result,
+          DkmInspectionContext inspectionContext,
+          int initialRequestSize,
+          DkmCompletionRoutine<DkmGetChildrenAsyncResult> completionRoutine,
+          DkmEvaluationResult original)
+        {
+            WorkLists.complete<DkmGetChildrenAsyncResult>("RP", b.ag.bk.hg, workList, new b.ag.bl(inspectionContext, initialRequestSize, original), new b.ag.bm(result, completionRoutine));
+        }
+
+        /// <summary>
+        /// An explicit F# name takes precedence over the name derived from the type.
+        /// </summary>
+        internal static string gs(FSharpOption<string> fsharpName, IType d) => fsharpName == null ? FSharpTypes.typeName(d) : fsharpName.Value;
+
+        internal static FSharpFunc<DkmEvaluationAsyncResult, Unit> gt(
+          DkmWorkList workList,
+          DkmInspectionContext context,
+          FSharpResultData parent,
+          Row[] rows,
+          FSharpFunc<DkmEvaluationResult[], Unit> k,
+          DkmEvaluationResult[] results,
+          DkmStackWalkFrame frame,
+          int i,
+          bool editable)
+        {
+            return new b.ag.bc(workList, context, parent, rows, k, results, frame, i, editable);
+        }
+
+        internal static void gu(
+          DkmWorkList workList,
+          DkmInspectionContext context,
+          FSharpResultData parent,
+          Row[] rows,
+          FSharpFunc<DkmEvaluationResult[], Unit> k,
+          DkmEvaluationResult[] results,
+          DkmStackWalkFrame frame,
+          int i)
+        {
+            // Rows are filled in order from index i; a row that completes synchronously advances
+            // here instead of recursing, and an asynchronous child returns and resumes through the
+            // continuation from gt.
+            while (true)
+            {
+                // When every row has a result, k receives the whole array; with no rows it is
+                // called at once with the empty array.
+                if (i == rows.Length)
+                {
+                    k.Invoke(results);
+                    return;
+                }
+                if (rows[i] is Row.ChildRow childRow)
+                {
+                    FSharpValues.Child child = childRow.item;
+                    string str = child.ja?.Value;
+                    IValue value = child.iy.Value;
+                    if (value is ConcordValue concordValue)
+                    {
+                        DkmClrType declaredType = ResultProvider.clrType(concordValue.value.Type.AppDomain, child.iz);
+                        // The continuation built by gt is handed the index i, so the next row
+                        // starts only after this child's evaluation completes; returning here
+                        // stops this pass from writing further rows.
+                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new b.ag.bd(child), workList, new b.ag.be(context, child, str, concordValue, declaredType), af.gt(workList, context, parent, rows, k, results, frame, i, child.jb));
+                        return;
+                    }
+                    // A child whose value is not a ConcordValue becomes a failed row carrying its
+                    // error text, so one unreadable value does not stop the rest of the expansion.
+                    results[i] = DkmFailedEvaluationResult.Create(context, frame, child.ix, str, value.Error, DkmEvaluationResultFlags.None, (DkmDataItem)null);
+                }
+                else
+                    results[i] = ResultProvider.rawViewRow(context, frame, parent);
+                i = i + 1;
+            }
+        }
+    }
+}
