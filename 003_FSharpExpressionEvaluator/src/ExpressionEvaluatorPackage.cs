@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Threading;
 using FSharp.ExpressionEvaluator;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
@@ -24,6 +25,16 @@ namespace FSharp.ExpressionEvaluator {
         internal IDisposable subscription;
 
         /// <summary>
+        /// Mirrors the user setting once, then again on each change of it.
+        /// </summary>
+        protected override async Task InitializeAsync(CancellationToken cancellationToken, IProgress<ServiceProgressData> progress) {
+            var manager = (ISettingsManager)await GetServiceAsync(typeof(ISettingsManager));
+            var reader = manager.GetReader();
+            mirror(reader);
+            subscription = reader.SubscribeToChanges(update => mirror(reader), PackageIdentity.EnabledSetting);
+        }
+
+        /// <summary>
         /// The settings subscription is released only on an explicit dispose, and only if one was
         /// ever stored.
         /// </summary>
@@ -36,9 +47,9 @@ namespace FSharp.ExpressionEvaluator {
 
         internal void mirror(ISettingsReader reader) {
             try {
-                // CachedOrDefault means a failed or missing read reports a non-success outcome
+                // NoRequirements means a failed or missing read reports a non-success outcome
                 // rather than throwing, so both branches must be handled.
-                var result = reader.GetValue<bool>(PackageIdentity.EnabledSetting, SettingReadOptions.CachedOrDefault);
+                var result = reader.GetValue<bool>(PackageIdentity.EnabledSetting, SettingReadOptions.NoRequirements);
                 // On any non-success outcome the previously mirrored value is kept unchanged.
                 if (result.Outcome == SettingRetrievalOutcome.Success) {
                     Settings.setEnabled(result.Value);

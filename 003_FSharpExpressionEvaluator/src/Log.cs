@@ -86,6 +86,60 @@ namespace FSharp.ExpressionEvaluator
 
         internal static int nextCall = 0;
 
+        /// <summary>
+        /// The line that opens each process's log: the time and the process tag.
+        /// </summary>
+        internal static string startLine(DateTime now)
+        {
+            return "---- " + now.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + " " + processTag.Value + " ----";
+        }
+
+        internal static void append(string file, string line)
+        {
+            File.AppendAllText(file, line + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Writing a log line never throws to its caller.
+        /// </summary>
+        internal static void write(string source, string message)
+        {
+            try
+            {
+                var now = DateTime.Now;
+                var line = now.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture) + " " + source + " " + message;
+                lock (gate)
+                {
+                    new LogLineWriter(now, line).Invoke(null);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// The FNV-1a hash of the exception's text tags the line, so the same failure can be found
+        /// again across lines and processes.
+        /// </summary>
+        internal static void exn(string source, string what, Exception e)
+        {
+            var text = e.ToString();
+            var hash = 2166136261u;
+            foreach (var c in text)
+            {
+                hash = Fnv1aHashStep.Instance.Invoke(hash, c);
+            }
+            write(source, what + " failed [" + hash.ToString("x8", CultureInfo.InvariantCulture) + "]: " + text);
+        }
+
+        internal static TracedCall trace(string source, string what)
+        {
+            var id = Interlocked.Increment(ref nextCall);
+            write(source, "#" + id.ToString(CultureInfo.InvariantCulture) + " " + what + " (thread " + Thread.CurrentThread.ManagedThreadId.ToString(CultureInfo.InvariantCulture) + ")");
+            return new TracedCall(source, id);
+        }
+
         [Serializable]
         internal sealed class Fnv1aHashStep : OptimizedClosures.FSharpFunc<uint, char, uint>
         {

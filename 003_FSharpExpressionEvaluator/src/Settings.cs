@@ -31,6 +31,24 @@ namespace FSharp.ExpressionEvaluator
 
         internal static Cached cached = null;
 
+        /// <summary>
+        /// Mirrors the user setting into the marker file that enabled() polls, and replaces the
+        /// cached answer at once.
+        /// </summary>
+        internal static void setEnabled(bool enabled)
+        {
+            if (enabled)
+            {
+                File.Delete(disabledFile);
+            }
+            else
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(disabledFile));
+                File.WriteAllBytes(disabledFile, new byte[0]);
+            }
+            cached = new Cached(enabled, Environment.TickCount);
+        }
+
         internal static bool enabled()
         {
             if (forcedOff)
