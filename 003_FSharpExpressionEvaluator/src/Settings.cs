@@ -37,13 +37,13 @@ namespace FSharp.ExpressionEvaluator
         /// </summary>
         internal static void setEnabled(bool enabled)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(disabledFile));
             if (enabled)
             {
                 File.Delete(disabledFile);
             }
             else
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(disabledFile));
                 File.WriteAllBytes(disabledFile, new byte[0]);
             }
             cached = new Cached(enabled, Environment.TickCount);
