@@ -322,7 +322,7 @@ namespace CompilerMessages
             public RichText FirstArgument, SecondArgument, ThirdArgument;
             [System.Diagnostics.DebuggerNonUserCode()]
             internal PackageManagerUnknownError(RichText firstArgument, RichText secondArgument, RichText thirdArgument) { this.FirstArgument = firstArgument; this.SecondArgument = secondArgument; this.ThirdArgument = thirdArgument; }
-            public override Tuple<int, RichText> Invoke(RichFormatter rich) { return StringResources.packageManagerUnknown(rich.Invoke(FirstArgument), rich.Invoke(SecondArgument), rich.Invoke(ThirdArgument)); }
+            public override Tuple<int, RichText> Invoke(RichFormatter rich) { return global::FSComp.StringResources.packageManagerUnknown(rich.Invoke(FirstArgument), rich.Invoke(SecondArgument), rich.Invoke(ThirdArgument)); }
         }
 
         [System.Serializable]
@@ -331,7 +331,7 @@ namespace CompilerMessages
             public RichText Argument;
             [System.Diagnostics.DebuggerNonUserCode()]
             internal PackageManagerError(RichText argument) { this.Argument = argument; }
-            public override Tuple<int, RichText> Invoke(RichFormatter rich) { return StringResources.packageManagerError(rich.Invoke(Argument)); }
+            public override Tuple<int, RichText> Invoke(RichFormatter rich) { return global::FSComp.StringResources.packageManagerError(rich.Invoke(Argument)); }
         }
 
         [System.Serializable]
@@ -348,7 +348,7 @@ namespace CompilerMessages
             /// The code page number passes through as it is, while the detail text is rendered by
             /// the formatter. The two go to the resource in that order.
             /// </summary>
-            public override Tuple<int, RichText> Invoke(RichFormatter rich) { return StringResources.optsProblemWithCodepage(CodePage, rich.Invoke(Detail)); }
+            public override Tuple<int, RichText> Invoke(RichFormatter rich) { return global::FSComp.StringResources.optsProblemWithCodepage(CodePage, rich.Invoke(Detail)); }
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace CompilerMessages
             /// <summary>
             /// The formatted argument is filled into the option's description.
             /// </summary>
-            public override string Invoke(RichFormatter rich) { return StringResources.optsDelaySign(rich.Invoke(Argument)); }
+            public override string Invoke(RichFormatter rich) { return global::FSComp.StringResources.optsDelaySign(rich.Invoke(Argument)); }
         }
 
         [System.Serializable]
@@ -373,7 +373,7 @@ namespace CompilerMessages
             public RichText Argument;
             [System.Diagnostics.DebuggerNonUserCode()]
             internal PublicSignOption(RichText argument) { this.Argument = argument; }
-            public override string Invoke(RichFormatter rich) { return StringResources.optsPublicSign(rich.Invoke(Argument)); }
+            public override string Invoke(RichFormatter rich) { return global::FSComp.StringResources.optsPublicSign(rich.Invoke(Argument)); }
         }
 
         [System.Serializable]
@@ -382,7 +382,7 @@ namespace CompilerMessages
             public RichText Argument;
             [System.Diagnostics.DebuggerNonUserCode()]
             internal CompressMetadataOption(RichText argument) { this.Argument = argument; }
-            public override string Invoke(RichFormatter rich) { return StringResources.optsCompressMetadata(rich.Invoke(Argument)); }
+            public override string Invoke(RichFormatter rich) { return global::FSComp.StringResources.optsCompressMetadata(rich.Invoke(Argument)); }
         }
 
         [System.Serializable]
@@ -391,7 +391,7 @@ namespace CompilerMessages
             public RichText Argument;
             [System.Diagnostics.DebuggerNonUserCode()]
             internal EmbedAllSourceOption(RichText argument) { this.Argument = argument; }
-            public override string Invoke(RichFormatter rich) { return StringResources.optsEmbedAllSource(rich.Invoke(Argument)); }
+            public override string Invoke(RichFormatter rich) { return global::FSComp.StringResources.optsEmbedAllSource(rich.Invoke(Argument)); }
         }
 
         [System.Serializable]

@@ -310,7 +310,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.tcCannotOverrideSealedMethod(rich.Invoke(First));
+                return global::FSComp.StringResources.tcCannotOverrideSealedMethod(rich.Invoke(First));
             }
         }
         /// <summary>
@@ -334,7 +334,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etProviderErrorWithContext(rich.Invoke(First), rich.Invoke(Second), rich.Invoke(Third), rich.Invoke(Fourth));
+                return global::FSComp.StringResources.etProviderErrorWithContext(rich.Invoke(First), rich.Invoke(Second), rich.Invoke(Third), rich.Invoke(Fourth));
             }
         }
         [Serializable]
@@ -350,7 +350,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etProvidedTypeWithNameException(rich.Invoke(First), rich.Invoke(Second));
+                return global::FSComp.StringResources.etProvidedTypeWithNameException(rich.Invoke(First), rich.Invoke(Second));
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etProvidedTypeWithNullOrEmptyName(rich.Invoke(First));
+                return global::FSComp.StringResources.etProvidedTypeWithNullOrEmptyName(rich.Invoke(First));
             }
         }
         [Serializable]
@@ -384,7 +384,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etIllegalCharactersInTypeName(rich.Invoke(First), rich.Invoke(Second));
+                return global::FSComp.StringResources.etIllegalCharactersInTypeName(rich.Invoke(First), rich.Invoke(Second));
             }
         }
         /// <summary>
@@ -402,7 +402,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.tcJoinMustUseSimplePattern(rich.Invoke(First));
+                return global::FSComp.StringResources.tcJoinMustUseSimplePattern(rich.Invoke(First));
             }
         }
         [Serializable]
@@ -416,7 +416,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.tcMissingCustomOperation(rich.Invoke(First));
+                return global::FSComp.StringResources.tcMissingCustomOperation(rich.Invoke(First));
             }
         }
         /// <summary>
@@ -440,7 +440,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etStaticParameterRequiresAValue(rich.Invoke(First), rich.Invoke(Second), rich.Invoke(Third), rich.Invoke(Fourth));
+                return global::FSComp.StringResources.etStaticParameterRequiresAValue(rich.Invoke(First), rich.Invoke(Second), rich.Invoke(Third), rich.Invoke(Fourth));
             }
         }
         [Serializable]
@@ -456,7 +456,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etNoStaticParameterWithName(rich.Invoke(First), rich.Invoke(Second));
+                return global::FSComp.StringResources.etNoStaticParameterWithName(rich.Invoke(First), rich.Invoke(Second));
             }
         }
         [Serializable]
@@ -470,7 +470,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etStaticParameterAlreadyHasValue(rich.Invoke(First));
+                return global::FSComp.StringResources.etStaticParameterAlreadyHasValue(rich.Invoke(First));
             }
         }
         [Serializable]
@@ -484,7 +484,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etMultipleStaticParameterWithName(rich.Invoke(First));
+                return global::FSComp.StringResources.etMultipleStaticParameterWithName(rich.Invoke(First));
             }
         }
         [Serializable]
@@ -498,7 +498,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.tcCustomOperationMayNotBeOverloaded(rich.Invoke(First));
+                return global::FSComp.StringResources.tcCustomOperationMayNotBeOverloaded(rich.Invoke(First));
             }
         }
         [Serializable]
@@ -512,7 +512,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etProvidedTypeReferenceMissingArgument(rich.Invoke(First));
+                return global::FSComp.StringResources.etProvidedTypeReferenceMissingArgument(rich.Invoke(First));
             }
         }
         [Serializable]
@@ -526,7 +526,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.etProvidedTypeReferenceInvalidText(rich.Invoke(First));
+                return global::FSComp.StringResources.etProvidedTypeReferenceInvalidText(rich.Invoke(First));
             }
         }
         [Serializable]
@@ -540,7 +540,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.tcCustomOperationNotUsedCorrectly(rich.Invoke(First));
+                return global::FSComp.StringResources.tcCustomOperationNotUsedCorrectly(rich.Invoke(First));
             }
         }
         /// <summary>
@@ -560,7 +560,7 @@ namespace CompilerMessages
             }
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.tcCustomOperationNotUsedCorrectly2(rich.Invoke(First), rich.Invoke(Second));
+                return global::FSComp.StringResources.tcCustomOperationNotUsedCorrectly2(rich.Invoke(First), rich.Invoke(Second));
             }
         }
         [Serializable]

@@ -1,7 +1,6 @@
 namespace CompilerMessages
 {
     using System;
-    using Internal.Utilities.Library;
     internal static partial class MessageFactories
     {
         sealed internal partial class EmptyMessage : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText,string>,System.Tuple<int,FSharp.Compiler.Text.RichText>>{

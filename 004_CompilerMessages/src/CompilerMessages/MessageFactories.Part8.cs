@@ -209,7 +209,7 @@ namespace CompilerMessages
 
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csNoMemberTakesTheseArguments(rich.Invoke(Text1), rich.Invoke(Text2), Number);
+                return global::FSComp.StringResources.csNoMemberTakesTheseArguments(rich.Invoke(Text1), rich.Invoke(Text2), Number);
             }
         }
 
@@ -238,7 +238,7 @@ namespace CompilerMessages
             {
                 // Argument order is text, text, number, number. It must match the placeholders of
                 // this resource entry, which may differ from the other two variants.
-                return StringResources.csNoMemberTakesTheseArguments2(rich.Invoke(Text1), rich.Invoke(Text2), Number1, Number2);
+                return global::FSComp.StringResources.csNoMemberTakesTheseArguments2(rich.Invoke(Text1), rich.Invoke(Text2), Number1, Number2);
             }
         }
 
@@ -267,7 +267,7 @@ namespace CompilerMessages
             {
                 // The formatter runs three times, in the order Text1, Text2, Text3. If the
                 // formatter keeps state, it sees the parts in that order.
-                return StringResources.csNoMemberTakesTheseArguments3(rich.Invoke(Text1), rich.Invoke(Text2), Number, rich.Invoke(Text3));
+                return global::FSComp.StringResources.csNoMemberTakesTheseArguments3(rich.Invoke(Text1), rich.Invoke(Text2), Number, rich.Invoke(Text3));
             }
         }
 
@@ -288,7 +288,7 @@ namespace CompilerMessages
 
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csMethodNotFound(rich.Invoke(Text));
+                return global::FSComp.StringResources.csMethodNotFound(rich.Invoke(Text));
             }
         }
 
@@ -314,7 +314,7 @@ namespace CompilerMessages
             /// </summary>
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csNoOverloadsFound(rich.Invoke(Text));
+                return global::FSComp.StringResources.csNoOverloadsFound(rich.Invoke(Text));
             }
         }
 
@@ -335,7 +335,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csNoOverloadsFoundArgumentsPrefixSingular(rich.Invoke(Text));
+                return global::FSComp.StringResources.csNoOverloadsFoundArgumentsPrefixSingular(rich.Invoke(Text));
             }
         }
 
@@ -352,7 +352,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csNoOverloadsFoundArgumentsPrefixPlural(rich.Invoke(Text));
+                return global::FSComp.StringResources.csNoOverloadsFoundArgumentsPrefixPlural(rich.Invoke(Text));
             }
         }
 
@@ -373,7 +373,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csNoOverloadsFoundTypeParametersPrefixSingular(rich.Invoke(Text));
+                return global::FSComp.StringResources.csNoOverloadsFoundTypeParametersPrefixSingular(rich.Invoke(Text));
             }
         }
 
@@ -390,7 +390,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csNoOverloadsFoundTypeParametersPrefixPlural(rich.Invoke(Text));
+                return global::FSComp.StringResources.csNoOverloadsFoundTypeParametersPrefixPlural(rich.Invoke(Text));
             }
         }
 
@@ -407,7 +407,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csNoOverloadsFoundReturnType(rich.Invoke(Text));
+                return global::FSComp.StringResources.csNoOverloadsFoundReturnType(rich.Invoke(Text));
             }
         }
 
@@ -424,7 +424,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csMethodIsOverloaded(rich.Invoke(Text));
+                return global::FSComp.StringResources.csMethodIsOverloaded(rich.Invoke(Text));
             }
         }
 
@@ -445,7 +445,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csCandidates(rich.Invoke(Text));
+                return global::FSComp.StringResources.csCandidates(rich.Invoke(Text));
             }
         }
 
@@ -462,7 +462,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csIncomparableConcreteness(rich.Invoke(Text));
+                return global::FSComp.StringResources.csIncomparableConcreteness(rich.Invoke(Text));
             }
         }
 
@@ -487,7 +487,7 @@ namespace CompilerMessages
             {
                 // Swapping Text1 and Text2 still compiles but exchanges the two places named in
                 // the sentence.
-                return StringResources.csConcretenessMoreConcreteAt(rich.Invoke(Text1), rich.Invoke(Text2));
+                return global::FSComp.StringResources.csConcretenessMoreConcreteAt(rich.Invoke(Text1), rich.Invoke(Text2));
             }
         }
 
@@ -504,7 +504,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csConcretenessPositions(rich.Invoke(Text));
+                return global::FSComp.StringResources.csConcretenessPositions(rich.Invoke(Text));
             }
         }
 
@@ -521,7 +521,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csAvailableOverloads(rich.Invoke(Text));
+                return global::FSComp.StringResources.csAvailableOverloads(rich.Invoke(Text));
             }
         }
 
@@ -538,7 +538,7 @@ namespace CompilerMessages
 
             public override string Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.csOverloadCandidateNamedArgumentTypeMismatch(rich.Invoke(Text));
+                return global::FSComp.StringResources.csOverloadCandidateNamedArgumentTypeMismatch(rich.Invoke(Text));
             }
         }
 
@@ -561,7 +561,7 @@ namespace CompilerMessages
             {
                 // The single part is formatted once. Any number in the result comes from the
                 // resource function and not from the captured fields.
-                return StringResources.parsDoCannotHaveVisibilityDeclarations(rich.Invoke(Text));
+                return global::FSComp.StringResources.parsDoCannotHaveVisibilityDeclarations(rich.Invoke(Text));
             }
         }
 
@@ -578,7 +578,7 @@ namespace CompilerMessages
 
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.parsUnexpectedVisibilityDeclaration(rich.Invoke(Text));
+                return global::FSComp.StringResources.parsUnexpectedVisibilityDeclaration(rich.Invoke(Text));
             }
         }
 
@@ -599,7 +599,7 @@ namespace CompilerMessages
 
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.parsIgnoreAttributesOnModuleAbbreviationAlwaysPrivate(rich.Invoke(Text));
+                return global::FSComp.StringResources.parsIgnoreAttributesOnModuleAbbreviationAlwaysPrivate(rich.Invoke(Text));
             }
         }
 
@@ -616,7 +616,7 @@ namespace CompilerMessages
 
             public override Tuple<int, RichText> Invoke(FSharpFunc<RichText, string> rich)
             {
-                return StringResources.parsIgnoreVisibilityOnModuleAbbreviationAlwaysPrivate(rich.Invoke(Text));
+                return global::FSComp.StringResources.parsIgnoreVisibilityOnModuleAbbreviationAlwaysPrivate(rich.Invoke(Text));
             }
         }
 

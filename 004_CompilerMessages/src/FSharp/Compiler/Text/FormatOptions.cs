@@ -151,7 +151,7 @@ namespace FSharp.Compiler.Text
     [CompilationMapping(SourceConstructFlags.ObjectType)]
     internal sealed class RichTextBuilder
     {
-        internal List<TaggedText> parts;
+        internal List<TaggedText> parts = new List<TaggedText>();
 
         internal void Append(string value)
         {
