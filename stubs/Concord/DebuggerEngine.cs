@@ -120,16 +120,18 @@ namespace Microsoft.VisualStudio.Debugger.Engine
             return loaded;
         }
 
+        /// <summary>The facade netstandard is loaded but not followed: the app domain answers what it forwards to by name.</summary>
         private static void AddWithReferences(Assembly assembly, List<Assembly> order, HashSet<string> seen)
         {
             if (!seen.Add(assembly.GetName().Name)) return;
-            foreach (AssemblyName reference in assembly.GetReferencedAssemblies())
-            {
-                Assembly referenced;
-                try { referenced = Assembly.Load(reference); }
-                catch (FileNotFoundException) { continue; }
-                AddWithReferences(referenced, order, seen);
-            }
+            if (assembly.GetName().Name != "netstandard")
+                foreach (AssemblyName reference in assembly.GetReferencedAssemblies())
+                {
+                    Assembly referenced;
+                    try { referenced = Assembly.Load(reference); }
+                    catch (FileNotFoundException) { continue; }
+                    AddWithReferences(referenced, order, seen);
+                }
             order.Add(assembly);
         }
 

@@ -157,8 +157,8 @@ namespace Microsoft.VisualStudio.Debugger.Engine
                         return "0x" + f.ToString("x" + (System.Runtime.InteropServices.Marshal.SizeOf(value.GetType()) * 2).ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
                     return f.ToString(null, CultureInfo.InvariantCulture);
                 default:
-                    string text = value.ToString();
-                    return text == value.GetType().FullName ? "{" + TypeName(value.GetType(), true) + "}" : "{" + text + "}";
+                    string text = System.Text.RegularExpressions.Regex.Replace(value.ToString(), @"\s*\n\s*", " ");
+                    return text == value.GetType().FullName ? "{" + TypeName(value.GetType(), true) + "}" : text.StartsWith("{", StringComparison.Ordinal) ? text : "{" + text + "}";
             }
         }
 

@@ -1,0 +1,162 @@
+// The start: loads example/Debuggee into this process, lets the debugger engine stand-in create the components
+// that the manifest names, stops in a debuggee function and prints what the debugger's windows would show.
+//   dotnet run --project example/Host -- <function> [argument ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Microsoft.VisualStudio.Debugger.CallStack;
+using Microsoft.VisualStudio.Debugger.Engine;
+using Microsoft.VisualStudio.Debugger.Evaluation;
+
+namespace Host
+{
+    internal static class Program
+    {
+        private const string EnabledSetting = "debugging.fsharpExpressionEvaluator.enabled";
+
+        private static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("usage: Host <function> [argument ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]");
+                return 2;
+            }
+            string function = args[0];
+            List<string> arguments = new List<string>();
+            List<string> evals = new List<string>();
+            (string target, string value)? assign = null;
+            bool? setting = null;
+            for (int i = 1; i < args.Length; i++)
+            {
+                if (args[i] == "--eval") evals.Add(args[++i]);
+                else if (args[i] == "--assign") { assign = (args[i + 1], args[i + 2]); i += 2; }
+                else if (args[i] == "--setting") setting = bool.Parse(args[++i].Substring("enabled=".Length));
+                else arguments.Add(args[i]);
+            }
+            if (Environment.GetEnvironmentVariable("FSHARP_EE_LOG") == null)
+                Environment.SetEnvironmentVariable("FSHARP_EE_LOG", Path.Combine(Path.GetTempPath(), "fsharp-ee-host.log"));
+
+            SettingsStandIn settings = null;
+            if (setting != null) settings = Package.Start(EnabledSetting, setting.Value);
+
+            DebuggerEngine engine = new DebuggerEngine(Path.Combine(AppContext.BaseDirectory, "FSharp.ExpressionEvaluator.vsdconfigxml"), Console.Out);
+            Console.WriteLine("engine: components created from the manifest: " + (engine.Components.Any() ? string.Join(", ", engine.Components) : "none"));
+            Assembly debuggee = Assembly.Load("Debuggee");
+            var modules = engine.LoadModules(debuggee);
+            Console.WriteLine("engine: module loads notified: " + string.Join(", ", modules.Select(m => m.Name)));
+
+            MethodInfo method = FindFunction(debuggee, function);
+            object[] values = Arguments(debuggee, ref method, arguments);
+            DkmStackWalkFrame frame = engine.Stop(method, values);
+
+            Console.WriteLine();
+            Console.WriteLine("Call Stack");
+            string name = engine.GetFrameName(frame, DkmVariableInfoFlags.Names | DkmVariableInfoFlags.Types | DkmVariableInfoFlags.Values);
+            Console.WriteLine("  frame name:   " + name + "    [" + engine.Answered + "]");
+            string returnType = engine.GetFrameReturnType(frame);
+            Console.WriteLine("  return type:  " + returnType + "    [" + engine.Answered + "]");
+            string methodName = engine.GetMethodName(frame, DkmVariableInfoFlags.Names | DkmVariableInfoFlags.Types);
+            Console.WriteLine("  method name:  " + methodName + "    [" + engine.Answered + "]");
+
+            Console.WriteLine();
+            DkmEvaluationResult[] locals = engine.GetLocals(frame);
+            Console.WriteLine("Locals    [" + engine.Answered + "]");
+            foreach (DkmEvaluationResult local in locals) Print(engine, local, "  ", 1);
+
+            foreach (string text in evals)
+            {
+                Console.WriteLine();
+                DkmEvaluationResult result = engine.Evaluate(frame, text);
+                Console.WriteLine("Watch: " + text + "    [" + engine.Answered + "]");
+                Print(engine, result, "  ", 1);
+            }
+
+            if (assign != null)
+            {
+                Console.WriteLine();
+                Console.WriteLine("Assign: " + assign.Value.target + " <- " + assign.Value.value);
+                DkmEvaluationResult before = engine.Evaluate(frame, assign.Value.target);
+                Print(engine, before, "  before: ", 0);
+                string error = engine.Assign(frame, before, assign.Value.value);
+                Console.WriteLine("  " + (error ?? "assigned") + "    [" + engine.Answered + "]");
+                Print(engine, engine.Evaluate(frame, assign.Value.target), "  after:  ", 0);
+            }
+
+            if (settings != null) Package.Flip(settings, EnabledSetting, !setting.Value);
+            return 0;
+        }
+
+        private static MethodInfo FindFunction(Assembly debuggee, string function)
+        {
+            foreach (Type type in debuggee.GetExportedTypes())
+                foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                    if (m.Name == function || type.Name + "." + m.Name == function) return m;
+            throw new ArgumentException("the debuggee has no function " + function);
+        }
+
+        /// <summary>A literal for a primitive or string parameter, else the name of a module-level value.</summary>
+        private static object[] Arguments(Assembly debuggee, ref MethodInfo method, List<string> texts)
+        {
+            ParameterInfo[] parameters = method.GetParameters();
+            if (texts.Count != parameters.Length)
+                throw new ArgumentException(method.Name + " takes " + parameters.Length + " argument(s): " + string.Join(", ", parameters.Select(p => p.Name)));
+            object[] values = new object[parameters.Length];
+            Dictionary<Type, Type> inferred = new Dictionary<Type, Type>();
+            for (int i = 0; i < values.Length; i++)
+            {
+                Type t = parameters[i].ParameterType;
+                values[i] = t == typeof(string) || t.IsPrimitive || t == typeof(decimal)
+                    ? Convert.ChangeType(texts[i], t, CultureInfo.InvariantCulture)
+                    : ModuleValue(debuggee, texts[i]);
+                if (values[i] != null) Infer(t, values[i].GetType(), inferred);
+            }
+            if (method.IsGenericMethodDefinition)
+                method = method.MakeGenericMethod(method.GetGenericArguments().Select(g => inferred.TryGetValue(g, out Type a) ? a : typeof(object)).ToArray());
+            return values;
+        }
+
+        private static void Infer(Type parameter, Type argument, Dictionary<Type, Type> inferred)
+        {
+            if (parameter.IsGenericParameter) { inferred.TryAdd(parameter, argument); return; }
+            if (!parameter.ContainsGenericParameters) return;
+            for (Type a = argument; a != null; a = a.BaseType)
+                if (a.IsGenericType && a.GetGenericTypeDefinition() == parameter.GetGenericTypeDefinition())
+                {
+                    Type[] ps = parameter.GetGenericArguments(), args = a.GetGenericArguments();
+                    for (int i = 0; i < ps.Length; i++) Infer(ps[i], args[i], inferred);
+                    return;
+                }
+        }
+
+        private static object ModuleValue(Assembly debuggee, string name)
+        {
+            foreach (Type type in debuggee.GetExportedTypes())
+            {
+                PropertyInfo p = type.GetProperty(name, BindingFlags.Public | BindingFlags.Static);
+                if (p != null) return p.GetValue(null);
+            }
+            throw new ArgumentException("the debuggee has no module-level value " + name);
+        }
+
+        private static void Print(DebuggerEngine engine, DkmEvaluationResult result, string indent, int depth)
+        {
+            if (result is DkmSuccessEvaluationResult s)
+            {
+                Console.WriteLine(indent + s.Name + " = " + s.Value + " : " + s.Type + (s.Flags.HasFlag(DkmEvaluationResultFlags.Expandable) ? "  [+]" : ""));
+                if (depth > 0 && s.Flags.HasFlag(DkmEvaluationResultFlags.Expandable))
+                {
+                    string answered = engine.Answered;
+                    foreach (DkmEvaluationResult child in engine.GetChildren(s)) Print(engine, child, indent + "    ", depth - 1);
+                    Console.WriteLine(indent + "    (children: " + engine.Answered + ")");
+                }
+            }
+            else if (result is DkmFailedEvaluationResult f)
+                Console.WriteLine(indent + f.Name + ": " + f.ErrorMessage);
+            else
+                Console.WriteLine(indent + result.Name + ": (" + result.GetType().Name + ")");
+        }
+    }
+}
