@@ -72,6 +72,11 @@ namespace Host
                 DkmEvaluationResult result = engine.Evaluate(frame, text);
                 Console.WriteLine("Watch: " + text + "    [" + engine.Answered + "]");
                 Print(engine, result, "  ", 1);
+                if (result is DkmSuccessEvaluationResult s && s.Type == "string")
+                {
+                    string text = engine.GetUnderlyingString(result);
+                    Console.WriteLine("  underlying string (visualizer): " + text + "    [" + engine.Answered + "]");
+                }
             }
 
             if (assign != null)
