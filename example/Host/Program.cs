@@ -74,8 +74,8 @@ namespace Host
                 Print(engine, result, "  ", 1);
                 if (result is DkmSuccessEvaluationResult s && s.Type == "string")
                 {
-                    string text = engine.GetUnderlyingString(result);
-                    Console.WriteLine("  underlying string (visualizer): " + text + "    [" + engine.Answered + "]");
+                    string underlying = engine.GetUnderlyingString(result);
+                    Console.WriteLine("  underlying string (visualizer): " + underlying + "    [" + engine.Answered + "]");
                 }
             }
 
