@@ -30,10 +30,10 @@ namespace y
             }
             catch (Exception ex)
             {
-                // Non-Exception throws arrive wrapped; unwrapping logs the thrown object itself
-                // rather than the wrapper.
+                // Non-Exception throws arrive wrapped; such an object is no exception, so the
+                // wrapper is logged.
                 object obj = !(ex is System.Runtime.CompilerServices.RuntimeWrappedException runtimeWrappedException) ? (object)ex : runtimeWrappedException.WrappedException;
-                Exception exn = (Exception)obj;
+                Exception exn = obj as Exception ?? ex;
                 Log.exn("RP", "Type column of '" + resultName + "'", exn);
                 // If retyping fails, the untouched result from r is returned, so only the type
                 // column is affected.
@@ -54,7 +54,7 @@ namespace y
             catch (Exception ex)
             {
                 object obj = !(ex is System.Runtime.CompilerServices.RuntimeWrappedException runtimeWrappedException) ? (object)ex : runtimeWrappedException.WrappedException;
-                Exception exn = (Exception)obj;
+                Exception exn = obj as Exception ?? ex;
                 Log.exn("RP", "GetChildren '" + result.Name + "'", exn);
                 // Errors raised while expanding are still reported through the completion routine,
                 // so the caller always receives a result.
@@ -70,7 +70,7 @@ namespace y
           DkmCompletionRoutine<DkmGetChildrenAsyncResult> completionRoutine,
           DkmEvaluationResult original)
         {
-            WorkLists.complete<DkmGetChildrenAsyncResult>("RP", b.ag.bk.hg, workList, new b.ag.bl(inspectionContext, initialRequestSize, original), new b.ag.bm(result, completionRoutine));
+            WorkLists.complete<DkmGetChildrenAsyncResult>("RP", ResultProviderStartup.GetChildrenLabel.Instance, workList, new ResultProviderStartup.GetChildrenCall(inspectionContext, initialRequestSize, original), new ResultProviderStartup.GetChildrenCompletion(result, completionRoutine));
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace y
           int i,
           bool editable)
         {
-            return new b.ag.bc(workList, context, parent, rows, k, results, frame, i, editable);
+            return new ResultProviderStartup.RowResult(workList, context, parent, rows, k, results, frame, i, editable);
         }
 
         internal static void gu(
@@ -117,20 +117,20 @@ namespace y
                 if (rows[i] is Row.ChildRow childRow)
                 {
                     FSharpValues.Child child = childRow.item;
-                    string str = child.ja?.Value;
-                    IValue value = child.iy.Value;
+                    string str = child.fullName?.Value;
+                    IValue value = child.value.Value;
                     if (value is ConcordValue concordValue)
                     {
-                        DkmClrType declaredType = ResultProvider.clrType(concordValue.value.Type.AppDomain, child.iz);
+                        DkmClrType declaredType = ResultProvider.clrType(concordValue.value.Type.AppDomain, child.declaredType);
                         // The continuation built by gt is handed the index i, so the next row
                         // starts only after this child's evaluation completes; returning here
                         // stops this pass from writing further rows.
-                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new b.ag.bd(child), workList, new b.ag.be(context, child, str, concordValue, declaredType), af.gt(workList, context, parent, rows, k, results, frame, i, child.jb));
+                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.RowLabel(child), workList, new ResultProviderStartup.GetRowResult(context, child, str, concordValue, declaredType), af.gt(workList, context, parent, rows, k, results, frame, i, child.editable));
                         return;
                     }
                     // A child whose value is not a ConcordValue becomes a failed row carrying its
                     // error text, so one unreadable value does not stop the rest of the expansion.
-                    results[i] = DkmFailedEvaluationResult.Create(context, frame, child.ix, str, value.Error, DkmEvaluationResultFlags.None, (DkmDataItem)null);
+                    results[i] = DkmFailedEvaluationResult.Create(context, frame, child.name, str, value.Error, DkmEvaluationResultFlags.None, (DkmDataItem)null);
                 }
                 else
                     results[i] = ResultProvider.rawViewRow(context, frame, parent);

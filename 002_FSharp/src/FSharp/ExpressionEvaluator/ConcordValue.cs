@@ -29,12 +29,17 @@ namespace FSharp.ExpressionEvaluator {
         internal static int gn;
         
         /// <summary>
-        /// Touching ConcordModule.init forces that module's static initialisation before any
+        /// Touching LmrTypeClosures.initialized forces that module's static initialisation before any
         /// ConcordValue member runs.
         /// </summary>
         static ConcordValue() {
-            Internal.ConcordModule.init = 0;
-            _ = Internal.ConcordModule.init;
+            LmrTypeClosures.initialized = 0;
+            _ = LmrTypeClosures.initialized;
+        }
+        
+        internal ConcordValue(DkmClrValue value, DkmInspectionContext context) {
+            this.value = value;
+            this.context = context;
         }
         
         /// <summary>
@@ -43,7 +48,7 @@ namespace FSharp.ExpressionEvaluator {
         /// </summary>
         internal static IValue Failed(string message)
         {
-            return new Internal.ConcordModule.FailedValue(message);
+            return new LmrTypeClosures.UnreadableValue { message = message };
         }
         
         internal DkmClrValue Value
@@ -62,6 +67,16 @@ namespace FSharp.ExpressionEvaluator {
             get {
                 DkmClrType type = this.value.Type;
                 return LmrType.into(LmrType.typesOf(type.AppDomain.RuntimeInstance), type.GetLmrType());
+            }
+        }
+        
+        /// <summary>
+        /// A value the engine could not read carries its error text as the host object.
+        /// </summary>
+        string IValue.Error
+        {
+            get {
+                return this.value.ValueFlags.HasFlag(DkmClrValueFlags.Error) ? (string)this.value.HostObjectValue : null;
             }
         }
         
@@ -90,11 +105,11 @@ namespace FSharp.ExpressionEvaluator {
                 ivalue = new ConcordValue(this.value.GetMemberValue(name, 4, null, this.context), this.context);
             }
             catch (Exception ex) {
-                // Non-Exception throws arrive wrapped, so the inner object's message is shown
-                // instead of the wrapper's.
+                // Non-Exception throws arrive wrapped; the inner object is no exception, so the
+                // wrapper's message, which names it, is shown.
                 Exception ex2 = ex switch
                 {
-                    RuntimeWrappedException obj => (Exception)obj.WrappedException,
+                    RuntimeWrappedException obj => obj.WrappedException as Exception ?? obj,
                     _ => ex,
                 };
                 ivalue = ConcordValue.Failed($"{name}: {ex2.Message}");
@@ -130,7 +145,7 @@ namespace FSharp.ExpressionEvaluator {
             catch (Exception ex) {
                 Exception ex2 = ex switch
                 {
-                    RuntimeWrappedException obj => (Exception)obj.WrappedException,
+                    RuntimeWrappedException obj => obj.WrappedException as Exception ?? obj,
                     _ => ex,
                 };
                 ivalue = ConcordValue.Failed($"[{index.ToString(System.Globalization.CultureInfo.InvariantCulture)}]: {ex2.Message}");

@@ -12,6 +12,11 @@ namespace FSharp.ExpressionEvaluator
     {
         internal Microsoft.FSharp.Collections.FSharpList<string> names;
         internal Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrValue clrValue;
+        internal CompilerGeneratedData(Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrValue clrValue, Microsoft.FSharp.Collections.FSharpList<string> names)
+        {
+            this.clrValue = clrValue;
+            this.names = names;
+        }
     }
 
     /// <summary>
@@ -25,6 +30,13 @@ namespace FSharp.ExpressionEvaluator
         internal string fullName;
         internal Microsoft.VisualStudio.Debugger.Clr.DkmClrType declaredType;
         internal Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrValue clrValue;
+        internal FSharpResultData(Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrValue clrValue, FSharp.ExpressionEvaluator.IValue value, Microsoft.VisualStudio.Debugger.Clr.DkmClrType declaredType, string fullName)
+        {
+            this.clrValue = clrValue;
+            this.value = value;
+            this.declaredType = declaredType;
+            this.fullName = fullName;
+        }
     }
 
     interface IType
@@ -104,6 +116,10 @@ namespace FSharp.ExpressionEvaluator
     class ParentNameData : Microsoft.VisualStudio.Debugger.DkmDataItem
     {
         internal string fullName;
+        internal ParentNameData(string fullName)
+        {
+            this.fullName = fullName;
+        }
     }
 
     /// <summary>
@@ -113,6 +129,10 @@ namespace FSharp.ExpressionEvaluator
     class RawViewData : Microsoft.VisualStudio.Debugger.DkmDataItem
     {
         internal FSharp.ExpressionEvaluator.FSharpResultData parent;
+        internal RawViewData(FSharp.ExpressionEvaluator.FSharpResultData parent)
+        {
+            this.parent = parent;
+        }
     }
 
     /// <summary>
@@ -124,6 +144,11 @@ namespace FSharp.ExpressionEvaluator
     {
         internal FSharp.ExpressionEvaluator.FSharpResultData sequence;
         internal Microsoft.VisualStudio.Debugger.Evaluation.DkmEvaluationResult original;
+        internal RetypedData(Microsoft.VisualStudio.Debugger.Evaluation.DkmEvaluationResult original, FSharp.ExpressionEvaluator.FSharpResultData sequence)
+        {
+            this.original = original;
+            this.sequence = sequence;
+        }
     }
 
     /// <summary>
@@ -135,5 +160,24 @@ namespace FSharp.ExpressionEvaluator
     {
         internal FSharp.ExpressionEvaluator.FSharpValues.Paged<FSharp.ExpressionEvaluator.Row> rows;
         internal FSharp.ExpressionEvaluator.FSharpResultData parent;
+        internal RowsData(FSharp.ExpressionEvaluator.FSharpResultData parent, FSharp.ExpressionEvaluator.FSharpValues.Paged<FSharp.ExpressionEvaluator.Row> rows)
+        {
+            this.parent = parent;
+            this.rows = rows;
+        }
+    }
+
+    /// <summary>
+    /// Every row of a static expansion. Only the first page is returned at once; GetItems pages
+    /// the rest from here.
+    /// </summary>
+    [Serializable]
+    class SequenceRowsData : Microsoft.VisualStudio.Debugger.DkmDataItem
+    {
+        internal Microsoft.VisualStudio.Debugger.Evaluation.DkmEvaluationResult[] rows;
+        internal SequenceRowsData(Microsoft.VisualStudio.Debugger.Evaluation.DkmEvaluationResult[] rows)
+        {
+            this.rows = rows;
+        }
     }
 }

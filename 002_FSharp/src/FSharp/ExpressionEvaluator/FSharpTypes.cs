@@ -26,15 +26,15 @@ namespace FSharp.ExpressionEvaluator
             var attribute = Types.attribute(CompilationRepresentation, t.Attributes);
             // TailOrNull being non-null means the argument list has at least one element, so
             // HeadOrDefault is a real value.
-            if (attribute != null && attribute.Value.ConstructorArguments.TailOrNull != null)
+            if (attribute != null && attribute.Value.Args.TailOrNull != null)
             {
-                return Convert.ToInt32(attribute.Value.ConstructorArguments.HeadOrDefault);
+                return Convert.ToInt32(attribute.Value.Args.HeadOrDefault);
             }
             return 0;
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, UnionInfo>, UnionInfo>> unionInfoCache => unionInfoCacheValue;
+        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, UnionInfo>, UnionInfo>> unionInfoCache => StartupCode.ExpressionEvaluator.FSharpTypes.unionInfoCache;
 
         /// <summary>
         /// The cache is handed the type and a builder. The builder runs only for a type the cache
@@ -46,7 +46,7 @@ namespace FSharp.ExpressionEvaluator
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, Shape>, Shape>> shapeCache => shapeCacheValue;
+        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, Shape>, Shape>> shapeCache => StartupCode.ExpressionEvaluator.FSharpTypes.shapeCache;
 
         [CompilationArgumentCounts(new int[] { 1, 1 })]
         internal static bool hasDefinition(string name, IType t)
@@ -97,10 +97,10 @@ namespace FSharp.ExpressionEvaluator
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, Dictionary<int, FSharpList<ShapeField>>>, Dictionary<int, FSharpList<ShapeField>>>> caseFieldCache => caseFieldCacheValue;
+        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, Dictionary<int, FSharpList<ShapeField>>>, Dictionary<int, FSharpList<ShapeField>>>> caseFieldCache => StartupCode.ExpressionEvaluator.FSharpTypes.shapeFieldsByCaseCache;
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, FSharpList<ShapeField>>, FSharpList<ShapeField>>> recordFieldCache => recordFieldCacheValue;
+        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, FSharpList<ShapeField>>, FSharpList<ShapeField>>> recordFieldCache => StartupCode.ExpressionEvaluator.FSharpTypes.shapeFieldsCache;
 
         /// <summary>
         /// Memoised per type. The fields come from fieldsOf with the single-tag record matcher.
@@ -111,16 +111,16 @@ namespace FSharp.ExpressionEvaluator
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static IDictionary<string, string> abbreviations => abbreviationsValue;
+        internal static IDictionary<string, string> abbreviations => StartupCode.ExpressionEvaluator.FSharpTypes.primitiveTypeNames;
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static IDictionary<string, string> postfix => postfixValue;
+        internal static IDictionary<string, string> postfix => StartupCode.ExpressionEvaluator.FSharpTypes.postfixTypeNames;
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static IDictionary<string, string> renamed => renamedValue;
+        internal static IDictionary<string, string> renamed => StartupCode.ExpressionEvaluator.FSharpTypes.genericTypeNames;
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpSet<string> keywords => keywordsValue;
+        internal static FSharpSet<string> keywords => StartupCode.ExpressionEvaluator.FSharpTypes.keywords;
 
         /// <summary>
         /// Returns the name unchanged when it is a plain identifier: a letter or '_' first, then
@@ -358,7 +358,7 @@ namespace FSharp.ExpressionEvaluator
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, FSharpOption<IType>>, FSharpOption<IType>>> seqTypeCache => seqTypeCacheValue;
+        internal static FSharpFunc<IType, FSharpFunc<FSharpFunc<IType, FSharpOption<IType>>, FSharpOption<IType>>> seqTypeCache => StartupCode.ExpressionEvaluator.FSharpTypes.optionalTypeCache;
 
         internal static FSharpOption<IType> seqType(IType t)
         {
@@ -529,6 +529,75 @@ namespace FSharp.ExpressionEvaluator
             return false;
         }
 
+        internal static string typeName(IType t)
+        {
+            return render(t).Item1;
+        }
+
+        /// <summary>
+        /// Like fsharpIdent, but a compiler name containing '@' is kept as it is.
+        /// </summary>
+        internal static string displayIdent(string name)
+        {
+            return name.Contains("@") ? name : fsharpIdent(name);
+        }
+
+        /// <summary>
+        /// The name without its arity; a module compiled with a "Module" suffix beside a same-named
+        /// type loses the suffix, so "ListModule" becomes "List".
+        /// </summary>
+        internal static string sourceName(IType t)
+        {
+            var name = stripArity(t.Name);
+            if (name.EndsWith("Module") && hasModuleSuffix(t, name, null))
+            {
+                return name.Substring(0, name.Length - "Module".Length);
+            }
+            return name;
+        }
+
+        /// <summary>
+        /// The element types in order; the eighth argument of a long tuple holds the rest, which is
+        /// flattened in.
+        /// </summary>
+        internal static FSharpList<IType> tupleTypes(IType t)
+        {
+            var args = t.GenericArguments;
+            if (args.Length == 8)
+            {
+                return Operators.op_Append<IType>(ListModule.Take<IType>(7, args), tupleTypes(args[7]));
+            }
+            return args;
+        }
+
+        /// <summary>
+        /// The mapped properties of the type and its bases that `matches` accepts, one per name,
+        /// in field order.
+        /// </summary>
+        internal static FSharpList<ShapeField> fieldsOf(IType t, FSharpFunc<FSharpList<int>, FSharpOption<int>> matches)
+        {
+            var mapped = SeqModule.Choose<Property, Tuple<int, ShapeField>>(new MappedField(t, matches), SeqModule.Collect<IType, FSharpList<Property>, Property>(TypeProperties.Instance, Types.hierarchy(t)));
+            return ListModule.Map<Tuple<int, ShapeField>, ShapeField>(FSharpFunc<Tuple<int, ShapeField>, ShapeField>.FromConverter(x => x.Item2), ListModule.SortBy<Tuple<int, ShapeField>, int>(FieldTag.Instance, ListModule.OfSeq(SeqModule.DistinctBy<Tuple<int, ShapeField>, string>(FieldName.Instance, mapped))));
+        }
+
+        /// <summary>
+        /// Memoised per type in a table keyed by case index.
+        /// </summary>
+        internal static FSharpList<ShapeField> unionCaseFields(IType t, UnionCase c)
+        {
+            var table = FSharpFunc<IType, FSharpFunc<IType, Dictionary<int, FSharpList<ShapeField>>>>.InvokeFast<Dictionary<int, FSharpList<ShapeField>>>(caseFieldCache, t, NewCaseFieldTable.Instance);
+            lock (table)
+            {
+                FSharpList<ShapeField> fields;
+                if (!table.TryGetValue(c.Index, out fields))
+                {
+                    fields = fieldsOf(t, new CaseFieldMatch(c));
+                    table[c.Index] = fields;
+                }
+                return fields;
+            }
+        }
+
         [CompilationMapping(SourceConstructFlags.RecordType | SourceConstructFlags.NonPublicRepresentation), Serializable]
         internal sealed class UnionCase : IEquatable<UnionCase>, IStructuralEquatable, IComparable<UnionCase>, IComparable, IStructuralComparable
         {
@@ -626,6 +695,13 @@ namespace FSharp.ExpressionEvaluator
             [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.UnionCase, 3), DebuggerBrowsable(DebuggerBrowsableState.Never)]internal static RecordKind FSharpException => _unique_FSharpException;
             [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]internal bool IsFSharpException => Tag == 3;
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]internal static readonly RecordKind _unique_FSharpException = new RecordKind(3);
+            internal static class Tags
+            {
+                internal const int Record = 0;
+                internal const int AnonymousRecord = 1;
+                internal const int RefCell = 2;
+                internal const int ExceptionRecord = 3;
+            }
             [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]internal int Tag => _tag;
             [SpecialName, DebuggerNonUserCode]internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,string>)new PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,string>("%+0.8A")).Invoke(this); }
             public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,RecordKind>)new PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,RecordKind>("%+A")).Invoke(this); }
@@ -682,6 +758,21 @@ namespace FSharp.ExpressionEvaluator
             [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.UnionCase, 11), DebuggerBrowsable(DebuggerBrowsableState.Never)]internal static Shape NotFSharp => _unique_NotFSharp;
             [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]internal bool IsNotFSharp => Tag == 11;
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]internal static readonly Shape _unique_NotFSharp = new Shape(11);
+            internal static class Tags
+            {
+                internal const int UnitShape = 0;
+                internal const int ListShape = 1;
+                internal const int ArrayShape = 2;
+                internal const int TupleShape = 3;
+                internal const int UnionShape = 4;
+                internal const int RecordShape = 5;
+                internal const int FunctionShape = 6;
+                internal const int MapShape = 7;
+                internal const int SetShape = 8;
+                internal const int LazyShape = 9;
+                internal const int BigIntegerShape = 10;
+                internal const int OtherShape = 11;
+            }
             [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]internal int Tag => _tag;
             [SpecialName, DebuggerNonUserCode]internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,string>)new PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,string>("%+0.8A")).Invoke(this); }
             public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,Shape>)new PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,Shape>("%+A")).Invoke(this); }
@@ -837,6 +928,28 @@ namespace FSharp.ExpressionEvaluator
         {
             [DebuggerNonUserCode]
             internal UnionInfoBuilder(){}
+            /// <summary>
+            /// The cases are the static members mapped as union cases (kind 8) with their index: NewX
+            /// or a compiled name for a case with fields, get_X for one without. The bool marks a
+            /// case without fields; with UseNullAsTrueValue (8) such a case is the null value.
+            /// </summary>
+            public override UnionInfo Invoke(IType u)
+            {
+                var found = new List<Tuple<UnionCase, bool>>();
+                foreach (var m in u.Methods)
+                {
+                    var mapping = CompilationMapping.tryGet(m.Attributes);
+                    if (m.IsStatic && mapping != null && mapping.Value.Length == 2 && (mapping.Value.Head & 31) == 8)
+                    {
+                        var nullary = m.Name.StartsWith("get_");
+                        var name = nullary ? m.Name.Substring(4) : m.Name.StartsWith("New") ? m.Name.Substring(3) : m.Name;
+                        found.Add(new Tuple<UnionCase, bool>(new UnionCase(name, mapping.Value.Tail.Head), nullary));
+                    }
+                }
+                var cases = ListModule.SortBy<Tuple<UnionCase, bool>, int>(CaseIndex.Instance, ListModule.OfSeq(found));
+                var nullCase = (FSharpTypes.representationFlags(u) & 8) != 0 ? ListModule.TryFind<Tuple<UnionCase, bool>>(CaseHasTag.Instance, cases) : null;
+                return new UnionInfo(u, ArrayModule.OfList(ListModule.Map<Tuple<UnionCase, bool>, UnionCase>(FSharpFunc<Tuple<UnionCase, bool>, UnionCase>.FromConverter(x => x.Item1), cases)), nullCase == null ? null : FSharpOption<UnionCase>.Some(nullCase.Value.Item1), Types.tryField(u, "_tag") != null);
+            }
             internal static readonly UnionInfoBuilder Instance = new UnionInfoBuilder();
         }
         [Serializable]
@@ -920,7 +1033,7 @@ namespace FSharp.ExpressionEvaluator
                     {
                         return null;
                     }
-                    return FSharpOption<Tuple<int, ShapeField>>.Some(new Tuple<int, ShapeField>(tag.Value, new ShapeField(p.Name, p.Type, backingField.Value)));
+                    return FSharpOption<Tuple<int, ShapeField>>.Some(new Tuple<int, ShapeField>(tag.Value, new ShapeField(p.Name, p.PropertyType, backingField.Value)));
                 }
                 return null;
             }
@@ -1093,7 +1206,7 @@ namespace FSharp.ExpressionEvaluator
         internal static class Variable
         {
             [CompilationMapping(SourceConstructFlags.Value)]
-            internal static Guid payloadId => variablePayloadId;
+            internal static Guid payloadId => StartupCode.ExpressionEvaluator.FSharpTypes.languageId;
 
             /// <summary>
             /// Layout is one byte of value 1, then UTF-8 text made of "mutable" or an empty string,
@@ -1133,13 +1246,41 @@ namespace FSharp.ExpressionEvaluator
         internal static class CompilerGenerated
         {
             [CompilationMapping(SourceConstructFlags.Value)]
-            internal static Guid payloadId => compilerGeneratedPayloadId;
+            internal static Guid payloadId => StartupCode.ExpressionEvaluator.FSharpTypes.vendorId;
+
+            /// <summary>
+            /// One byte of value 1, then the names as UTF-8 text, one per line.
+            /// </summary>
+            internal static byte[] encode(FSharpList<string> parts)
+            {
+                return ArrayModule.Append<byte>(new byte[] { 1 }, Encoding.UTF8.GetBytes(string.Join("\n", parts)));
+            }
+
+            [CompilationArgumentCounts(new int[] { 1, 1 })]
+            internal static FSharpOption<FSharpList<string>> tryDecode(Guid id, byte[] payload)
+            {
+                var decoded = Payload.tryDecode(payloadId, id, payload);
+                if (decoded == null)
+                {
+                    return null;
+                }
+                return FSharpOption<FSharpList<string>>.Some(ListModule.OfArray<string>(decoded.Value.Split('\n')));
+            }
         }
         [CompilationMapping(SourceConstructFlags.Module)]
         internal static class TypeInfo
         {
             [CompilationMapping(SourceConstructFlags.Value)]
-            internal static Guid payloadId => typeInfoPayloadId;
+            internal static Guid payloadId => StartupCode.ExpressionEvaluator.FSharpTypes.componentId;
+
+            /// <summary>
+            /// The F# type name written as one byte of value 1 and the UTF-8 text.
+            /// </summary>
+            [CompilationArgumentCounts(new int[] { 1, 1 })]
+            internal static FSharpOption<string> tryDecode(Guid id, byte[] payload)
+            {
+                return Payload.tryDecode(payloadId, id, payload);
+            }
         }
         [CompilationMapping(SourceConstructFlags.Module)]
         internal static class Payload

@@ -15,7 +15,7 @@ namespace FSharp.ExpressionEvaluator
   {
     internal static FSharpValues.Options defaultOptions
     {
-      get { return defaultOptionsValue; }
+      get { return b.q.ExpressionEvaluator.FSharpValues.DefaultOptions; }
     }
 
     /// <summary>
@@ -41,7 +41,7 @@ namespace FSharp.ExpressionEvaluator
     {
       if (v.IsNull)
         return u.NullCase;
-      if (u.HasTag)
+      if (u.HasTagField)
       {
         IValue tag = v.Field("_tag");
         if (isError(tag))
@@ -559,7 +559,7 @@ namespace FSharp.ExpressionEvaluator
               if (fields.Tail.IsEmpty)
               {
                 FSharpTypes.ShapeField field = fields.Head;
-                IValue fieldValue = v.Field(field.FieldName);
+                IValue fieldValue = v.Field(field.BackingField);
                 string text = elementPreview(options, depth, FSharpOption<IType>.Some(field.Type), fieldValue);
                 if (isUnionWithFields(fieldValue))
                   return @case.Name + " (" + text + ")";
@@ -692,7 +692,7 @@ namespace FSharp.ExpressionEvaluator
 
     internal static FSharpSet<string> primitiveTypes
     {
-      get { return primitiveTypeNames; }
+      get { return b.q.ExpressionEvaluator.FSharpValues.PrimitiveTypeNames; }
     }
 
     /// <summary>
@@ -964,6 +964,30 @@ namespace FSharp.ExpressionEvaluator
         return BitConverter.GetBytes(pointer.ToUInt32());
       }
       return BitConverter.GetBytes(Convert.ToUInt32(value));
+    }
+
+    /// <summary>
+    /// Reads a bigint from its sign and its magnitude words (little-endian); a small value has no
+    /// words and is its sign. None when a part cannot be read or there are more than maxBigIntWords
+    /// words.
+    /// </summary>
+    internal static FSharpOption<BigInteger> bigintValue(IValue v)
+    {
+      IValue sign = v.Field("_sign");
+      IValue bits = v.Field("_bits");
+      if (FSharpValues.IsNothing.Instance.Invoke(sign) || isError(bits))
+        return null;
+      int s = Convert.ToInt32(sign.HostValue);
+      if (bits.IsNull)
+        return FSharpOption<BigInteger>.Some(new BigInteger(s));
+      if (bits.ArrayLength > maxBigIntWords)
+        return null;
+      FSharpList<IValue> words = ListModule.Initialize<IValue>(bits.ArrayLength, FSharpFunc<int, IValue>.FromConverter(bits.Element));
+      if (ListModule.Exists<IValue>(FSharpValues.IsNothing.Instance, words))
+        return null;
+      // A trailing zero byte keeps the magnitude positive.
+      BigInteger magnitude = new BigInteger(ArrayModule.Append<byte>(ArrayModule.Concat<byte>(ListModule.Map<IValue, byte[]>(FSharpFunc<IValue, byte[]>.FromConverter(wordBytes), words)), new byte[] { 0 }));
+      return FSharpOption<BigInteger>.Some(s < 0 ? BigInteger.Negate(magnitude) : magnitude);
     }
 
     internal static string elementPreview(FSharpValues.Options options, int depth, FSharpOption<IType> declared, IValue v)
@@ -1298,7 +1322,7 @@ namespace FSharp.ExpressionEvaluator
       {
         // The tag field is read from the debuggee and converted to int before comparing with each
         // case's tag.
-        return c.Tag == Convert.ToInt32(this.tag.HostValue);
+        return c.Index == Convert.ToInt32(this.tag.HostValue);
       }
     }
 
@@ -1542,6 +1566,13 @@ namespace FSharp.ExpressionEvaluator
       {
         this.options = options;
       }
+      public override string Invoke(object item)
+      {
+        FSharpOption<string> text = FSharpValues.formatPrimitive(this.options.hex, item);
+        if (text != null)
+          return text.Value;
+        return item.ToString();
+      }
     }
 
     [Serializable()]
@@ -1601,7 +1632,7 @@ namespace FSharp.ExpressionEvaluator
       }
       public override string Invoke(FSharpTypes.ShapeField f)
       {
-        return FSharpValues.elementPreview(this.options, this.depth, FSharpOption<IType>.Some(f.Type), this.v.Field(f.FieldName));
+        return FSharpValues.elementPreview(this.options, this.depth, FSharpOption<IType>.Some(f.Type), this.v.Field(f.BackingField));
       }
     }
 
@@ -1620,7 +1651,7 @@ namespace FSharp.ExpressionEvaluator
       }
       public override Tuple<FSharpTypes.ShapeField, string> Invoke(FSharpTypes.ShapeField f)
       {
-        return new Tuple<FSharpTypes.ShapeField, string>(f, FSharpValues.elementPreview(this.options, this.depth, FSharpOption<IType>.Some(f.Type), this.v.Field(f.FieldName)));
+        return new Tuple<FSharpTypes.ShapeField, string>(f, FSharpValues.elementPreview(this.options, this.depth, FSharpOption<IType>.Some(f.Type), this.v.Field(f.BackingField)));
       }
     }
 
@@ -1929,7 +1960,7 @@ namespace FSharp.ExpressionEvaluator
       }
       public override IValue Invoke(Unit unitVar)
       {
-        return this.v.Field(this.f.FieldName);
+        return this.v.Field(this.f.BackingField);
       }
     }
 
@@ -1945,7 +1976,7 @@ namespace FSharp.ExpressionEvaluator
       public override FSharpValues.Child Invoke(Field f)
       {
         string name = f.Name;
-        FSharpOption<IType> declaredType = FSharpOption<IType>.Some(f.Type);
+        FSharpOption<IType> declaredType = FSharpOption<IType>.Some(f.FieldType);
         // Closure fields get no full name, so they cannot be re-evaluated or edited.
         FSharpOption<string> fullName = null;
         return new FSharpValues.Child(name, LazyExtensions.Create<IValue>(new FSharpValues.ClosureFieldValue(this.v, f)), declaredType, fullName, false);
@@ -2248,6 +2279,15 @@ namespace FSharp.ExpressionEvaluator
         T[] objArray = ArrayModule.OfList<T>(items);
         return new FSharpValues.Paged<T>(objArray.Length, new FSharpValues.Paged.ArrayItem<T>(objArray));
       }
+      /// <summary>
+      /// The items from start, at most count of them; a start past the end gives an empty page.
+      /// </summary>
+      internal static T[] page<T>(int start, int count, FSharpValues.Paged<T> items)
+      {
+        int first = start < items.count ? start : items.count;
+        int n = count < items.count - first ? count : items.count - first;
+        return ArrayModule.Initialize<T>(n, FSharpFunc<int, T>.FromConverter(j => items.item.Invoke(first + j)));
+      }
       internal static FSharpList<T> toList<T>(FSharpValues.Paged<T> items)
       {
         return ListModule.Initialize<T>(items.count, items.item);
@@ -2302,6 +2342,23 @@ namespace FSharp.ExpressionEvaluator
         // Reaches an exception field by casting to exn and matching the exception pattern; a
         // mismatch fails with the type name.
         return "(match (" + parent + " :> exn) with " + str + " " + positional(index, count) + " -> x | _ -> failwith \"not " + exceptionType.Name + "\")";
+      }
+      /// <summary>
+      /// Reaches field index of a union case by matching the case; a value of another case fails
+      /// with the case name.
+      /// </summary>
+      internal static string caseField(string parent, FSharpTypes.UnionInfo u, FSharpTypes.UnionCase c, int index, int count)
+      {
+        return "(match " + parent + " with " + FSharpTypes.sourcePathExpression(u.Type) + "." + FSharpTypes.fsharpIdent(c.Name) + " " + positional(index, count) + " -> x | _ -> failwith \"not " + c.Name + "\")";
+      }
+      /// <summary>
+      /// A pattern binding x at index and ignoring the rest, as in (_, x, _); x alone for one item.
+      /// </summary>
+      internal static string positional(int index, int count)
+      {
+        if (count == 1)
+          return "x";
+        return "(" + string.Join(", ", ListModule.Initialize<string>(count, FSharpFunc<int, string>.FromConverter(i => i == index ? "x" : "_"))) + ")";
       }
       internal static string structTupleItem(string parent, int index, int count)
       {

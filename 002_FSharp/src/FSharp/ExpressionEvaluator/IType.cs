@@ -644,6 +644,11 @@ internal class LmrTypesData : Microsoft.VisualStudio.Debugger.DkmDataItem
 /// dies with the object it is attached to, so cached descriptions never outlive that runtime.
 /// </summary>
 internal readonly System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> gl;
+internal LmrTypesData()
+{
+  this.gl = new System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType>();
+}
+
 internal System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> Types
 {
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -663,6 +668,10 @@ internal partial class LmrType : IType
 internal readonly Microsoft.VisualStudio.Debugger.Metadata.Type t;
 // static val gate: obj
 internal static object gate;
+// static-init progress: 2 once gate is set
+internal static int gm;
+// the names of the types in each app domain, built on first use
+internal static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Microsoft.VisualStudio.Debugger.Clr.DkmClrAppDomain, System.Lazy<System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type>>> typeNames = new System.Runtime.CompilerServices.ConditionalWeakTable<Microsoft.VisualStudio.Debugger.Clr.DkmClrAppDomain, System.Lazy<System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type>>>();
 // val ofType: Microsoft.VisualStudio.Debugger.Metadata.Type -> IType
 internal readonly Microsoft.FSharp.Core.FSharpFunc<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> ofType;
 // val attributes: Lazy<Microsoft.FSharp.Collections.FSharpList<AttributeData>>
@@ -675,7 +684,59 @@ internal readonly System.Lazy<Microsoft.FSharp.Collections.FSharpList<Property>>
 internal readonly System.Lazy<Microsoft.FSharp.Collections.FSharpList<IType>> interfaces;
 // val methods: Lazy<Microsoft.FSharp.Collections.FSharpList<Method>>
 internal readonly System.Lazy<Microsoft.FSharp.Collections.FSharpList<Method>> methods;
+// Touching LmrTypeClosures.initialized runs the static initialisation that sets gate.
+static LmrType()
+{
+  LmrTypeClosures.initialized = 0;
+  _ = LmrTypeClosures.initialized;
+}
+
+internal LmrType(Microsoft.VisualStudio.Debugger.Metadata.Type t, System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> types)
+{
+  this.t = t;
+  this.ofType = new LmrTypeClosures.IntoTypeFunc(types);
+  this.attributes = Microsoft.FSharp.Control.LazyExtensions.Create(new LmrTypeClosures.SafeCustomAttributes { @this = this });
+  this.fields = Microsoft.FSharp.Control.LazyExtensions.Create(new LmrTypeClosures.SafeFields { @this = this });
+  this.properties = Microsoft.FSharp.Control.LazyExtensions.Create(new LmrTypeClosures.SafeProperties { @this = this });
+  this.interfaces = Microsoft.FSharp.Control.LazyExtensions.Create(new LmrTypeClosures.SafeTypes { @this = this });
+  this.methods = Microsoft.FSharp.Control.LazyExtensions.Create(new LmrTypeClosures.SafeMethods { @this = this });
+}
+
 // Static members
+/// <summary>
+/// The type descriptions of one runtime instance, kept on it as a data item so they go away with it.
+/// </summary>
+internal static System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> typesOf(Microsoft.VisualStudio.Debugger.Clr.DkmClrRuntimeInstance runtime)
+{
+  if (System.Threading.Volatile.Read(ref LmrType.gm) < 2) {
+    Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
+}
+  lock (LmrType.gate) {
+    LmrTypesData data = runtime.GetDataItem<LmrTypesData>();
+    if (data == null) {
+      data = new LmrTypesData();
+      runtime.SetDataItem(Microsoft.VisualStudio.Debugger.DkmDataCreationDisposition.CreateAlways, data);
+}
+    return data.Types;
+}
+}
+
+/// <summary>
+/// Every type of the app domain's modules by full name (nested types joined with '+').
+/// </summary>
+internal static System.Lazy<System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type>> typesByName(Microsoft.VisualStudio.Debugger.Clr.DkmClrAppDomain appDomain)
+{
+  return LmrType.typeNames.GetValue(appDomain, d => new System.Lazy<System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type>>(() => {
+    System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type> names = new System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type>();
+    foreach (Microsoft.VisualStudio.Debugger.Clr.DkmClrModuleInstance m in d.GetClrModuleInstances()) {
+      foreach (Microsoft.VisualStudio.Debugger.Metadata.Type t in m.Assembly.GetTypes()) {
+        names[t.FullName] = t;
+}
+}
+    return names;
+}));
+}
+
 internal static IType Of(Microsoft.VisualStudio.Debugger.Clr.DkmClrType t)
 {
   // Descriptions are cached per runtime instance via typesOf, so asking twice for the same type in
@@ -763,6 +824,14 @@ string IType.DefinitionName
     // For a constructed generic type this gives the open definition's name, so every instantiation
     // of one generic type shares a DefinitionName. Non-generic types use FullName unchanged.
     return (this.t.IsGenericType ? this.t.GetGenericTypeDefinition().FullName : this.t.FullName);
+}
+}
+
+Microsoft.FSharp.Collections.FSharpList<IType> IType.GenericArguments
+{
+  get
+{
+    return (this.t.IsGenericType ? Microsoft.FSharp.Collections.ListModule.Map<Microsoft.VisualStudio.Debugger.Metadata.Type, IType>(this.ofType, Microsoft.FSharp.Collections.ListModule.OfArray(this.t.GetGenericArguments())) : Microsoft.FSharp.Collections.FSharpList<IType>.Empty);
 }
 }
 
@@ -872,7 +941,7 @@ internal static IType into(System.Collections.Concurrent.ConcurrentDictionary<Mi
     // GetOrAdd can run the factory more than once when two threads race on the same type. Only one
     // of the results is stored and returned to every caller, so a stray LmrType may be built and
     // then dropped, and its constructor should stay free of side effects.
-    return types.GetOrAdd(t, (t2 => new LmrType(t2)));
+    return types.GetOrAdd(t, new LmrTypeClosures.LmrTypeFactory(types).Invoke);
 }
 }
 

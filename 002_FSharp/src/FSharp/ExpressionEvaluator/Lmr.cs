@@ -26,13 +26,13 @@ namespace FSharp.ExpressionEvaluator
             catch (Exception ex)
             {
                 object error = ex;
-                // A thrown object that is not an Exception reaches here wrapped, so it is
-                // unwrapped to log the real thrown value.
+                // A thrown object that is not an Exception reaches here wrapped; being no
+                // exception, it is logged through its wrapper.
                 if (error is RuntimeWrappedException)
                 {
                     error = ((RuntimeWrappedException)error).WrappedException;
                 }
-                Exception exception = (Exception)error;
+                Exception exception = error as Exception ?? ex;
                 // Only the exception type name and message are logged; the stack trace is dropped.
                 Log.write("LMR", string.Concat(exception.GetType().Name, ": ", exception.Message));
                 // Any exception gives the fallback, so callers cannot tell a failed read from an
@@ -42,6 +42,24 @@ namespace FSharp.ExpressionEvaluator
             return result;
         }
 
+        /// <summary>
+        /// Each attribute as the full name of its type and its constructor argument values, in order.
+        /// </summary>
+        internal static FSharpList<AttributeData> attributes(System.Collections.Generic.IList<Microsoft.VisualStudio.Debugger.Metadata.CustomAttributeData> data)
+        {
+            return ListModule.Map<Microsoft.VisualStudio.Debugger.Metadata.CustomAttributeData, AttributeData>(FSharpFunc<Microsoft.VisualStudio.Debugger.Metadata.CustomAttributeData, AttributeData>.FromConverter(a =>
+                new AttributeData(a.Constructor.DeclaringType.FullName, ListModule.Map<Microsoft.VisualStudio.Debugger.Metadata.CustomAttributeTypedArgument, object>(FSharpFunc<Microsoft.VisualStudio.Debugger.Metadata.CustomAttributeTypedArgument, object>.FromConverter(arg => arg.Value), ListModule.OfSeq(a.ConstructorArguments)))), ListModule.OfSeq(data));
+        }
+
+        internal static IType type(Microsoft.VisualStudio.Debugger.Clr.DkmClrType t)
+        {
+            return LmrType.Of(t);
+        }
+
+        internal static Microsoft.VisualStudio.Debugger.Clr.DkmClrType clrType(Microsoft.VisualStudio.Debugger.Clr.DkmClrAppDomain appDomain, IType t)
+        {
+            return new ResultProviderStartup.CreateClrType(appDomain, t).Invoke(null);
+        }
     }
 
 }

@@ -88,6 +88,11 @@ namespace FSharp.ExpressionEvaluator
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public LmrType @this;
+            [System.Diagnostics.DebuggerNonUserCode]
+            internal CustomAttributesFunc(LmrType @this) : base()
+            {
+                this.@this = @this;
+            }
             public override FSharpList<AttributeData> Invoke(Unit unit)
             {
                 return Lmr.attributes(@this.t.GetCustomAttributesData());
@@ -339,13 +344,36 @@ namespace FSharp.ExpressionEvaluator
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public LmrType @this;
+            [System.Diagnostics.DebuggerNonUserCode]
+            internal FieldsFunc(LmrType @this) : base()
+            {
+                this.@this = @this;
+            }
+            /// <summary>
+            /// Only the fields declared on this type; Types.tryField walks the base types itself.
+            /// </summary>
+            public override FSharpList<Field> Invoke(Unit unit)
+            {
+                return ListModule.Map<FieldInfo, Field>(FSharpFunc<FieldInfo, Field>.FromConverter(f => new Field(f.Name, @this.ofType.Invoke(f.FieldType), f.IsStatic)), ListModule.OfArray(@this.t.GetFields(DeclaredMembers)));
+            }
         }
+
+        internal const System.Reflection.BindingFlags DeclaredMembers = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
 
         [Serializable]
         internal sealed partial class PropertiesFunc : FSharpFunc<Unit, FSharpList<Property>>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public LmrType @this;
+            [System.Diagnostics.DebuggerNonUserCode]
+            internal PropertiesFunc(LmrType @this) : base()
+            {
+                this.@this = @this;
+            }
+            public override FSharpList<Property> Invoke(Unit unit)
+            {
+                return ListModule.Map<PropertyInfo, Property>(FSharpFunc<PropertyInfo, Property>.FromConverter(p => new Property(p.Name, @this.ofType.Invoke(p.PropertyType), Lmr.safe(FSharpList<AttributeData>.Empty, new LmrTypeClosures.PropertyAttributesFunc(p)))), ListModule.OfArray(@this.t.GetProperties(DeclaredMembers)));
+            }
         }
 
         [Serializable]
@@ -353,6 +381,18 @@ namespace FSharp.ExpressionEvaluator
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public LmrType @this;
+            [System.Diagnostics.DebuggerNonUserCode]
+            internal TypesFunc(LmrType @this) : base()
+            {
+                this.@this = @this;
+            }
+            /// <summary>
+            /// The interfaces the type implements.
+            /// </summary>
+            public override FSharpList<IType> Invoke(Unit unit)
+            {
+                return ListModule.Map<Type, IType>(@this.ofType, ListModule.OfArray(@this.t.GetInterfaces()));
+            }
         }
 
         [Serializable]
@@ -360,6 +400,15 @@ namespace FSharp.ExpressionEvaluator
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public LmrType @this;
+            [System.Diagnostics.DebuggerNonUserCode]
+            internal MethodsFunc(LmrType @this) : base()
+            {
+                this.@this = @this;
+            }
+            public override FSharpList<Method> Invoke(Unit unit)
+            {
+                return ListModule.Map<MethodInfo, Method>(FSharpFunc<MethodInfo, Method>.FromConverter(m => new Method(m.Name, m.IsStatic, Lmr.safe(FSharpList<AttributeData>.Empty, new LmrTypeClosures.MethodAttributesFunc(m)))), ListModule.OfArray(@this.t.GetMethods(DeclaredMembers)));
+            }
         }
     }
 

@@ -22,6 +22,100 @@ namespace FSharp.ExpressionEvaluator
     internal static FSharpFunc<DkmClrCustomTypeInfo, FSharpOption<string>> fsharpTypeName;
     internal static FSharpFunc<DkmClrCustomTypeInfo, FSharpOption<FSharpList<string>>> compilerGeneratedNames;
     internal static FSharpFunc<DkmInspectionContext, DkmInspectionContext> rawContext;
+    // Static-init progress, raised by ResultProviderStartup as each value above is set.
+    internal static int go;
+
+    /// <summary>
+    /// Touching ResultProviderStartup.init runs the static initialisation that sets the values
+    /// above before any member reads them.
+    /// </summary>
+    static ResultProvider()
+    {
+      ResultProviderStartup.init = 0;
+      _ = ResultProviderStartup.init;
+    }
+
+    void IDkmClrResultProvider.GetResult(DkmClrValue clrValue, DkmWorkList workList, DkmClrType declaredType, DkmClrCustomTypeInfo customTypeInfo, DkmInspectionContext inspectionContext, ReadOnlyCollection<string> formatSpecifiers, string resultName, string resultFullName, DkmCompletionRoutine<DkmEvaluationAsyncResult> completionRoutine)
+    {
+      (IDisposable call, DkmCompletionRoutine<DkmEvaluationAsyncResult> k) = WorkLists.traced("RP", new ResultProviderStartup.GetResultLabel(resultName), completionRoutine);
+      using (call)
+      {
+        // F# rows are made unless the evaluator is switched off or the value is asked for raw
+        // (", raw", or the raw context of a Raw View row).
+        bool fsharp = Settings.enabled() && !hasSpecifier("raw", formatSpecifiers) && !inspectionContext.EvaluationFlags.HasFlag(DkmEvaluationFlags.ShowValueRaw);
+        FSharpOption<string> fsharpName = fsharp ? fsharpTypeName.Invoke(customTypeInfo) : null;
+        FSharpOption<FSharpList<string>> names = fsharp ? compilerGeneratedNames.Invoke(customTypeInfo) : null;
+        if (names != null)
+        {
+          k.Invoke(new DkmEvaluationAsyncResult(compilerGeneratedRow(clrValue, inspectionContext, resultName, names.Value)));
+          return;
+        }
+        FSharpOption<DkmSuccessEvaluationResult> row = fsharp ? tryCreate(clrValue, declaredType, fsharpName, inspectionContext, resultName, resultFullName) : null;
+        if (row != null)
+        {
+          k.Invoke(new DkmEvaluationAsyncResult(row.Value));
+          return;
+        }
+        // Otherwise the engine makes the row, and an F# row gets its type column and sequence
+        // preview afterwards.
+        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.GetResultLabel(resultName), workList, new ResultProviderStartup.GetResultCall(clrValue, declaredType, customTypeInfo, inspectionContext, formatSpecifiers, resultName, resultFullName), new ResultProviderStartup.GetResultCompletion(clrValue, declaredType, inspectionContext, resultName, k, fsharp, fsharpName));
+      }
+    }
+
+    void IDkmClrResultProvider.GetChildren(DkmEvaluationResult result, DkmWorkList workList, int initialRequestSize, DkmInspectionContext inspectionContext, DkmCompletionRoutine<DkmGetChildrenAsyncResult> completionRoutine)
+    {
+      (IDisposable call, DkmCompletionRoutine<DkmGetChildrenAsyncResult> k) = WorkLists.traced("RP", ResultProviderStartup.GetChildrenLabel.Instance, completionRoutine);
+      using (call)
+      {
+        ResultKind resultKind = ResultKind.Of(result);
+        // Each kind of row expands from its own data item; rows of the engine go back to it.
+        switch (resultKind.Tag)
+        {
+          case 0:
+            y.af.gq(result, k, new ResultProviderStartup.FSharpChildrenStep(result, workList, initialRequestSize, inspectionContext, k, ((ResultKind.FSharpResult) resultKind).Item));
+            break;
+          case 1:
+            rawViewChildren(((ResultKind.RawViewResult) resultKind).Item, workList, initialRequestSize, inspectionContext, k);
+            break;
+          case 2:
+            y.af.gq(result, k, new ResultProviderStartup.CompilerGeneratedChildrenStep(initialRequestSize, inspectionContext, k, ((ResultKind.CompilerGeneratedResult) resultKind).Item));
+            break;
+          case 3:
+            RetypedData retyped = ((ResultKind.RetypedResult) resultKind).Item;
+            if (retyped.sequence != null)
+              y.af.gq(result, k, new ResultProviderStartup.SequenceChildrenStep(workList, initialRequestSize, inspectionContext, k, retyped));
+            else
+              y.af.gr(workList, result, inspectionContext, initialRequestSize, k, retyped.original);
+            break;
+          default:
+            y.af.gr(workList, result, inspectionContext, initialRequestSize, k, result);
+            break;
+        }
+      }
+    }
+
+    void IDkmClrResultProvider.GetItems(DkmEvaluationResultEnumContext enumContext, DkmWorkList workList, int startIndex, int count, DkmCompletionRoutine<DkmEvaluationEnumAsyncResult> completionRoutine)
+    {
+      (IDisposable call, DkmCompletionRoutine<DkmEvaluationEnumAsyncResult> k) = WorkLists.traced("RP", ResultProviderStartup.GetItemsLabel.Instance, completionRoutine);
+      using (call)
+      {
+        // Rows of an F# expansion are evaluated a page at a time; a static expansion keeps its rows;
+        // any other enumeration belongs to the engine.
+        RowsData data = enumContext.GetDataItem<RowsData>();
+        if (data != null)
+        {
+          evaluateRows(workList, enumContext.InspectionContext, data.parent, FSharpValues.Paged.page<Row>(startIndex, count, data.rows), new ResultProviderStartup.ItemsEvaluated(k, data));
+          return;
+        }
+        SequenceRowsData sequence = enumContext.GetDataItem<SequenceRowsData>();
+        if (sequence != null)
+        {
+          k.Invoke(new DkmEvaluationEnumAsyncResult(page<DkmEvaluationResult>(startIndex, count, sequence.rows)));
+          return;
+        }
+        WorkLists.complete<DkmEvaluationEnumAsyncResult>("RP", ResultProviderStartup.GetItemsLabel.Instance, workList, new ResultProviderStartup.GetItemsCall(enumContext, startIndex, count), new ResultProviderStartup.GetItemsCompletion(enumContext, k));
+      }
+    }
 
     DkmClrValue IDkmClrResultProvider.GetClrValue(DkmSuccessEvaluationResult successResult)
     {
@@ -202,7 +296,7 @@ namespace FSharp.ExpressionEvaluator
       DkmClrValue clrValue = data.clrValue;
       DkmStackWalkFrame stackFrame = clrValue.StackFrame;
       FSharpList<string> names = data.names;
-      DkmEvaluationResult[] rows = ArrayModule.OfList<DkmEvaluationResult>(ListModule.Map<string, DkmEvaluationResult>(FSharpFunc<string, DkmEvaluationResult>.FromConverter(name => ResultProvider.compilerGeneratedNameRow(context, stackFrame, name)), names));
+      DkmEvaluationResult[] rows = ArrayModule.OfList<DkmEvaluationResult>(ListModule.Map<string, DkmEvaluationResult>(FSharpFunc<string, DkmEvaluationResult>.FromConverter(name => new ResultProviderStartup.IntermediateResult(context, stackFrame).Invoke(name)), names));
       DkmGetChildrenAsyncResult dkmGetChildrenAsyncResult = staticRows(rows, initialRequestSize, stackFrame, context);
       return dkmGetChildrenAsyncResult;
     }
@@ -223,7 +317,7 @@ namespace FSharp.ExpressionEvaluator
           // name.
           if (shape.Equals(shape1, genericEqualityComparer))
           {
-            string name = ResultProvider.declaredTypeName(fsharpName, declaredType);
+            string name = y.af.gs(fsharpName, declaredType);
             string str = name + " {" + FSharpTypes.typeName(FSharpTypes.displayType(value.Type)) + "}";
             return str;
           }
@@ -317,7 +411,7 @@ namespace FSharp.ExpressionEvaluator
         // over primitive formatting.
         if (fsharpOption == null && !flags.HasFlag(DkmEvaluationResultFlags.IsBuiltInType))
         {
-          fsharpOption2 = FSharpValues.tryPrimitiveColumns(options1.il, value);
+          fsharpOption2 = FSharpValues.tryPrimitiveColumns(options1.hex, value);
         }
         else
         {
@@ -430,7 +524,7 @@ namespace FSharp.ExpressionEvaluator
       bool rawView = FSharpValues.hasRawView(data.value);
       int num2 = ((!rawView) ? 0 : 1);
       int count1 = num + num2;
-      FSharpValues.Paged<Row> result = new FSharpValues.Paged<Row>(count1, ResultProvider.rowPages(children));
+      FSharpValues.Paged<Row> result = new FSharpValues.Paged<Row>(count1, new ResultProviderStartup.ChildOrRawViewRow(children));
       return result;
     }
 
@@ -473,7 +567,7 @@ namespace FSharp.ExpressionEvaluator
       // Raw children are evaluated in a changed inspection context so the engine shows its default
       // view instead of this provider's.
       DkmInspectionContext result = rawContext.Invoke(context);
-      WorkLists.complete<DkmEvaluationAsyncResult>("RP", ResultProvider.rawViewFailed, workList, ResultProvider.rawViewStart(parent, result), ResultProvider.rawViewCompleted(workList, initialRequestSize, k, result));
+      WorkLists.complete<DkmEvaluationAsyncResult>("RP", ResultProviderStartup.RawViewLabel.Instance, workList, new ResultProviderStartup.GetRawViewResult(parent, result), new ResultProviderStartup.RawViewChildren(workList, initialRequestSize, k, result));
     }
 
     internal static DkmEvaluationResult rawViewRow(DkmInspectionContext context, DkmStackWalkFrame frame, FSharpResultData parent)
@@ -488,10 +582,10 @@ namespace FSharp.ExpressionEvaluator
       FSharpResultData sequence = retyped.sequence;
       DkmClrValue clrValue = sequence.clrValue;
       DkmStackWalkFrame stackFrame = clrValue.StackFrame;
-      // The predicate lets the completion step recognize raw view rows among the engine's
-      // children.
-      FSharpFunc<DkmEvaluationResult, bool> isRawViewRow = FSharpFunc<DkmEvaluationResult, bool>.FromConverter(ResultProvider.isRawView);
-      WorkLists.complete<DkmGetChildrenAsyncResult>("RP", ResultProvider.sequenceChildrenFailed, workList, ResultProvider.sequenceChildrenStart(retyped, context), ResultProvider.sequenceChildrenCompleted(initialRequestSize, context, k, sequence, stackFrame, isRawViewRow));
+      // The predicate lets the completion step keep the Results View rows among the engine's
+      // children; it adds its own raw view row.
+      FSharpFunc<DkmEvaluationResult, bool> isResultsViewRow = ResultProviderStartup.IsResultsView.Instance;
+      WorkLists.complete<DkmGetChildrenAsyncResult>("RP", ResultProviderStartup.SequenceChildrenLabel.Instance, workList, new ResultProviderStartup.GetOriginalChildren(retyped, context), new ResultProviderStartup.SequenceChildrenResult(initialRequestSize, context, k, sequence, stackFrame, isResultsViewRow));
     }
 
     internal static void logFullNames(string parentFullName, DkmEvaluationResult[] rows)
@@ -625,7 +719,7 @@ namespace FSharp.ExpressionEvaluator
       DkmEvaluationResult[] array = ArrayModule.ZeroCreate<DkmEvaluationResult>(ArrayModule.Length<Row>(rows));
       DkmClrValue clrValue = parent.clrValue;
       DkmStackWalkFrame stackFrame = clrValue.StackFrame;
-      ResultProvider.evaluateRowsFrom(workList, context, parent, rows, k, array, stackFrame, 0);
+      y.af.gu(workList, context, parent, rows, k, array, stackFrame, 0);
     }
   }
 }

@@ -138,8 +138,8 @@ namespace FSharp.ExpressionEvaluator
       public override DkmEvaluationResult Invoke(string name) => DkmIntermediateEvaluationResult.Create(context, frame, name, name, name, context.Language, frame.RuntimeInstance, null);
     }
     /// <summary>
-    /// Maps a row index to a row. Indexes below the child count jc are child rows; every index from
-    /// jc upward maps to the raw view row, so the raw view sits after the last child. With jc = 3,
+    /// Maps a row index to a row. Indexes below the child count are child rows; every index from
+    /// count upward maps to the raw view row, so the raw view sits after the last child. With count = 3,
     /// indexes 0 to 2 are children and 3 is raw view.
     /// </summary>
     [Serializable]
@@ -149,8 +149,8 @@ namespace FSharp.ExpressionEvaluator
       [DebuggerNonUserCode]
       internal ChildOrRawViewRow(FSharpValues.Paged<FSharpValues.Child> children) { this.children = children; }
       public override Row Invoke(int i) {
-        if (i < children.jc) {
-          return Row.NewChildRow(children.jd.Invoke(i));
+        if (i < children.count) {
+          return Row.NewChildRow(children.item.Invoke(i));
         }
         return Row.RawViewRow;
       }
@@ -387,7 +387,7 @@ namespace FSharp.ExpressionEvaluator
       public FSharpValues.Child child;
       [DebuggerNonUserCode]
       internal RowLabel(FSharpValues.Child child) { this.child = child; }
-      public override string Invoke(Unit unitVar0) => "row '" + child.ix + "'";
+      public override string Invoke(Unit unitVar0) => "row '" + child.name + "'";
     }
     [Serializable]
     internal sealed class GetRowResult : OptimizedClosures.FSharpFunc<WorkList, DkmCompletionRoutine<DkmEvaluationAsyncResult>, Unit>
@@ -404,8 +404,8 @@ namespace FSharp.ExpressionEvaluator
       /// </summary>
       public override Unit Invoke(WorkList workList, DkmCompletionRoutine<DkmEvaluationAsyncResult> k) {
         if (Volatile.Read(ref ResultProvider.go) < 3) LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
-        // The child's ix is used as the row name, and fullName is passed as given.
-        v.value.GetResult(workList, declared, null, context, ResultProvider.noFormatSpecifiers, child.ix, fullName, k);
+        // The child's name is used as the row name, and fullName is passed as given.
+        v.value.GetResult(workList, declared, null, context, ResultProvider.noFormatSpecifiers, child.name, fullName, k);
         return null;
       }
     }
@@ -556,7 +556,7 @@ namespace FSharp.ExpressionEvaluator
       }
     }
     /// <summary>
-    /// Builds every row for the value and wraps them in an enum context sized to the row count jc.
+    /// Builds every row for the value and wraps them in an enum context sized to the row count.
     /// It then evaluates only the first page, from 0 up to initialRequestSize; later pages come
     /// through GetItems on the stored RowsData.
     /// </summary>
@@ -573,7 +573,7 @@ namespace FSharp.ExpressionEvaluator
       internal FSharpChildrenStep(DkmEvaluationResult result, WorkList workList, int initialRequestSize, DkmInspectionContext inspectionContext, DkmCompletionRoutine<DkmGetChildrenAsyncResult> completionRoutine, FSharpResultData data) { this.result = result; this.workList = workList; this.initialRequestSize = initialRequestSize; this.inspectionContext = inspectionContext; this.completionRoutine = completionRoutine; this.data = data; }
       public override Unit Invoke(Unit unitVar0) {
         var rows = ResultProvider.rows(inspectionContext, data);
-        var enumContext = DkmEvaluationResultEnumContext.Create(rows.jc, result.StackFrame, inspectionContext, new RowsData(data, rows));
+        var enumContext = DkmEvaluationResultEnumContext.Create(rows.count, result.StackFrame, inspectionContext, new RowsData(data, rows));
         ResultProvider.evaluateRows(workList, inspectionContext, data, FSharpValues.Paged.page<Row>(0, initialRequestSize, rows), new ChildrenEvaluated(result, completionRoutine, enumContext));
         return null;
       }

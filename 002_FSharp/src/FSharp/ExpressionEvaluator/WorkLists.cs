@@ -75,6 +75,14 @@ namespace FSharp.ExpressionEvaluator
             return (call, new DkmCompletionRoutine<T>(new CompleteTraced<T>(completionRoutine, call).Invoke));
         }
 
+        /// <summary>
+        /// A copy of the context with the given flags added to its evaluation flags.
+        /// </summary>
+        internal static Microsoft.VisualStudio.Debugger.Evaluation.DkmInspectionContext withEvaluationFlags(Microsoft.VisualStudio.Debugger.Evaluation.DkmEvaluationFlags flags, Microsoft.VisualStudio.Debugger.Evaluation.DkmInspectionContext c)
+        {
+            return Microsoft.VisualStudio.Debugger.Evaluation.DkmInspectionContext.Create(c.InspectionSession, c.RuntimeInstance, c.Thread, c.Timeout, c.EvaluationFlags | flags, c.FuncEvalFlags, c.Radix, c.Language, c.ReturnValue);
+        }
+
         [Serializable]
         internal sealed class StoreResult<T> where T : struct
         {

@@ -389,6 +389,17 @@ namespace FSharp.ExpressionEvaluator
       return FSharpOption<int>.Some(flags & 31);
     }
 
+    /// <summary>
+    /// The constructor arguments of the mapping attribute as ints, or None when it is missing.
+    /// </summary>
+    internal static FSharpOption<FSharpList<int>> tryGet(FSharpList<AttributeData> attributes)
+    {
+      FSharpOption<AttributeData> attribute = Types.attribute(CompilationMapping.AttributeName, attributes);
+      if (attribute == null)
+        return (FSharpOption<FSharpList<int>>) null;
+      return FSharpOption<FSharpList<int>>.Some(ListModule.Map<object, int>((FSharpFunc<object, int>) CompilationMapping.ToInt32Func.Instance, attribute.Value.Args));
+    }
+
     [Serializable]
     internal sealed class ToInt32Func : FSharpFunc<object, int>
     {
