@@ -28,6 +28,18 @@ let names = Map.ofList [ "one", 1; "two", 2 ]
 let later = lazy (6 * 7)
 let twice = fun (x: int) -> x * 2
 let counter = Counter(10)
+let key = Some "two"
+let counts = [ 1 .. 25 ]
+
+exception NotFound of string
+let notFound = NotFound "three"
+
+/// A member with tupled arguments: an option, a tuple and a map.
+type Table =
+    static member Lookup(key: string option, entry: string * int, table: Map<string, int>) =
+        match key with
+        | Some k -> Map.tryFind k table
+        | None -> Some (snd entry)
 
 /// Curried: two arguments.
 let area (shape: Shape) (scale: float) =
