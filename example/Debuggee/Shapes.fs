@@ -29,6 +29,8 @@ let later = lazy (6 * 7)
 let twice = fun (x: int) -> x * 2
 let counter = Counter(10)
 let key = Some "two"
+let addTo (n: int) = fun (x: int) -> x + n
+let addThree = addTo 3
 let counts = [ 1 .. 25 ]
 
 exception NotFound of string
