@@ -72,6 +72,11 @@ namespace Host
                 DkmEvaluationResult result = engine.Evaluate(frame, text);
                 Console.WriteLine("Watch: " + text + "    [" + engine.Answered + "]");
                 Print(engine, result, "  ", 1);
+                if (result is DkmSuccessEvaluationResult s && s.Type == "string")
+                {
+                    string underlying = engine.GetUnderlyingString(result);
+                    Console.WriteLine("  underlying string (visualizer): " + underlying + "    [" + engine.Answered + "]");
+                }
             }
 
             if (assign != null)
