@@ -42,6 +42,18 @@ namespace FSharpCompiler
                 Assemblies.Add(m.DeclaringType.Assembly.GetName().Name);
         }
 
+        /// <summary>A member for the image writer: members of generic types it takes from their
+        /// definitions itself; the others are unwrapped from their modifiers.</summary>
+        internal static MethodInfo Plain(MethodInfo m)
+        {
+            return m.DeclaringType.IsGenericType ? m : new PlainMethod(m);
+        }
+
+        internal static FieldInfo Plain(FieldInfo f)
+        {
+            return f.DeclaringType.IsGenericType ? f : new PlainField(f);
+        }
+
         /// <summary>Puts the target's value, or its address for a value type, on the stack.</summary>
         internal void EmitTarget(Node target)
         {
@@ -136,7 +148,7 @@ namespace FSharpCompiler
             else if (Argument is int i)
                 g.IL.Emit(OpCodes.Ldc_I4, i);
             g.Touch(Read);
-            g.IL.Emit(OpCodes.Call, Read);
+            g.IL.Emit(OpCodes.Call, Gen.Plain(Read));
             if (Type.IsValueType)
                 g.IL.Emit(OpCodes.Unbox_Any, Type);
             else if (Type != Read.ReturnType)
@@ -152,12 +164,14 @@ namespace FSharpCompiler
         internal override void Emit(Gen g)
         {
             g.Touch(Field);
-            if (Field.IsStatic)
-                g.IL.Emit(OpCodes.Ldsfld, Field);
+            if (Field.IsLiteral)
+                new Constant { Value = Field.GetRawConstantValue(), Type = Type }.Emit(g);
+            else if (Field.IsStatic)
+                g.IL.Emit(OpCodes.Ldsfld, Gen.Plain(Field));
             else
             {
                 g.EmitTarget(Target);
-                g.IL.Emit(OpCodes.Ldfld, Field);
+                g.IL.Emit(OpCodes.Ldfld, Gen.Plain(Field));
             }
         }
 
@@ -167,13 +181,13 @@ namespace FSharpCompiler
             if (Field.IsStatic)
             {
                 g.EmitAs(value, Type);
-                g.IL.Emit(OpCodes.Stsfld, Field);
+                g.IL.Emit(OpCodes.Stsfld, Gen.Plain(Field));
             }
             else
             {
                 g.EmitTarget(Target);
                 g.EmitAs(value, Type);
-                g.IL.Emit(OpCodes.Stfld, Field);
+                g.IL.Emit(OpCodes.Stfld, Gen.Plain(Field));
             }
         }
     }
@@ -194,7 +208,7 @@ namespace FSharpCompiler
             for (int i = 0; i < Arguments.Count; i++)
                 g.EmitAs(Arguments[i], parameters[i].ParameterType);
             g.Touch(Method);
-            g.IL.Emit(Method.IsStatic || Target.Type.IsValueType ? OpCodes.Call : OpCodes.Callvirt, Method.IsGenericMethod ? new PlainMethod(Method) : Method);
+            g.IL.Emit(Method.IsStatic || Target.Type.IsValueType ? OpCodes.Call : OpCodes.Callvirt, Gen.Plain(Method));
         }
 
         internal override void EmitStore(Gen g, Node value)
@@ -204,7 +218,7 @@ namespace FSharpCompiler
                 g.EmitTarget(Target);
             g.EmitAs(value, Type);
             g.Touch(setter);
-            g.IL.Emit(setter.IsStatic || Target.Type.IsValueType ? OpCodes.Call : OpCodes.Callvirt, setter);
+            g.IL.Emit(setter.IsStatic || Target.Type.IsValueType ? OpCodes.Call : OpCodes.Callvirt, Gen.Plain(setter));
         }
     }
 
@@ -524,6 +538,7 @@ namespace FSharpCompiler
                 case "Microsoft.FSharp.Core.FSharpFunc`2": return "(" + args[0] + " -> " + args[1] + ")";
                 case "Microsoft.FSharp.Collections.FSharpMap`2": name = "Map"; break;
                 case "Microsoft.FSharp.Collections.FSharpSet`1": name = "Set"; break;
+                case "Microsoft.FSharp.Core.FSharpChoice`2": name = "Choice"; break;
                 case "System.Lazy`1": name = "Lazy"; break;
             }
             return name + "<" + string.Join(", ", args) + ">";

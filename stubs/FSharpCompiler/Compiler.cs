@@ -169,9 +169,9 @@ namespace FSharpCompiler
                 il.Emit(OpCodes.Ldstr, name);
                 il.Emit(OpCodes.Ldsfld, checker.Core("System.Guid").GetField("Empty"));
                 il.Emit(OpCodes.Ldnull);
-                il.Emit(OpCodes.Call, create);
+                il.Emit(OpCodes.Call, Gen.Plain(create));
                 il.Emit(OpCodes.Ldstr, name);
-                il.Emit(OpCodes.Call, new PlainMethod(address));
+                il.Emit(OpCodes.Call, Gen.Plain(address));
                 g.EmitAs(value, type);
                 il.Emit(OpCodes.Stobj, type);
                 g.Touch(create);
@@ -343,5 +343,37 @@ namespace FSharpCompiler
         public override IList<CustomAttributeData> GetCustomAttributesData() => inner.GetCustomAttributesData();
         public override bool IsDefined(Type attributeType, bool inherit) => inner.IsDefined(attributeType, inherit);
         public override object Invoke(object obj, BindingFlags invokeAttr, Binder binder, object[] parameters, System.Globalization.CultureInfo culture) => throw new NotSupportedException();
+    }
+}
+
+namespace FSharpCompiler
+{
+    /// <summary>A field of the references without its type's modifier wrapping (see PlainMethod).</summary>
+    internal sealed class PlainField : FieldInfo
+    {
+        readonly FieldInfo inner;
+
+        internal PlainField(FieldInfo inner)
+        {
+            this.inner = inner;
+        }
+
+        public override string Name => inner.Name;
+        public override Type DeclaringType => inner.DeclaringType;
+        public override Type ReflectedType => inner.ReflectedType;
+        public override Module Module => inner.Module;
+        public override int MetadataToken => inner.MetadataToken;
+        public override FieldAttributes Attributes => inner.Attributes;
+        public override Type FieldType => inner.FieldType;
+        public override RuntimeFieldHandle FieldHandle => inner.FieldHandle;
+        public override Type GetModifiedFieldType() => inner.FieldType;
+        public override Type[] GetRequiredCustomModifiers() => Type.EmptyTypes;
+        public override Type[] GetOptionalCustomModifiers() => Type.EmptyTypes;
+        public override object[] GetCustomAttributes(bool inherit) => inner.GetCustomAttributes(inherit);
+        public override object[] GetCustomAttributes(Type attributeType, bool inherit) => inner.GetCustomAttributes(attributeType, inherit);
+        public override IList<CustomAttributeData> GetCustomAttributesData() => inner.GetCustomAttributesData();
+        public override bool IsDefined(Type attributeType, bool inherit) => inner.IsDefined(attributeType, inherit);
+        public override object GetValue(object obj) => throw new NotSupportedException();
+        public override void SetValue(object obj, object value, BindingFlags invokeAttr, Binder binder, System.Globalization.CultureInfo culture) => throw new NotSupportedException();
     }
 }

@@ -130,7 +130,7 @@ namespace FSharpCompiler
 
         static string SourceName(MethodInfo m)
         {
-            var a = m.GetCustomAttributesData().FirstOrDefault(x => x.AttributeType.Name == "CompilationSourceNameAttribute");
+            var a = m.GetCustomAttributesData().FirstOrDefault(x => x.Constructor.DeclaringType.Name == "CompilationSourceNameAttribute");
             return a != null ? (string)a.ConstructorArguments[0].Value : m.Name;
         }
 

@@ -566,11 +566,12 @@ namespace FSharp.ExpressionEvaluator
 
       /// <summary>
       /// Loads the compiler and compiles one expression against this process's own core library
-      /// and FSharp.Core, before any debuggee needs it.
+      /// and FSharp.Core (with the facades FSharp.Core refers to), before any debuggee needs it.
       /// </summary>
       internal static Tuple<int, bool> WarmUpCompiler()
       {
-        var paths = new[] { typeof(object).Assembly.Location, typeof(FSharpList<>).Assembly.Location };
+        var runtime = Path.GetDirectoryName(typeof(object).Assembly.Location);
+        var paths = new[] { typeof(object).Assembly.Location, Path.Combine(runtime, "System.Runtime.dll"), Path.Combine(runtime, "netstandard.dll"), typeof(FSharpList<>).Assembly.Location };
         using (var references = open(paths))
         {
           var compiled = run(() => FSharpCompiler.Compiler.CompileExpression(references, compilerFrame(null), "Operators.fst (1 + 1, \"\")"));
