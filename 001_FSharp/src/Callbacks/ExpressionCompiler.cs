@@ -4,7 +4,7 @@ using System.Globalization;
 using Callbacks;
 using DisplayNames;
 using FSharp.ExpressionEvaluator;
-using FSharp.ExpressionEvaluator.Evaluation;
+using static FSharp.ExpressionEvaluator.Evaluation;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.VisualStudio.Debugger;
