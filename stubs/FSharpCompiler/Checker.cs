@@ -107,15 +107,19 @@ namespace FSharpCompiler
     {
         internal int Index;
 
+        // The generated method takes the frame's arguments by reference, so that an assignment
+        // writes back into the frame.
         internal override void Emit(Gen g)
         {
             g.IL.Emit(OpCodes.Ldarg, (short)Index);
+            g.IL.Emit(OpCodes.Ldobj, Type);
         }
 
         internal override void EmitStore(Gen g, Node value)
         {
+            g.IL.Emit(OpCodes.Ldarg, (short)Index);
             g.EmitAs(value, Type);
-            g.IL.Emit(OpCodes.Starg, (short)Index);
+            g.IL.Emit(OpCodes.Stobj, Type);
         }
     }
 

@@ -150,7 +150,7 @@ namespace FSharpCompiler
         }
 
         /// <summary>`let name [: type] = value`: the method creates the debugger variable and
-        /// stores the value in it.</summary>
+        /// sets its value, through the intrinsic methods.</summary>
         internal static Output CompileLet(References references, Frame frame, string name, string typeText, string valueText)
         {
             var checker = Checker(references, frame);
@@ -159,7 +159,7 @@ namespace FSharpCompiler
             if (!type.IsAssignableFrom(value.Type))
                 throw CompileError.Of(Diagnostics.InvalidExpression(valueText.Trim()));
             var create = checker.Intrinsic("CreateVariable");
-            var address = checker.Intrinsic("GetVariableAddress").MakeGenericMethod(type);
+            var set = checker.Intrinsic("SetVariableValue");
             var method = new OutputMethod { Text = name, FSharpType = "unit" };
             Action<Gen> body = g =>
             {
@@ -171,9 +171,8 @@ namespace FSharpCompiler
                 il.Emit(OpCodes.Ldnull);
                 il.Emit(OpCodes.Call, Gen.Plain(create));
                 il.Emit(OpCodes.Ldstr, name);
-                il.Emit(OpCodes.Call, Gen.Plain(address));
-                g.EmitAs(value, type);
-                il.Emit(OpCodes.Stobj, type);
+                g.EmitAs(value, checker.Core("System.Object"));
+                il.Emit(OpCodes.Call, Gen.Plain(set));
                 g.Touch(create);
             };
             return Emit(checker, new List<Tuple<OutputMethod, Node, Action<Gen>>> { Tuple.Create<OutputMethod, Node, Action<Gen>>(method, null, body) });
@@ -207,7 +206,7 @@ namespace FSharpCompiler
         }
 
         /// <summary>The image: a type `&lt;&gt;x` with a static method `&lt;&gt;mN` for each body,
-        /// taking the frame's parameters and declaring its locals first; it may reach the
+        /// taking the frame's parameters (by reference) and declaring its locals first; it may reach the
         /// non-public members of the assemblies it uses.</summary>
         static Output Emit(Checker checker, List<Tuple<OutputMethod, Node, Action<Gen>>> bodies)
         {
@@ -219,7 +218,7 @@ namespace FSharpCompiler
             var touched = new HashSet<string>();
             if (checker.Method != null)
                 touched.Add(checker.Method.DeclaringType.Assembly.GetName().Name);
-            var parameterTypes = checker.Parameters.Select(p => p.Item2).ToArray();
+            var parameterTypes = checker.Parameters.Select(p => p.Item2.MakeByRefType()).ToArray();
             for (int i = 0; i < bodies.Count; i++)
             {
                 var output = bodies[i].Item1;
