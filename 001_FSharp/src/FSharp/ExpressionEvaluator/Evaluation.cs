@@ -465,17 +465,6 @@ namespace FSharp.ExpressionEvaluator
       }
     }
 
-    /// <summary>
-    /// Serves the intrinsics assembly's metadata (the debugger's, not the debuggee's) to the
-    /// compiler, and gives the path that a frame's assemblies name it by.
-    /// </summary>
-    internal static string intrinsicsPath(string assemblyName, byte[] metadata)
-    {
-      var path = Path.Combine(Path.GetTempPath(), "FSharpExpressionEvaluator", "intrinsics", new System.Reflection.AssemblyName(assemblyName).Name + ".dll");
-      fileSystem.Add(new DebuggeeModule(path, DebuggeeImage.NewMetadata(metadata, FSharpList<Tuple<int, byte[]>>.Empty), true));
-      return path;
-    }
-
     internal static byte[] peImage(DebuggeeImage image)
     {
       var b = new BlobBuilder();
