@@ -4,7 +4,7 @@ using System.Globalization;
 using Callbacks;
 using DisplayNames;
 using FSharp.ExpressionEvaluator;
-using FSharp.ExpressionEvaluator.Evaluation;
+using static FSharp.ExpressionEvaluator.Evaluation;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.VisualStudio.Debugger;
@@ -25,24 +25,24 @@ namespace Callbacks
             // The log is assigned first so that the "loaded" message on the next line, and
             // anything later steps write, has a writer to go to.
             ExpressionCompiler.log = LogWriter.Instance;
-            // The initStage writes mark how far this static constructor got, so a failure can be
+            // The InitStep writes mark how far this static constructor got, so a failure can be
             // traced to the step that threw. The values jump from 2 to 6, which means only the
             // order of the stages matters, not the exact numbers.
-            ExpressionCompiler.initStage = 1;
+            InitStep = 1;
             ExpressionCompiler.log.Invoke("ExpressionCompiler loaded");
             // This fixed vendor and GUID pair is the compiler identity. It has to stay stable,
             // because the debugger matches the identity it sees against the one it was registered
             // under.
             ExpressionCompiler.compilerId = new DkmCompilerId(DkmVendorId.Microsoft, new Guid("AB4F38C9-B6E6-43BA-BE3B-58080B2CCCE3"));
-            ExpressionCompiler.initStage = 2;
+            InitStep = 2;
             ExpressionCompiler.stillLoading = "F# EE is still loading; try again";
-            ExpressionCompiler.initStage = 6;
+            InitStep = 6;
             // Expression compilation is allowed 3 s and locals 10 s. Locals get more time because
             // a single request builds the whole set of locals.
             ExpressionCompiler.expressionTimeout = TimeSpan.FromSeconds(3.0);
-            ExpressionCompiler.initStage = 7;
+            InitStep = 7;
             ExpressionCompiler.localsTimeout = TimeSpan.FromSeconds(10.0);
-            ExpressionCompiler.initStage = 8;
+            InitStep = 8;
         }
 
         [Serializable]
@@ -248,6 +248,17 @@ namespace Callbacks
                 this.times = times;
                 this.compiled = compiled;
             }
+
+            /// <summary>
+            /// For example "GetClrLocalVariableQuery: 3 locals, aliases [$ReturnValue], 40 ms,
+            /// compiled in 12 ms (build 3 ms)".
+            /// </summary>
+            public override string Invoke(Unit unit)
+            {
+                string aliases = StringModule.Concat(", ", ListModule.Map<Alias, string>(new AliasDisplayName(displayNames), frame.aliases));
+                return string.Concat("GetClrLocalVariableQuery: ", compiled.locals.Length.ToString(CultureInfo.InvariantCulture), " locals, aliases [", aliases, "], ",
+                    Timer.ElapsedMilliseconds.ToString(CultureInfo.InvariantCulture), " ms, compiled in ", times);
+            }
         }
 
         [Serializable]
@@ -366,7 +377,7 @@ namespace Callbacks
             // Warm-up is disabled only when the variable is exactly "0". If it is unset (null) or
             // holds any other value, warm-up stays on.
             CompilerWarmUp.off = string.Equals(Environment.GetEnvironmentVariable("FSHARP_EE_COMPILER_WARMUP"), "0");
-            CompilerWarmUp.LoadDepth = 1;
+            WarmUpMarker = 1;
         }
     }
 }

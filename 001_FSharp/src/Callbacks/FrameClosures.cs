@@ -3,6 +3,7 @@ namespace Callbacks
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Control;
     using Microsoft.FSharp.Core;
+    using Microsoft.FSharp.Core.CompilerServices;
     using Microsoft.VisualStudio.Debugger;
     using Microsoft.VisualStudio.Debugger.CallStack;
     using Microsoft.VisualStudio.Debugger.Clr;
@@ -192,6 +193,24 @@ namespace Callbacks
             internal FrameArgumentsContinuation(FSharpFunc<FSharpOption<FSharpList<FSharpOption<string>>>, Unit> continuation)
             {
                 this.Continuation = continuation;
+            }
+
+            /// <summary>
+            /// Each argument's value text, or None for one that failed; None for all of them when
+            /// the request failed.
+            /// </summary>
+            public override Unit Invoke(DkmGetFrameArgumentsAsyncResult result)
+            {
+                if (result.ErrorCode == 0 && !(result.Arguments is null))
+                {
+                    ListCollector<FSharpOption<string>> values = default(ListCollector<FSharpOption<string>>);
+                    foreach (DkmEvaluationResult argument in result.Arguments)
+                    {
+                        values.Add(argument is DkmSuccessEvaluationResult success ? FSharpOption<string>.Some(success.Value) : null);
+                    }
+                    return Continuation.Invoke(FSharpOption<FSharpList<FSharpOption<string>>>.Some(values.Close()));
+                }
+                return Continuation.Invoke(null);
             }
         }
 

@@ -75,6 +75,11 @@ namespace FSharp.ExpressionEvaluator
     internal partial class AssemblyNameItem : DkmDataItem
     {
       internal string name;
+
+      internal AssemblyNameItem(string name)
+      {
+        this.name = name;
+      }
     }
 
     internal static string assemblyName(DkmClrModuleInstance m)
@@ -233,6 +238,11 @@ namespace FSharp.ExpressionEvaluator
     internal partial class IntrinsicsAssemblyItem : DkmDataItem
     {
       internal string name;
+
+      internal IntrinsicsAssemblyItem(string name)
+      {
+        this.name = name;
+      }
     }
 
     internal static unsafe string intrinsicsAssembly(DkmClrRuntimeInstance runtime)
@@ -338,6 +348,12 @@ namespace FSharp.ExpressionEvaluator
     {
       internal Task<EvaluationSession> session;
       internal Guid[] modules;
+
+      internal SessionItem(Guid[] modules, Task<EvaluationSession> session)
+      {
+        this.modules = modules;
+        this.session = session;
+      }
     }
 
     internal static SessionItem sessionItem(DkmClrInstructionAddress address)
@@ -414,6 +430,11 @@ namespace FSharp.ExpressionEvaluator
         // sees only the newest session.
         var result = new SessionItem(key, session);
         appDomain.SetDataItem<SessionItem>(DkmDataCreationDisposition.CreateAlways, result);
+        // The replaced session is disposed once its build is over.
+        if (item != null)
+        {
+          item.session.ContinueWith(new Action<Task<EvaluationSession>>(SessionDisposer.Invoke));
+        }
         return result;
       }
     }
@@ -487,6 +508,130 @@ namespace FSharp.ExpressionEvaluator
       }
     }
 
+    /// <summary>
+    /// Starts the session build for the address's app domain, or finds it started, and does not
+    /// wait for it.
+    /// </summary>
+    internal static void warmUp(DkmClrInstructionAddress address)
+    {
+      sessionItem(address);
+    }
+
+    /// <summary>
+    /// Starts the process-wide compiler warm-up the first time; later calls find it started.
+    /// </summary>
+    internal static void warmUpCompiler()
+    {
+      var task = compilerWarmUp.Value;
+    }
+
+    internal sealed class DebuggeeModuleItem : DkmDataItem
+    {
+      internal IntPtr pointer;
+      internal uint size;
+      internal FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>> value;
+
+      internal DebuggeeModuleItem(IntPtr pointer, uint size, FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>> value)
+      {
+        this.pointer = pointer;
+        this.size = size;
+        this.value = value;
+      }
+    }
+
+    [CompilationArgumentCounts(new[] { 1, 1 })]
+    internal static byte[] copyBlob(IntPtr pointer, uint size)
+    {
+      var blob = new byte[size];
+      System.Runtime.InteropServices.Marshal.Copy(pointer, blob, 0, (int)size);
+      return blob;
+    }
+
+    /// <summary>
+    /// None when the blob is readable metadata with an assembly definition; otherwise why not.
+    /// </summary>
+    internal static FSharpOption<string> assemblyMetadataError(byte[] metadata)
+    {
+      try
+      {
+        using (var provider = MetadataReaderProvider.FromMetadataImage(System.Collections.Immutable.ImmutableArray.Create(metadata)))
+        {
+          var md = provider.GetMetadataReader();
+          if (md.IsAssembly)
+          {
+            return null;
+          }
+          return FSharpOption<string>.Some("no assembly definition");
+        }
+      }
+      catch (BadImageFormatException e)
+      {
+        return FSharpOption<string>.Some(e.Message);
+      }
+    }
+
+    /// <summary>
+    /// Reads a loaded module: its metadata, its simple name, its references and the F# signature
+    /// and optimization resources from its image. Item2 says whether the result may be cached; a
+    /// module that is not an assembly gives None that may be cached, a failed read None that may
+    /// not.
+    /// </summary>
+    [CompilationArgumentCounts(new[] { 1, 1, 1 })]
+    internal static Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool> readDebuggeeModule(DkmClrModuleInstance m, IntPtr metadataPointer, uint size)
+    {
+      try
+      {
+        if (metadataPointer == IntPtr.Zero || size == 0U)
+        {
+          return new Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool>(null, true);
+        }
+
+        var metadata = copyBlob(metadataPointer, size);
+        var error = assemblyMetadataError(metadata);
+
+        if (error != null)
+        {
+          Logger.Invoke("module " + ((DkmModuleInstance)m).Name + " left out: " + error.Value);
+          return new Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool>(null, true);
+        }
+
+        using (var provider = MetadataReaderProvider.FromMetadataImage(System.Collections.Immutable.ImmutableArray.Create(metadata)))
+        {
+          var md = provider.GetMetadataReader();
+          var name = md.GetString(md.GetAssemblyDefinition().Name);
+          var references = ListModule.OfSeq(SeqModule.Map(FSharpFunc<AssemblyReferenceHandle, AssemblyName>.FromConverter(h => md.GetAssemblyReference(h).GetAssemblyName()), md.AssemblyReferences));
+          // Only resources embedded in this image count; their offsets are from the start of the
+          // CLI resources directory.
+          var embedded = ListModule.OfSeq(SeqModule.Choose(FSharpFunc<ManifestResourceHandle, FSharpOption<Tuple<string, int>>>.FromConverter(h =>
+          {
+            var resource = md.GetManifestResource(h);
+            return resource.Implementation.IsNil ? FSharpOption<Tuple<string, int>>.Some(new Tuple<string, int>(md.GetString(resource.Name), (int)resource.Offset)) : null;
+          }), md.ManifestResources));
+          var offsets = ListModule.Map(SecondItemSelector.Shared, ListModule.Filter(FSharpNamePredicate.Shared, embedded));
+          FSharpList<Tuple<int, byte[]>> resources;
+
+          if (offsets.IsEmpty)
+          {
+            resources = FSharpList<Tuple<int, byte[]>>.Empty;
+          }
+          else
+          {
+            FSharpFunc<int, FSharpFunc<int, byte[]>> read = new ImageReaderFunc(m);
+            var cli = PeImage.cliResources(read, ((DkmModuleInstance)m).MemoryLayout.ToString().Equals("MemoryPE"));
+            resources = ListModule.Map(new ResourceReader(read, cli), offsets);
+          }
+
+          var module = new DebuggeeModule(Path.Combine(Path.GetTempPath(), "FSharpExpressionEvaluator", "loaded", m.Mvid.ToString(), ((DkmModuleInstance)m).Name), DebuggeeImage.NewMetadata(metadata, resources), false);
+          return new Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool>(FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>.Some(new Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>(module, name, references)), true);
+        }
+      }
+      catch (Exception ex)
+      {
+        Log.exn("EE", "module " + ((DkmModuleInstance)m).Name, ex);
+        return new Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool>(null, false);
+      }
+    }
+
     internal sealed class LogWriter : FSharpFunc<string, Unit>
     {
       internal static readonly LogWriter Shared = new LogWriter();
@@ -555,6 +700,11 @@ namespace FSharp.ExpressionEvaluator
       internal long firstModule;
       internal long fsharpCoreLoadTime;
 
+      internal LoadTimesItem(long firstModule)
+      {
+        this.firstModule = firstModule;
+      }
+
       internal long FirstModule
       {
         get
@@ -575,6 +725,19 @@ namespace FSharp.ExpressionEvaluator
         {
           fsharpCoreLoadTime = value;
         }
+      }
+    }
+
+    internal sealed class CompilerWarmUpTask : FSharpFunc<Unit, Task>
+    {
+      internal static readonly CompilerWarmUpTask Shared = new CompilerWarmUpTask();
+
+      /// <summary>
+      /// The warm-up runs on the thread pool, so the module load that starts it is not held up.
+      /// </summary>
+      public override Task Invoke(Unit unitVar)
+      {
+        return Task.Run(new Action(CompilerWarmUp2.Invoke));
       }
     }
 

@@ -46,6 +46,59 @@ namespace FSharp.ExpressionEvaluator
         }
 
         /// <summary>
+        /// F# frames get their name from metadata once the type arguments and argument values are
+        /// in; other frames, or all of them when the add-in is disabled, get the C# name.
+        /// </summary>
+        void IDkmLanguageFrameDecoder.GetFrameName(DkmInspectionContext inspectionContext, DkmWorkList workList, Microsoft.VisualStudio.Debugger.CallStack.DkmStackWalkFrame frame, DkmVariableInfoFlags argumentFlags, DkmCompletionRoutine<DkmGetFrameNameAsyncResult> completionRoutine)
+        {
+            const string tag = "FD";
+            IDisposable call = Log.noCall;
+            var routine = completionRoutine;
+            if (Log.isTracing.Value)
+            {
+                var traced = Log.trace(tag, "GetFrameName");
+                call = traced;
+                routine = new DkmCompletionRoutine<DkmGetFrameNameAsyncResult>(new FrameClosures.TracedFrameNameCompletion(completionRoutine, traced).Invoke);
+            }
+            using (call)
+            {
+                if (frame.InstructionAddress is DkmClrInstructionAddress address && Settings.enabled())
+                {
+                    var md = metadata(address.ModuleInstance);
+                    var token = address.MethodId.Token;
+                    // The session build starts with the first frame shown, so that it is ready, or
+                    // nearly so, by the first expression.
+                    startSession(address);
+                    withTypeArguments(frame, workList, md, token, new FrameClosures.ArgumentValuesContinuation(inspectionContext, workList, frame, argumentFlags, routine, address, md, token));
+                }
+                else DisplayNames.FrameWorkLists.CompleteFrameName(workList, inspectionContext, frame, argumentFlags, routine, null);
+            }
+        }
+
+        void IDkmLanguageFrameDecoder.GetFrameReturnType(DkmInspectionContext inspectionContext, DkmWorkList workList, Microsoft.VisualStudio.Debugger.CallStack.DkmStackWalkFrame frame, DkmCompletionRoutine<DkmGetFrameReturnTypeAsyncResult> completionRoutine)
+        {
+            const string tag = "FD";
+            IDisposable call = Log.noCall;
+            var routine = completionRoutine;
+            if (Log.isTracing.Value)
+            {
+                var traced = Log.trace(tag, "GetFrameReturnType");
+                call = traced;
+                routine = new DkmCompletionRoutine<DkmGetFrameReturnTypeAsyncResult>(new FrameClosures.TracedReturnTypeCompletion(completionRoutine, traced).Invoke);
+            }
+            using (call)
+            {
+                if (frame.InstructionAddress is DkmClrInstructionAddress address && Settings.enabled())
+                {
+                    var md = metadata(address.ModuleInstance);
+                    var token = address.MethodId.Token;
+                    withTypeArguments(frame, workList, md, token, new FrameClosures.ReturnTypeResolver(routine, address, md, token));
+                }
+                else DisplayNames.FrameWorkLists.CompleteFrameReturnType(workList, inspectionContext, frame, routine, null);
+            }
+        }
+
+        /// <summary>
         /// Warm-up errors are logged and swallowed so starting a session never fails because of
         /// them.
         /// </summary>
@@ -156,8 +209,8 @@ namespace FSharp.ExpressionEvaluator
         /// </summary>
         internal static MethodNames.ArgumentFormat argumentFormat(DkmVariableInfoFlags flags, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpOption<string>>> values) =>
             new MethodNames.ArgumentFormat(
-                flags.HasFlag(DkmVariableInfoFlags.Types),
                 flags.HasFlag(DkmVariableInfoFlags.Names),
+                flags.HasFlag(DkmVariableInfoFlags.Types),
                 values);
     }
 
@@ -188,5 +241,13 @@ namespace FSharp.ExpressionEvaluator
         }
 
         internal static bool off;
+
+        /// <summary>
+        /// Reading the marker runs CompilerWarmUpSetup's static constructor, which sets off.
+        /// </summary>
+        static CompilerWarmUp()
+        {
+            _ = CompilerWarmUpSetup.WarmUpMarker;
+        }
     }
 }

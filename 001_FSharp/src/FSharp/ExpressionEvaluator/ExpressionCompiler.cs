@@ -29,6 +29,15 @@ namespace FSharp.ExpressionEvaluator
         internal static TimeSpan localsTimeout;
 
         /// <summary>
+        /// Reading InitStep runs CompilerSetup's static constructor, which sets the fields above,
+        /// before any interface method is called.
+        /// </summary>
+        static ExpressionCompiler()
+        {
+            _ = Callbacks.CompilerSetup.InitStep;
+        }
+
+        /// <summary>
         /// Returns through the F# session when compile gives a value; only a null (None) result
         /// falls back to the default compiler.
         /// </summary>

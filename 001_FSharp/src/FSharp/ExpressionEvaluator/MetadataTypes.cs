@@ -67,6 +67,83 @@ namespace FSharp.ExpressionEvaluator
         internal static FSharpSet<string> knownAttributes => global::o.aa.ExpressionEvaluator.MetadataTypes.CompilerAttributeNames;
 
         /// <summary>
+        /// The attributes among knownAttributes, with their fixed arguments decoded through
+        /// attributeTypes: scalars boxed (enums as Int32) and arrays as lists of their values.
+        /// </summary>
+        [CompilationArgumentCounts(new int[] { 1, 1 })]
+        internal static FSharpList<AttributeData> attributes(MetadataReader md, CustomAttributeHandleCollection handles)
+        {
+            Microsoft.FSharp.Core.CompilerServices.ListCollector<AttributeData> collector = default(Microsoft.FSharp.Core.CompilerServices.ListCollector<AttributeData>);
+            foreach (CustomAttributeHandle h in handles)
+            {
+                CustomAttribute attribute = md.GetCustomAttribute(h);
+                FSharpOption<string> name = MetadataTypes.attributeTypeName(md, attribute);
+                if (name != null && MetadataTypes.knownAttributes.Contains(name.Value))
+                {
+                    CustomAttributeValue<object> value = attribute.DecodeValue(MetadataTypes.attributeTypes);
+                    Microsoft.FSharp.Core.CompilerServices.ListCollector<object> args = default(Microsoft.FSharp.Core.CompilerServices.ListCollector<object>);
+                    foreach (CustomAttributeTypedArgument<object> arg in value.FixedArguments)
+                    {
+                        if (arg.Value is ImmutableArray<CustomAttributeTypedArgument<object>> items)
+                        {
+                            args.Add(SeqModule.ToList(items.Select(item => item.Value)));
+                        }
+                        else
+                        {
+                            args.Add(arg.Value);
+                        }
+                    }
+                    collector.Add(new AttributeData(name.Value, args.Close()));
+                }
+            }
+            return collector.Close();
+        }
+
+        [CompilationArgumentCounts(new int[] { 1, 1 })]
+        internal static SigType named(string ns, string name)
+        {
+            return SigType.NewNamed(new TypeRef(ns, name, null, FSharpList<AttributeData>.Empty), FSharpList<SigType>.Empty);
+        }
+
+        [CompilationArgumentCounts(new int[] { 1, 1 })]
+        internal static string[] genericNames(MetadataReader md, GenericParameterHandleCollection ps)
+        {
+            string[] names = new string[ps.Count];
+            int i = 0;
+            foreach (GenericParameterHandle h in ps)
+            {
+                names[i] = md.GetString(md.GetGenericParameter(h).Name);
+                i = i + 1;
+            }
+            return names;
+        }
+
+        internal static SignatureTypes signatureTypes(MetadataReader md)
+        {
+            return new SignatureTypes(md);
+        }
+
+        /// <summary>
+        /// F# display text of a signature type, e.g. "int list" or "string -> bool".
+        /// </summary>
+        internal static string typeName(SigType t)
+        {
+            return FSharpTypes.render(SigIType.Of(t)).Item1;
+        }
+
+        /// <summary>
+        /// The character under the cursor, or '\0' past the end of the text.
+        /// </summary>
+        internal static char PeekChar(string text, FSharpRef<int> i, Unit unitVar0)
+        {
+            if (i.contents < text.Length)
+            {
+                return text[i.contents];
+            }
+            return '\0';
+        }
+
+        /// <summary>
         /// Builds a TypeRef for a type defined in this module, recursing through declaring types
         /// for nested classes. The namespace is read from metadata at every level, and attributes
         /// come from the definition.
@@ -617,6 +694,48 @@ namespace FSharp.ExpressionEvaluator
                 }
 
                 return false;
+            }
+
+            internal bool Equals(MetadataTypes.SigType obj, IEqualityComparer comp)
+            {
+                if (this != null)
+                {
+                    if (obj != null && Tag == obj.Tag)
+                    {
+                        switch (Tag)
+                        {
+                            case 0:
+                            {
+                                SigType.Named n = (SigType.Named)this;
+                                SigType.Named n2 = (SigType.Named)obj;
+                                return n.item1.Equals(n2.item1, comp) && n._args.Equals(n2._args, comp);
+                            }
+
+                            case 1:
+                            {
+                                SigType.ArrayOf a = (SigType.ArrayOf)this;
+                                SigType.ArrayOf a2 = (SigType.ArrayOf)obj;
+                                return a._element.Equals(a2._element, comp) && a._rank == a2._rank;
+                            }
+
+                            case 2:
+                                return ((SigType.ByRef)this).item.Equals(((SigType.ByRef)obj).item, comp);
+                            case 3:
+                                return ((SigType.Pointer)this).item.Equals(((SigType.Pointer)obj).item, comp);
+                            default:
+                                return string.Equals(((SigType.GenericParam)this)._name, ((SigType.GenericParam)obj)._name);
+                        }
+                    }
+
+                    return false;
+                }
+
+                return obj == null;
+            }
+
+            public bool Equals(MetadataTypes.SigType obj)
+            {
+                return this.Equals(obj, GenericEqualityERComparer);
             }
 
             public sealed override bool Equals(object obj)
@@ -1315,6 +1434,11 @@ namespace FSharp.ExpressionEvaluator
         {
             internal MetadataReader md;
 
+            internal SignatureTypes(MetadataReader md)
+            {
+                this.md = md;
+            }
+
             MetadataTypes.SigType ISimpleTypeProvider<MetadataTypes.SigType>.GetPrimitiveType(PrimitiveTypeCode code)
             {
                 // PrimitiveTypeCode member names match the System type names: Int32 gives
@@ -1465,6 +1589,40 @@ namespace FSharp.ExpressionEvaluator
         internal partial class SigIType : IType
         {
             internal MetadataTypes.SigType sigType;
+
+            internal SigIType(MetadataTypes.SigType sigType)
+            {
+                this.sigType = sigType;
+            }
+
+            /// <summary>
+            /// A signature type knows no members, base type or interfaces; only its shape
+            /// (generic parameter, array) is told apart.
+            /// </summary>
+            FSharpOption<IType> IType.BaseType => null;
+
+            FSharpList<IType> IType.Interfaces => FSharpList<IType>.Empty;
+
+            bool IType.IsGenericParameter => sigType.Tag == 4;
+
+            bool IType.IsArray => sigType.Tag == 1;
+
+            bool IType.IsValueType => false;
+
+            bool IType.IsEnum => false;
+
+            FSharpList<Field> IType.Fields => FSharpList<Field>.Empty;
+
+            FSharpList<Property> IType.Properties => FSharpList<Property>.Empty;
+
+            FSharpList<Method> IType.Methods => FSharpList<Method>.Empty;
+
+            bool IType.TypeExists(string fullName)
+            {
+                return false;
+            }
+
+            object IType.Native => sigType;
 
             /// <summary>
             /// Wraps a SigType for the IType interface. ByRef and Pointer are rewritten as generic

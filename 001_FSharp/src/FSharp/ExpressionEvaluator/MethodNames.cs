@@ -615,7 +615,7 @@ namespace FSharp.ExpressionEvaluator
       if (fSharpOption != null)
       {
         var fSharpOption2 = fSharpOption;
-        var listModule = fSharpOption2.Value.qi;
+        var listModule = fSharpOption2.Value.Args;
 
         if (listModule.TailOrNull != null)
         {
@@ -793,7 +793,7 @@ namespace FSharp.ExpressionEvaluator
 
       if (fSharpOption2 != null)
       {
-        var listModule = fSharpOption2.Value.qi;
+        var listModule = fSharpOption2.Value.Args;
 
         // The source name is used only when the attribute has exactly one string argument.
         if (listModule.TailOrNull != null && listModule.HeadOrDefault is string value && listModule.TailOrNull.TailOrNull == null)
@@ -994,7 +994,7 @@ namespace FSharp.ExpressionEvaluator
       if (fSharpOption2 != null)
       {
         var fSharpOption3 = fSharpOption2;
-        var listModule = fSharpOption3.Value.qi;
+        var listModule = fSharpOption3.Value.Args;
 
         if (listModule.TailOrNull != null)
         {
@@ -1093,6 +1093,67 @@ namespace FSharp.ExpressionEvaluator
       }
 
       return false;
+    }
+
+    /// <summary>
+    /// The F# type text from the signature data when there is one, else the metadata type's.
+    /// </summary>
+    internal static string parameterTypeName(Parameter p)
+    {
+      return (p.fsharpTypeName != null) ? p.fsharpTypeName.Value : MetadataTypes.typeName(p.paramType);
+    }
+
+    /// <summary>
+    /// The Call Stack name of a method in F# style: the qualified type, the member, its generic
+    /// arguments and the argument groups, e.g. "Shapes.area (w: int) (h: int)". A closure or a
+    /// state machine is named by its type, which keeps the '@' of its compiled name, and async
+    /// code gets " (async)", a state machine " (task)".
+    /// </summary>
+    [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
+    internal static string frameNameWithTypes(MetadataReader md, int methodToken, ArgumentFormat format, FSharpOption<FSharpList<MetadataTypes.SigType>> typeArguments, FSharpList<FSharpOption<string>> argumentTypeNames)
+    {
+      var methodDefinition = md.GetMethodDefinition(MetadataTokens.MethodDefinitionHandle(methodToken & 16777215));
+      var declaringHandle = methodDefinition.GetDeclaringType();
+      var typeDefinition = md.GetTypeDefinition(declaringHandle);
+      var typeParameters = MetadataTypes.genericNames(md, typeDefinition.GetGenericParameters());
+      var methodParameters = MetadataTypes.genericNames(md, methodDefinition.GetGenericParameters());
+      var substitution = substitutionOf(typeArguments, typeParameters, methodParameters);
+      var methodSignature = methodDefinition.DecodeSignature<MetadataTypes.SigType, MetadataTypes.GenericContext>(MetadataTypes.signatureTypes(md), new MetadataTypes.GenericContext(typeParameters, methodParameters));
+      var names = MapModule.Empty<int, string>();
+
+      foreach (var h in methodDefinition.GetParameters())
+      {
+        var parameter = md.GetParameter(h);
+
+        // Sequence number 0 is the return value.
+        if (parameter.SequenceNumber > 0)
+        {
+          names = names.Add(parameter.SequenceNumber, md.GetString(parameter.Name));
+        }
+      }
+
+      var signatureTypes = ListModule.OfSeq(methodSignature.ParameterTypes);
+      var parameters = ListModule.MapIndexed(new ParameterFactory(argumentTypeNames, substitution, names), signatureTypes);
+      var groups = argumentGroups(md, methodDefinition, typeDefinition, parameters.Length);
+      var text = md.GetString(methodDefinition.Name);
+      var isStateMachine = implementsAsyncStateMachine(md, typeDefinition) && string.Equals(text, "MoveNext", StringComparison.Ordinal);
+
+      if (isStateMachine || (isClosure(md, typeDefinition) && string.Equals(text, "Invoke", StringComparison.Ordinal)))
+      {
+        var parent = typeDefinition.GetDeclaringType();
+        var closureName = (parent.IsNil ? "" : qualifiedTypeName(md, parent, substitution) + ".") + md.GetString(typeDefinition.Name);
+
+        if (isStateMachine)
+        {
+          return closureName + " (task)";
+        }
+
+        var async = isAsyncCode(ListModule.MapIndexed(new ArgumentNameTupleFactory(names), signatureTypes), methodSignature.ReturnType);
+
+        return closureName + formatArguments(format, groups, parameters) + (async ? " (async)" : "");
+      }
+
+      return qualifiedTypeName(md, declaringHandle, substitution) + "." + memberName(md, methodDefinition) + genericArguments(substitution, methodParameters) + formatArguments(format, groups, parameters);
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]

@@ -149,6 +149,33 @@ namespace FSharp.ExpressionEvaluator
                     throw new Exception("unknown method header 0x" + string.Format(CultureInfo.InvariantCulture, "{0:X2}", header));
             }
         }
+        /// <summary>
+        /// A manifest resource is a uint32 length followed by its bytes, at its offset from the
+        /// start of the CLI resources directory.
+        /// </summary>
+        [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
+        internal static byte[] readResource(FSharpFunc<int, FSharpFunc<int, byte[]>> read, CliResources cli, int offset)
+        {
+            int at = cli.ToImageOffset.Invoke(cli.ResourcesRva + offset);
+            int length = BitConverter.ToInt32(FSharpFunc<int, int>.InvokeFast<byte[]>(read, at, 4), 0);
+            return FSharpFunc<int, int>.InvokeFast<byte[]>(read, at + 4, length);
+        }
+        /// <summary>
+        /// The section fields the reader needs, as an anonymous record orders them.
+        /// </summary>
+        [Serializable]
+        internal sealed class SectionHeader<A, B, C>
+        {
+            internal A PointerToRawData { get; }
+            internal B VirtualAddress { get; }
+            internal C VirtualSize { get; }
+            internal SectionHeader(A pointerToRawData, B virtualAddress, C virtualSize)
+            {
+                PointerToRawData = pointerToRawData;
+                VirtualAddress = virtualAddress;
+                VirtualSize = virtualSize;
+            }
+        }
         [Serializable]
         internal sealed class SectionRvaMatcher : FSharpFunc<SectionHeader<int, int, int>, bool>
         {

@@ -111,6 +111,19 @@ namespace FSharp.ExpressionEvaluator
             {
             }
 
+            /// <summary>
+            /// One step name with its durations summed, in whole milliseconds, e.g. "parse 5 ms".
+            /// </summary>
+            public override string Invoke(Tuple<string, IEnumerable<Tuple<string, double>>> group)
+            {
+                double total = 0.0;
+                foreach (Tuple<string, double> entry in group.Item2)
+                {
+                    total += entry.Item2;
+                }
+                return group.Item1 + " " + Math.Round(total).ToString(null, CultureInfo.InvariantCulture) + " ms";
+            }
+
             internal static readonly Phases.GroupSummaryFormatter Instance = new Phases.GroupSummaryFormatter();
         }
     }

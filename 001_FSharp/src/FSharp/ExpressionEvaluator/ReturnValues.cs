@@ -50,6 +50,22 @@ namespace FSharp.ExpressionEvaluator
             return DkmCompiledClrLocalsQuery.Create(((DkmCompiledInspectionQuery)query).RuntimeInstance, ((DkmCompiledInspectionQuery)query).DataContainer, ((DkmCompiledInspectionQuery)query).LanguageId, query.Binary, query.TypeName, new ReadOnlyCollection<DkmClrLocalVariableInfo>(localInfos));
         }
 
+        /// <summary>
+        /// A return-value pseudo-local, such as "$ReturnValue" or "$ReturnValue2".
+        /// </summary>
+        internal static bool isReturnValue(DkmClrLocalVariableInfo local)
+        {
+            return local.LocalName.StartsWith("$ReturnValue", StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// A return value whose display name ("X returned") names an FSharp.Core method.
+        /// </summary>
+        internal static bool isFromFSharpCore(DkmClrLocalVariableInfo local)
+        {
+            return local.LocalDisplayName.StartsWith("Microsoft.FSharp.", StringComparison.Ordinal);
+        }
+
         [Serializable]
         internal sealed class LogMessageWriter : FSharpFunc<string, Unit>
         {

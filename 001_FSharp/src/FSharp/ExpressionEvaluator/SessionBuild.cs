@@ -425,5 +425,28 @@ namespace FSharp.ExpressionEvaluator
       }
     }
   }
+  /// <summary>
+  /// Waits up to the timeout: a finished build is Ready, a faulted or cancelled one Failed, and one
+  /// still running Building. A faulted task does not throw here.
+  /// </summary>
+  internal static SessionState<T> state<T>(global::System.Threading.Tasks.Task<T> task, global::System.TimeSpan timeout)
+  {
+    try
+    {
+      task.Wait(timeout);
+    }
+    catch (global::System.AggregateException)
+    {
+    }
+    if (task.Status == global::System.Threading.Tasks.TaskStatus.RanToCompletion)
+    {
+      return SessionState<T>.NewReady(task.Result);
+    }
+    if (task.IsFaulted || task.IsCanceled)
+    {
+      return SessionState<T>.Failed;
+    }
+    return SessionState<T>.Building;
+  }
   }
 }
