@@ -330,7 +330,7 @@ namespace FSharp.ExpressionEvaluator
     {
       if (modules == null)
       {
-        throw new ArgumentNullException("array");
+        throw new ArgumentNullException("modules");
       }
 
       var ids = new Guid[modules.Length];
