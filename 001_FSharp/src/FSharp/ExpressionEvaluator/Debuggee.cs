@@ -216,6 +216,118 @@ namespace FSharp.ExpressionEvaluator
       return PeImage.readMethodIL(read, toImageOffset, token);
     }
 
+    /// <summary>
+    /// The token of the method's locals signature, from the fat header of its body in the image;
+    /// 0 for a method with no body or a tiny header, which has no locals.
+    /// </summary>
+    internal static int localSignatureToken(DkmClrInstructionAddress address)
+    {
+      var m = address.ModuleInstance;
+      var rva = readMetadata(m, FSharpFunc<MetadataReader, int>.FromConverter(md => md.GetMethodDefinition(MetadataTokens.MethodDefinitionHandle(address.MethodId.Token & 16777215)).RelativeVirtualAddress));
+
+      if (rva == 0)
+      {
+        return 0;
+      }
+
+      FSharpFunc<int, FSharpFunc<int, byte[]>> read = new ImageReaderFunc(m);
+      var offset = (((DkmModuleInstance)m).MemoryLayout.ToString().Equals("MemoryPE") ? FSharpFunc<int, int>.FromConverter(x => x) : PeImage.cliResources(read, false).ToImageOffsetValue).Invoke(rva);
+
+      // A fat header (low bits 3) keeps the locals signature token at byte 8.
+      if ((readImage(m, offset, 1)[0] & 3) != 3)
+      {
+        return 0;
+      }
+
+      return BitConverter.ToInt32(readImage(m, offset + 8, 4), 0);
+    }
+
+    /// <summary>
+    /// From the module's portable PDB: the method's local names by slot ("" for a slot without
+    /// one) and the namespaces its code opens. Both are empty when the module has no symbols.
+    /// </summary>
+    internal static unsafe Tuple<FSharpList<string>, FSharpList<string>> symbols(DkmClrInstructionAddress address)
+    {
+      uint size = 0U;
+      var pointer = address.ModuleInstance.GetSymbolsBytesPtr(out size);
+
+      if (pointer == IntPtr.Zero || size == 0U)
+      {
+        return new Tuple<FSharpList<string>, FSharpList<string>>(FSharpList<string>.Empty, FSharpList<string>.Empty);
+      }
+
+      var pdb = new MetadataReader((byte*)pointer, (int)size);
+      var names = new List<string>();
+      var opens = new List<string>();
+
+      foreach (var scopeHandle in pdb.GetLocalScopes(MetadataTokens.MethodDefinitionHandle(address.MethodId.Token & 16777215)))
+      {
+        var scope = pdb.GetLocalScope(scopeHandle);
+
+        foreach (var localHandle in scope.GetLocalVariables())
+        {
+          var local = pdb.GetLocalVariable(localHandle);
+
+          while (names.Count <= local.Index)
+          {
+            names.Add("");
+          }
+
+          // The first name of a slot wins; compiler-hidden locals keep "".
+          if (names[local.Index].Length == 0 && local.Attributes != LocalVariableAttributes.DebuggerHidden)
+          {
+            names[local.Index] = pdb.GetString(local.Name);
+          }
+        }
+
+        for (var imports = scope.ImportScope; !imports.IsNil; imports = pdb.GetImportScope(imports).Parent)
+        {
+          foreach (var import in pdb.GetImportScope(imports).GetImports())
+          {
+            if (import.Kind == ImportDefinitionKind.ImportNamespace)
+            {
+              var ns = System.Text.Encoding.UTF8.GetString(pdb.GetBlobBytes(import.TargetNamespace));
+
+              if (!opens.Contains(ns))
+              {
+                opens.Add(ns);
+              }
+            }
+          }
+        }
+      }
+
+      return new Tuple<FSharpList<string>, FSharpList<string>>(ListModule.OfSeq(names), ListModule.OfSeq(opens));
+    }
+
+    /// <summary>
+    /// The frame at the address as the compiler sees it: the method's assembly and the intrinsics
+    /// assembly (its metadata served to the compiler under a path of its own), the method with
+    /// its locals' signature and names, the opens of its code and the debugger's aliases.
+    /// </summary>
+    internal static unsafe FrameContext frameWith(DkmClrInstructionAddress address, System.Collections.ObjectModel.ReadOnlyCollection<DkmClrAlias> aliases)
+    {
+      var runtime = address.RuntimeInstance;
+      var intrinsics = Path.Combine(Path.GetTempPath(), "FSharpExpressionEvaluator", "intrinsics", new AssemblyName(intrinsicsAssembly(runtime)).Name + ".dll");
+
+      if (!fileSystem.images.ContainsKey(intrinsics))
+      {
+        uint size = 0U;
+        var pointer = runtime.GetIntrinsicAssemblyMetaDataBytesPtr(out size);
+        fileSystem.Add(new DebuggeeModule(intrinsics, DebuggeeImage.NewMetadata(copyBlob(pointer, size), FSharpList<Tuple<int, byte[]>>.Empty), true));
+      }
+
+      var pdb = symbols(address);
+      var frameAliases = aliases == null ? FSharpList<Alias>.Empty : ListModule.OfSeq(SeqModule.Choose(FSharpFunc<DkmClrAlias, FSharpOption<Alias>>.FromConverter(a =>
+      {
+        var kind = aliasKind(a.Kind);
+        // The alias goes by its full name, the key of the Locals window's display names.
+        return kind == null ? null : FSharpOption<Alias>.Some(new Alias(kind.Value, a.FullName, a.Type));
+      }), aliases));
+
+      return new FrameContext(ListModule.OfArray(new[] { assemblyName(address.ModuleInstance), intrinsics }), new Tuple<int, int, FSharpList<string>>(address.MethodId.Token, localSignatureToken(address), pdb.Item1), FSharpList<string>.Empty, pdb.Item2, FSharpList<string>.Empty, defaultOpens, false, frameAliases, FSharpList<string>.Empty);
+    }
+
     internal static FSharpOption<AliasKind> aliasKind(DkmClrAliasKind kind)
     {
       switch (kind)
