@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Reflection.PortableExecutable;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
+using Microsoft.VisualStudio.Debugger.Engine;
+using Microsoft.VisualStudio.Debugger.Evaluation;
 using Xunit;
 using static FSharp.ExpressionEvaluator.Evaluation;
 
@@ -26,12 +28,10 @@ namespace FSharp.ExpressionEvaluator.Tests
                         return new DebuggeeModule(a.Location, DebuggeeImage.NewMetadata(pe.GetMetadata().GetContent().ToArray(), FSharpList<Tuple<int, byte[]>>.Empty), false);
                 }))));
 
-        static FrameContext frame = EvaluationSession.MethodFrame(typeof(EvaluationTests).Assembly.GetName().Name, typeof(EvaluationTests).GetMethod(nameof(Frame)).MetadataToken);
+        static readonly FrameContext frame = EvaluationSession.MethodFrame(typeof(EvaluationTests).Assembly.GetName().Name, typeof(EvaluationTests).GetMethod(nameof(Frame)).MetadataToken);
 
-        static object Run(CompiledExpression compiled, params object[] arguments)
-        {
-            return Assembly.Load(compiled.il).GetType(compiled.typeName).GetMethod(compiled.methodName).Invoke(null, arguments);
-        }
+        static object Run(CompiledExpression compiled, params object[] arguments) =>
+            Assembly.Load(compiled.il).GetType(compiled.typeName).GetMethod(compiled.methodName).Invoke(null, arguments);
 
         [Fact]
         public void ExpressionCompilesAndRunsInTheFrame()
@@ -44,12 +44,12 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void UndefinedNameIsDiagnostic39()
+        public void UndefinedNameIsErrorFS0039()
         {
-            var d = session.Value.CompileExpression(frame, "a + nope", null).ErrorValue.Head;
-            Assert.Equal(39, d.number);
-            Assert.Contains("'nope'", d.message);
-            Assert.Equal("nope", d.Error);
+            var diagnostics = session.Value.CompileExpression(frame, "a + nope", null).ErrorValue;
+            Assert.Equal("nope", diagnostics.Head.Error);
+            Assert.StartsWith("error FS0039: ", ExpressionCompiler.errorText(diagnostics));
+            Assert.Contains("'nope'", ExpressionCompiler.errorText(diagnostics));
         }
 
         [Fact]
@@ -59,6 +59,29 @@ namespace FSharp.ExpressionEvaluator.Tests
             Assert.Equal(new[] { "raw" }, compiled.formatSpecifiers);
             Assert.Equal(Tuple.Create(3, "x"), Run(compiled, 3, "x"));
             Assert.Equal("int * string", compiled.fsharpType.Value);
+        }
+
+        [Fact]
+        public void AFailingScopeOpenIsRetriedWithout()
+        {
+            var withOpen = new FrameContext(frame.assemblies, frame.members, frame.pristineSources, ListModule.Singleton("No.Such.Namespace"), frame.globalValues, frame.sandboxOpens, frame.isBreak, frame.aliases, frame.retiredNames);
+            var run = FSharpFunc<FrameContext, FSharpResult<CompiledExpression, FSharpList<EvaluationDiagnostic>>>.FromConverter(f => session.Value.CompileExpression(f, "a + 1", null));
+            Assert.Null(run.Invoke(withOpen).ErrorValue.Head.Error);
+            Assert.Equal(8, Run(ExpressionCompiler.withoutFailingOpens(withOpen, run).ResultValue, 7, "x"));
+        }
+
+        [Fact]
+        public void ImmediateLetMakesAVariableThatALaterExpressionReads()
+        {
+            var manifest = Path.GetDirectoryName(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(manifest, "FSharp.ExpressionEvaluator.vsdconfigxml")))
+                manifest = Path.GetDirectoryName(manifest);
+            Environment.SetEnvironmentVariable("FSHARP_EE_LOG", Path.Combine(Path.GetTempPath(), "fsharp-ee-evaluation-tests.log"));
+            var engine = new DebuggerEngine(Path.Combine(manifest, "FSharp.ExpressionEvaluator.vsdconfigxml"), TextWriter.Null);
+            engine.LoadModules(typeof(EvaluationTests).Assembly);
+            var stopped = engine.Stop(typeof(EvaluationTests).GetMethod(nameof(Frame)), new object[] { 4, "x" });
+            Assert.Equal("unit", ((DkmSuccessEvaluationResult)engine.Evaluate(stopped, "let v : int = a + 1")).Type);
+            Assert.Equal("10", ((DkmSuccessEvaluationResult)engine.Evaluate(stopped, "v * 2")).Value);
         }
     }
 }
