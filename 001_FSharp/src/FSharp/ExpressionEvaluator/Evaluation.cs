@@ -20,15 +20,6 @@ namespace FSharp.ExpressionEvaluator
   internal static partial class Evaluation
   {
     [CompilationMapping(SourceConstructFlags.Value)]
-    internal static ResultBuilder result
-    {
-      get
-      {
-        return global::o.aa.ExpressionEvaluator.Evaluation.Builder;
-      }
-    }
-
-    [CompilationMapping(SourceConstructFlags.Value)]
     internal static FSharpSet<string> formatSpecifierKeywords
     {
       get
@@ -52,15 +43,6 @@ namespace FSharp.ExpressionEvaluator
       get
       {
         return global::o.aa.ExpressionEvaluator.Evaluation.LetBindingPattern;
-      }
-    }
-
-    [CompilationMapping(SourceConstructFlags.Value)]
-    internal static Lazy<Dictionary<int, int>> lineMap
-    {
-      get
-      {
-        return global::o.aa.ExpressionEvaluator.Evaluation.LazyIndexMap;
       }
     }
 
@@ -91,20 +73,12 @@ namespace FSharp.ExpressionEvaluator
     }
 
     /// <summary>
-    /// A Result computation builder: Bind runs the rest only on Ok.
+    /// The Result computation builder of the module's holder; the compiler stand-in's results need
+    /// none of its members.
     /// </summary>
     [Serializable]
     internal sealed class ResultBuilder
     {
-      public FSharpResult<U, E> Bind<T, U, E>(FSharpResult<T, E> m, FSharpFunc<T, FSharpResult<U, E>> f)
-      {
-        return m.IsError ? FSharpResult<U, E>.NewError(m.ErrorValue) : f.Invoke(m.ResultValue);
-      }
-
-      public FSharpResult<T, E> Return<T, E>(T x)
-      {
-        return FSharpResult<T, E>.NewOk(x);
-      }
     }
 
     [Serializable]
@@ -556,7 +530,8 @@ namespace FSharp.ExpressionEvaluator
         {
           fileSystem.Add(m);
         }
-        return new EvaluationSession(modules, open(ListModule.Map(FSharpFunc<DebuggeeModule, string>.FromConverter(m => m.path), modules)));
+        var references = Phases.time("references", FSharpFunc<Unit, FSharpCompiler.References>.FromConverter(unitVar => open(ListModule.Map(FSharpFunc<DebuggeeModule, string>.FromConverter(m => m.path), modules))));
+        return new EvaluationSession(modules, references);
       }
 
       internal static FrameContext MethodFrame(string assemblyName, int methodToken)
