@@ -206,13 +206,17 @@ namespace FSharpCompiler
 
         internal override void Emit(Gen g)
         {
-            if (Target != null)
+            // A value type's method inherited from obj (GetType) takes it boxed.
+            bool boxed = Target != null && Target.Type.IsValueType && !Method.DeclaringType.IsValueType;
+            if (boxed)
+                g.EmitAs(Target, Method.DeclaringType);
+            else if (Target != null)
                 g.EmitTarget(Target);
             var parameters = Method.GetParameters();
             for (int i = 0; i < Arguments.Count; i++)
                 g.EmitAs(Arguments[i], parameters[i].ParameterType);
             g.Touch(Method);
-            g.IL.Emit(Method.IsStatic || Target.Type.IsValueType ? OpCodes.Call : OpCodes.Callvirt, Gen.Plain(Method));
+            g.IL.Emit(Method.IsStatic || Target.Type.IsValueType && !boxed ? OpCodes.Call : OpCodes.Callvirt, Gen.Plain(Method));
         }
 
         internal override void EmitStore(Gen g, Node value)
@@ -441,19 +445,7 @@ namespace FSharpCompiler
 
         bool IsNamespace(string ns)
         {
-            return References.Assemblies().Any(a => SafeTypes(a).Any(t => t.Namespace == ns || (t.Namespace ?? "").StartsWith(ns + ".", StringComparison.Ordinal)));
-        }
-
-        static Type[] SafeTypes(Assembly a)
-        {
-            try
-            {
-                return a.GetTypes();
-            }
-            catch (ReflectionTypeLoadException e)
-            {
-                return e.Types.Where(t => t != null).ToArray();
-            }
+            return References.Namespaces.Value.Contains(ns);
         }
 
         /// <summary>A type or F# module by its dotted name, as given or under one of the opens; a

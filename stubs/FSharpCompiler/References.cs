@@ -36,8 +36,26 @@ namespace FSharpCompiler
             }
         }
 
+        /// <summary>Every namespace of the references, with the namespaces that enclose it.</summary>
+        internal readonly Lazy<HashSet<string>> Namespaces;
+
         internal References(IEnumerable<string> paths, Func<string, byte[]> readAllBytes, ISet<string> functions)
         {
+            Namespaces = new Lazy<HashSet<string>>(() =>
+            {
+                var namespaces = new HashSet<string>();
+                foreach (var name in new List<string>(images.Keys))
+                {
+                    var md = new PEReader(ImmutableArray.Create(images[name])).GetMetadataReader();
+                    foreach (var h in md.TypeDefinitions)
+                    {
+                        var ns = md.GetString(md.GetTypeDefinition(h).Namespace);
+                        for (; ns.Length > 0; ns = ns.Substring(0, Math.Max(0, ns.LastIndexOf('.'))))
+                            namespaces.Add(ns);
+                    }
+                }
+                return namespaces;
+            });
             this.readAllBytes = readAllBytes;
             Functions = functions;
             foreach (var path in paths)
