@@ -492,6 +492,8 @@ namespace FSharpCompiler
                 return FSharpName(t.GetElementType()) + "[" + new string(',', t.GetArrayRank() - 1) + "]";
             if (t.IsByRef)
                 return FSharpName(t.GetElementType()) + " byref";
+            if (t.IsGenericParameter)
+                return "'" + t.Name;
             switch (t.FullName)
             {
                 case "System.Int32": return "int";
