@@ -298,6 +298,9 @@ namespace Microsoft.VisualStudio.Debugger.Engine
                 loadedQueries[binary] = assembly;
             }
             MethodInfo method = assembly.GetType(typeName, true).GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+            // A query compiled in a generic frame is generic in the frame's type parameters: it runs at the frame's instantiation.
+            if (method.IsGenericMethodDefinition)
+                method = method.MakeGenericMethod(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(frame.method.DeclaringType.IsGenericType ? frame.method.DeclaringType.GetGenericArguments() : Type.EmptyTypes, frame.method.IsGenericMethod ? frame.method.GetGenericArguments() : Type.EmptyTypes)));
             int count = method.GetParameters().Length;
             object[] arguments = frame.arguments;
             if (count != arguments.Length)

@@ -28,12 +28,15 @@ namespace FSharpCompiler
         internal ILGenerator IL;
         internal readonly HashSet<string> Assemblies;
         internal readonly Checker Checker;
+        // The frame's generic parameters as the generated method's own.
+        internal readonly Func<Type, Type> Generic;
 
-        internal Gen(ILGenerator il, Checker checker, HashSet<string> assemblies)
+        internal Gen(ILGenerator il, Checker checker, HashSet<string> assemblies, Func<Type, Type> generic)
         {
             IL = il;
             Checker = checker;
             Assemblies = assemblies;
+            Generic = generic;
         }
 
         internal void Touch(MemberInfo m)
@@ -60,7 +63,7 @@ namespace FSharpCompiler
             target.Emit(this);
             if (target.Type.IsValueType)
             {
-                var temp = IL.DeclareLocal(target.Type);
+                var temp = IL.DeclareLocal(Generic(target.Type));
                 IL.Emit(OpCodes.Stloc, temp);
                 IL.Emit(OpCodes.Ldloca, temp);
             }
@@ -70,7 +73,7 @@ namespace FSharpCompiler
         {
             value.Emit(this);
             if (value.Type.IsValueType && !type.IsValueType)
-                IL.Emit(OpCodes.Box, value.Type);
+                IL.Emit(OpCodes.Box, Generic(value.Type));
         }
     }
 
@@ -112,14 +115,14 @@ namespace FSharpCompiler
         internal override void Emit(Gen g)
         {
             g.IL.Emit(OpCodes.Ldarg, (short)Index);
-            g.IL.Emit(OpCodes.Ldobj, Type);
+            g.IL.Emit(OpCodes.Ldobj, g.Generic(Type));
         }
 
         internal override void EmitStore(Gen g, Node value)
         {
             g.IL.Emit(OpCodes.Ldarg, (short)Index);
             g.EmitAs(value, Type);
-            g.IL.Emit(OpCodes.Stobj, Type);
+            g.IL.Emit(OpCodes.Stobj, g.Generic(Type));
         }
     }
 
@@ -390,6 +393,7 @@ namespace FSharpCompiler
         internal readonly List<Tuple<string, Type>> Parameters = new List<Tuple<string, Type>>();
         internal readonly List<Tuple<string, Type>> Locals = new List<Tuple<string, Type>>();
         internal readonly List<string> Opens = new List<string>();
+        internal readonly List<Type> GenericParameters = new List<Type>();
 
         internal Checker(References references, Frame frame)
         {
@@ -403,9 +407,13 @@ namespace FSharpCompiler
                 return;
             var assembly = references.Load(frame.Assembly);
             Method = references.Method(assembly, frame.MethodToken);
-            var types = new SignatureTypes(references, assembly.ManifestModule);
+            var types = new SignatureTypes(references, assembly.ManifestModule, Method);
+            if (Method.DeclaringType.IsGenericTypeDefinition)
+                GenericParameters.AddRange(Method.DeclaringType.GetGenericArguments());
+            if (Method.IsGenericMethodDefinition)
+                GenericParameters.AddRange(Method.GetGenericArguments());
             if (!Method.IsStatic)
-                Parameters.Add(Tuple.Create("this", Plain(Method.DeclaringType)));
+                Parameters.Add(Tuple.Create("this", Method.DeclaringType.IsGenericTypeDefinition ? Method.DeclaringType.MakeGenericType(Method.DeclaringType.GetGenericArguments()) : Method.DeclaringType));
             foreach (var p in Method.GetParameters())
                 Parameters.Add(Tuple.Create(p.Name, Plain(p.ParameterType)));
             if (frame.LocalSignatureToken != 0)
@@ -429,13 +437,36 @@ namespace FSharpCompiler
             }
         }
 
-        /// <summary>Generic parameters, which the generated method doesn't have, are obj; a value
-        /// the frame holds by reference is its referent.</summary>
-        Type Plain(Type t)
+        /// <summary>A value the frame holds by reference is its referent.</summary>
+        static Type Plain(Type t)
         {
+            return t.IsByRef ? t.GetElementType() : t;
+        }
+
+        /// <summary>A type of the frame with its generic parameters replaced by the generated
+        /// method's (the debugger instantiates that method as the frame's).</summary>
+        internal Type Generic(Type t, Type[] parameters)
+        {
+            if (parameters.Length == 0 || !t.ContainsGenericParameters)
+                return t;
+            if (t.IsGenericParameter)
+                return parameters[t.DeclaringMethod != null ? GenericParameters.Count - Method.GetGenericArguments().Length + t.GenericParameterPosition : t.GenericParameterPosition];
             if (t.IsByRef)
-                t = t.GetElementType();
-            return t.ContainsGenericParameters ? Core("System.Object") : t;
+                return Generic(t.GetElementType(), parameters).MakeByRefType();
+            if (t.IsArray)
+                return t.IsSZArray ? Generic(t.GetElementType(), parameters).MakeArrayType() : Generic(t.GetElementType(), parameters).MakeArrayType(t.GetArrayRank());
+            if (t.IsGenericType)
+                return Type.MakeGenericSignatureType(t.GetGenericTypeDefinition(), t.GetGenericArguments().Select(a => Generic(a, parameters)).ToArray());
+            return t;
+        }
+
+        /// <summary>A value of a generic parameter's type can be shown, not worked on: the
+        /// members of such a type are not the generated method's.</summary>
+        internal static Node Concrete(Node n, string text)
+        {
+            if (n.Type.ContainsGenericParameters)
+                throw CompileError.Of(Diagnostics.InvalidExpression(text));
+            return n;
         }
 
         internal Type Core(string name)

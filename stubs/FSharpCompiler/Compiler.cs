@@ -119,7 +119,8 @@ namespace FSharpCompiler
 
         static OutputMethod Method(string text, Node node)
         {
-            return new OutputMethod { Text = text, IsLValue = node.IsLValue, IsBoolean = node.Type.FullName == "System.Boolean", FSharpType = FSharpCompiler.Checker.FSharpName(node.Type) };
+            // A generic parameter's type is the frame's instantiation's, known only when it runs.
+            return new OutputMethod { Text = text, IsLValue = node.IsLValue, IsBoolean = node.Type.FullName == "System.Boolean", FSharpType = node.Type.ContainsGenericParameters ? null : FSharpCompiler.Checker.FSharpName(node.Type) };
         }
 
         internal static Output CompileExpression(References references, Frame frame, string text)
@@ -139,10 +140,10 @@ namespace FSharpCompiler
 
         static Output Assignment(Checker checker, Expr targetText, Expr valueText, string text)
         {
-            var target = checker.Check(targetText);
+            var target = FSharpCompiler.Checker.Concrete(checker.Check(targetText), text);
             if (!target.IsLValue)
                 throw CompileError.Of(Diagnostics.InvalidExpression(targetText.Text));
-            var value = checker.Check(valueText);
+            var value = FSharpCompiler.Checker.Concrete(checker.Check(valueText), text);
             if (!target.Type.IsAssignableFrom(value.Type))
                 throw CompileError.Of(Diagnostics.NoOverload("operator", "<-", 2, text));
             var method = new OutputMethod { Text = text, FSharpType = "unit" };
@@ -154,7 +155,7 @@ namespace FSharpCompiler
         internal static Output CompileLet(References references, Frame frame, string name, string typeText, string valueText)
         {
             var checker = Checker(references, frame);
-            var value = checker.Check(Parser.Parse(valueText));
+            var value = FSharpCompiler.Checker.Concrete(checker.Check(Parser.Parse(valueText)), valueText.Trim());
             var type = typeText == null ? value.Type : checker.TypeOf(typeText);
             if (!type.IsAssignableFrom(value.Type))
                 throw CompileError.Of(Diagnostics.InvalidExpression(valueText.Trim()));
@@ -218,20 +219,22 @@ namespace FSharpCompiler
             var touched = new HashSet<string>();
             if (checker.Method != null)
                 touched.Add(checker.Method.DeclaringType.Assembly.GetName().Name);
-            var parameterTypes = checker.Parameters.Select(p => p.Item2.MakeByRefType()).ToArray();
             for (int i = 0; i < bodies.Count; i++)
             {
                 var output = bodies[i].Item1;
                 var node = bodies[i].Item2;
                 output.Name = "<>m" + i.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                var returnType = node == null ? checker.Core("System.Void") : node.Type;
-                var method = type.DefineMethod(output.Name, MethodAttributes.Public | MethodAttributes.Static, returnType, parameterTypes);
+                var method = type.DefineMethod(output.Name, MethodAttributes.Public | MethodAttributes.Static);
+                var generic = checker.GenericParameters.Count == 0 ? new Type[0] : method.DefineGenericParameters(checker.GenericParameters.Select(p => p.Name).ToArray());
+                Func<Type, Type> substitute = t => checker.Generic(t, generic);
+                var returnType = node == null ? checker.Core("System.Void") : substitute(node.Type);
+                method.SetSignature(returnType, null, null, checker.Parameters.Select(p => substitute(p.Item2).MakeByRefType()).ToArray(), null, null);
                 for (int p = 0; p < checker.Parameters.Count; p++)
                     method.DefineParameter(p + 1, ParameterAttributes.None, checker.Parameters[p].Item1);
                 var il = method.GetILGenerator();
                 foreach (var local in checker.Locals)
-                    il.DeclareLocal(local.Item2);
-                bodies[i].Item3(new Gen(il, checker, touched));
+                    il.DeclareLocal(substitute(local.Item2));
+                bodies[i].Item3(new Gen(il, checker, touched, substitute));
                 il.Emit(OpCodes.Ret);
             }
             type.CreateType();

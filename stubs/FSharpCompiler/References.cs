@@ -157,17 +157,18 @@ namespace FSharpCompiler
         }
     }
 
-    /// <summary>Decodes signatures into the reference assemblies' types; generic parameters become
-    /// obj, since the generated method is not generic.</summary>
+    /// <summary>Decodes signatures (a method's locals) into the reference assemblies' types.</summary>
     internal sealed class SignatureTypes : ISignatureTypeProvider<Type, object>
     {
         readonly References references;
         readonly Module module;
+        readonly MethodBase method;
 
-        internal SignatureTypes(References references, Module module)
+        internal SignatureTypes(References references, Module module, MethodBase method)
         {
             this.references = references;
             this.module = module;
+            this.method = method;
         }
 
         public Type GetPrimitiveType(PrimitiveTypeCode typeCode) => references.CoreType("System." + typeCode);
@@ -198,8 +199,8 @@ namespace FSharpCompiler
         public Type GetByReferenceType(Type elementType) => elementType.MakeByRefType();
         public Type GetPointerType(Type elementType) => elementType.MakePointerType();
         public Type GetGenericInstantiation(Type genericType, ImmutableArray<Type> typeArguments) => genericType.MakeGenericType(System.Linq.ImmutableArrayExtensions.ToArray(typeArguments));
-        public Type GetGenericTypeParameter(object genericContext, int index) => references.CoreType("System.Object");
-        public Type GetGenericMethodParameter(object genericContext, int index) => references.CoreType("System.Object");
+        public Type GetGenericTypeParameter(object genericContext, int index) => method.DeclaringType.GetGenericArguments()[index];
+        public Type GetGenericMethodParameter(object genericContext, int index) => method.GetGenericArguments()[index];
         public Type GetFunctionPointerType(MethodSignature<Type> signature) => references.CoreType("System.IntPtr");
         public Type GetModifiedType(Type modifier, Type unmodifiedType, bool isRequired) => unmodifiedType;
         public Type GetPinnedType(Type elementType) => elementType;

@@ -34,7 +34,7 @@ namespace FSharpCompiler
                 case Paren p:
                     return CheckAny(p.Inner);
                 case TupleExpr t:
-                    var items = t.Items.Select(Check).ToList();
+                    var items = t.Items.Select(i => Concrete(Check(i), t.Text)).ToList();
                     if (items.Count > 7)
                         throw CompileError.Of(Diagnostics.InvalidExpression(t.Text));
                     var tupleType = Core("System.Tuple`" + items.Count).MakeGenericType(items.Select(i => i.Type).ToArray());
@@ -43,11 +43,11 @@ namespace FSharpCompiler
                     return ResolvePath(new[] { n.Ident }, n.Text);
                 case Dot d:
                     var ids = LongIdent(d);
-                    return ids != null ? ResolvePath(ids, d.Text) : Member(Check(d.Target), d.Member, d.Text);
+                    return ids != null ? ResolvePath(ids, d.Text) : Member(Concrete(Check(d.Target), d.Text), d.Member, d.Text);
                 case Apply a:
                     return CheckApply(a);
                 case Unary u:
-                    return Negation(Check(u.Operand), u.Text);
+                    return Negation(Concrete(Check(u.Operand), u.Text), u.Text);
                 case Binary b:
                     return CheckBinary(b);
                 default:
@@ -163,6 +163,7 @@ namespace FSharpCompiler
             }
             if (v is Callable)
                 throw CompileError.Of(Diagnostics.InvalidExpression(text));
+            Concrete(v, text);
             var t = v.Type;
             var found = InstanceMember(v, t, name);
             if (found != null)
@@ -205,7 +206,7 @@ namespace FSharpCompiler
             }
             if (f is Name not && not.Ident == "not" && ResolveName("not") == null)
             {
-                var operand = args.Count == 1 ? Check(args[0]) : null;
+                var operand = args.Count == 1 ? Concrete(Check(args[0]), a.Text) : null;
                 if (operand == null || operand.Type != Core("System.Boolean"))
                     throw CompileError.Of(Diagnostics.NoOverload("operator", "not", args.Count, a.Text));
                 return new Operation { Op = "not", Operands = new List<Node> { operand }, Codes = new OpCode[0], Negate = true, Type = operand.Type };
@@ -220,11 +221,11 @@ namespace FSharpCompiler
                 lists.Add(new List<Node>());
             else if (single is TupleExpr tuple)
             {
-                lists.Add(tuple.Items.Select(Check).ToList());
+                lists.Add(tuple.Items.Select(i => Concrete(Check(i), a.Text)).ToList());
                 lists.Add(new List<Node> { Check(tuple) });
             }
             else
-                lists.Add(args.Select(Check).ToList());
+                lists.Add(args.Select(x => Concrete(Check(x), a.Text)).ToList());
             foreach (var list in lists)
             {
                 foreach (var method in callee.Methods)
@@ -319,8 +320,8 @@ namespace FSharpCompiler
 
         Node CheckBinary(Binary b)
         {
-            var l = Check(b.Left);
-            var r = Check(b.Right);
+            var l = Concrete(Check(b.Left), b.Text);
+            var r = Concrete(Check(b.Right), b.Text);
             var boolean = Core("System.Boolean");
             var operands = new List<Node> { l, r };
             if (b.Op == "&&" || b.Op == "||")

@@ -12,6 +12,7 @@ using static FSharp.ExpressionEvaluator.Evaluation;
 
 namespace FSharp.ExpressionEvaluator.Tests
 {
+    [Collection("Debugger engine")]
     public class EvaluationTests
     {
         // The stopped frame: this method, stopped with its arguments.
@@ -73,11 +74,8 @@ namespace FSharp.ExpressionEvaluator.Tests
         [Fact]
         public void ImmediateLetMakesAVariableThatALaterExpressionReads()
         {
-            var manifest = Path.GetDirectoryName(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(manifest, "FSharp.ExpressionEvaluator.vsdconfigxml")))
-                manifest = Path.GetDirectoryName(manifest);
             Environment.SetEnvironmentVariable("FSHARP_EE_LOG", Path.Combine(Path.GetTempPath(), "fsharp-ee-evaluation-tests.log"));
-            var engine = new DebuggerEngine(Path.Combine(manifest, "FSharp.ExpressionEvaluator.vsdconfigxml"), TextWriter.Null);
+            var engine = new DebuggerEngine(Path.Combine(AppContext.BaseDirectory, "FSharp.ExpressionEvaluator.vsdconfigxml"), TextWriter.Null);
             engine.LoadModules(typeof(EvaluationTests).Assembly);
             var stopped = engine.Stop(typeof(EvaluationTests).GetMethod(nameof(Frame)), new object[] { 4, "x" });
             Assert.Equal("unit", ((DkmSuccessEvaluationResult)engine.Evaluate(stopped, "let v : int = a + 1")).Type);
