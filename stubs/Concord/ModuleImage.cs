@@ -57,6 +57,8 @@ namespace Microsoft.VisualStudio.Debugger.Engine
                     image = new ModuleImage(File.ReadAllBytes(path), process, true, path);
                     images[path] = image;
                 }
+                // An image already held for another engine's process is readable in this one too.
+                else process?.AddBlock(image.Base, image.Size);
                 return image;
             }
         }

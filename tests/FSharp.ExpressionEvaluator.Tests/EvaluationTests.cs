@@ -12,6 +12,7 @@ using static FSharp.ExpressionEvaluator.Evaluation;
 
 namespace FSharp.ExpressionEvaluator.Tests
 {
+    [Collection("Debugger engine")]
     public class EvaluationTests
     {
         // The stopped frame: this method, stopped with its arguments.
