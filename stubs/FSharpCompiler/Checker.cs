@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
 
 namespace FSharpCompiler
 {
@@ -516,66 +518,51 @@ namespace FSharpCompiler
             return null;
         }
 
-        /// <summary>The F# name of a type, as a Type column shows it.</summary>
+        /// <summary>The F# name of a type, as the result provider's Type column shows it.</summary>
         internal static string FSharpName(Type t)
         {
-            if (t.IsArray)
-                return FSharpName(t.GetElementType()) + "[" + new string(',', t.GetArrayRank() - 1) + "]";
-            if (t.IsByRef)
-                return FSharpName(t.GetElementType()) + " byref";
-            if (t.IsGenericParameter)
-                return "'" + t.Name;
-            switch (t.FullName)
-            {
-                case "System.Int32": return "int";
-                case "System.Double": return "float";
-                case "System.Single": return "float32";
-                case "System.String": return "string";
-                case "System.Boolean": return "bool";
-                case "System.Char": return "char";
-                case "System.Decimal": return "decimal";
-                case "System.Int64": return "int64";
-                case "System.Int16": return "int16";
-                case "System.Byte": return "byte";
-                case "System.SByte": return "sbyte";
-                case "System.UInt16": return "uint16";
-                case "System.UInt32": return "uint32";
-                case "System.UInt64": return "uint64";
-                case "System.IntPtr": return "nativeint";
-                case "System.Object": return "obj";
-                case "System.Void": return "unit";
-                case "Microsoft.FSharp.Core.Unit": return "unit";
-                case "System.Exception": return "exn";
-            }
-            string name = t.Name;
-            int tick = name.IndexOf('`');
-            if (tick >= 0)
-                name = name.Substring(0, tick);
-            if (!t.IsGenericType)
-                return name;
-            var args = t.GetGenericArguments().Select(FSharpName).ToArray();
-            string definition = t.GetGenericTypeDefinition().FullName;
-            if (definition.StartsWith("System.Tuple`", StringComparison.Ordinal))
-                return string.Join(" * ", t.GetGenericArguments().Select(a => a.IsGenericType && a.FullName.StartsWith("System.Tuple`", StringComparison.Ordinal) ? "(" + FSharpName(a) + ")" : FSharpName(a)));
-            switch (definition)
-            {
-                case "Microsoft.FSharp.Collections.FSharpList`1": return Postfix(args[0], "list");
-                case "Microsoft.FSharp.Core.FSharpOption`1": return Postfix(args[0], "option");
-                case "Microsoft.FSharp.Core.FSharpValueOption`1": return Postfix(args[0], "voption");
-                case "Microsoft.FSharp.Core.FSharpRef`1": return Postfix(args[0], "ref");
-                case "System.Collections.Generic.IEnumerable`1": return Postfix(args[0], "seq");
-                case "Microsoft.FSharp.Core.FSharpFunc`2": return "(" + args[0] + " -> " + args[1] + ")";
-                case "Microsoft.FSharp.Collections.FSharpMap`2": name = "Map"; break;
-                case "Microsoft.FSharp.Collections.FSharpSet`1": name = "Set"; break;
-                case "Microsoft.FSharp.Core.FSharpChoice`2": name = "Choice"; break;
-                case "System.Lazy`1": name = "Lazy"; break;
-            }
-            return name + "<" + string.Join(", ", args) + ">";
+            return t.FullName == "System.Void" ? "unit" : FSharp.ExpressionEvaluator.FSharpTypes.typeName(new ReflectionType(t));
+        }
+    }
+}
+
+namespace FSharpCompiler
+{
+    /// <summary>A type of the references as the result provider's type renderer reads it: its
+    /// names, nesting, base, generic arguments and element; no members or attributes.</summary>
+    internal sealed class ReflectionType : FSharp.ExpressionEvaluator.IType
+    {
+        readonly Type t;
+
+        internal ReflectionType(Type t)
+        {
+            this.t = t;
         }
 
-        static string Postfix(string argument, string name)
+        static FSharpOption<FSharp.ExpressionEvaluator.IType> Of(Type t)
         {
-            return (argument.Contains(" * ") ? "(" + argument + ")" : argument) + " " + name;
+            return t == null ? null : FSharpOption<FSharp.ExpressionEvaluator.IType>.Some(new ReflectionType(t));
         }
+
+        public string FullName => t.FullName;
+        public string Name => t.Name;
+        public string Namespace => t.Namespace;
+        public FSharpOption<FSharp.ExpressionEvaluator.IType> DeclaringType => t.IsGenericParameter ? null : Of(t.DeclaringType);
+        public FSharpOption<FSharp.ExpressionEvaluator.IType> BaseType => Of(t.BaseType);
+        public FSharpList<FSharp.ExpressionEvaluator.IType> Interfaces => FSharpList<FSharp.ExpressionEvaluator.IType>.Empty;
+        public bool IsGenericParameter => t.IsGenericParameter;
+        public string DefinitionName => t.IsGenericType ? t.GetGenericTypeDefinition().FullName : t.FullName;
+        public FSharpList<FSharp.ExpressionEvaluator.IType> GenericArguments => ListModule.OfSeq(t.IsGenericType ? t.GetGenericArguments().Select(a => (FSharp.ExpressionEvaluator.IType)new ReflectionType(a)) : Enumerable.Empty<FSharp.ExpressionEvaluator.IType>());
+        public bool IsArray => t.IsArray;
+        public int ArrayRank => t.GetArrayRank();
+        public FSharp.ExpressionEvaluator.IType ElementType => new ReflectionType(t.GetElementType());
+        public bool IsValueType => t.IsValueType;
+        public bool IsEnum => t.IsEnum;
+        public FSharpList<FSharp.ExpressionEvaluator.AttributeData> Attributes => FSharpList<FSharp.ExpressionEvaluator.AttributeData>.Empty;
+        public FSharpList<FSharp.ExpressionEvaluator.Field> Fields => FSharpList<FSharp.ExpressionEvaluator.Field>.Empty;
+        public FSharpList<FSharp.ExpressionEvaluator.Property> Properties => FSharpList<FSharp.ExpressionEvaluator.Property>.Empty;
+        public FSharpList<FSharp.ExpressionEvaluator.Method> Methods => FSharpList<FSharp.ExpressionEvaluator.Method>.Empty;
+        public bool TypeExists(string fullName) => false;
+        public object Native => t;
     }
 }
