@@ -111,12 +111,6 @@ namespace FSharpCompiler
     {
         static int count;
 
-        static Checker Checker(References references, Frame frame)
-        {
-            var checker = new Checker(references, frame);
-            return checker;
-        }
-
         static OutputMethod Method(string text, Node node)
         {
             // A generic parameter's type is the frame's instantiation's, known only when it runs.
@@ -125,7 +119,7 @@ namespace FSharpCompiler
 
         internal static Output CompileExpression(References references, Frame frame, string text)
         {
-            var checker = Checker(references, frame);
+            var checker = new Checker(references, frame);
             var e = Parser.Parse(text);
             if (e is Assign a)
                 return Assignment(checker, a.Target, a.Value, text);
@@ -135,7 +129,7 @@ namespace FSharpCompiler
 
         internal static Output CompileAssignment(References references, Frame frame, string target, string text)
         {
-            return Assignment(Checker(references, frame), Parser.Parse(target), Parser.Parse(text), target + " <- " + text);
+            return Assignment(new Checker(references, frame), Parser.Parse(target), Parser.Parse(text), target + " <- " + text);
         }
 
         static Output Assignment(Checker checker, Expr targetText, Expr valueText, string text)
@@ -154,7 +148,7 @@ namespace FSharpCompiler
         /// sets its value, through the intrinsic methods.</summary>
         internal static Output CompileLet(References references, Frame frame, string name, string typeText, string valueText)
         {
-            var checker = Checker(references, frame);
+            var checker = new Checker(references, frame);
             var value = FSharpCompiler.Checker.Concrete(checker.Check(Parser.Parse(valueText)), valueText.Trim());
             var type = typeText == null ? value.Type : checker.TypeOf(typeText);
             if (!type.IsAssignableFrom(value.Type))
@@ -183,7 +177,7 @@ namespace FSharpCompiler
         /// arguments are asked for.</summary>
         internal static Output CompileLocals(References references, Frame frame, bool argumentsOnly)
         {
-            var checker = Checker(references, frame);
+            var checker = new Checker(references, frame);
             var getters = new List<Tuple<OutputMethod, Node, Action<Gen>>>();
             Action<string, Node> add = (name, node) => getters.Add(Tuple.Create<OutputMethod, Node, Action<Gen>>(Method(name, node), node, node.Emit));
             for (int i = 0; i < checker.Parameters.Count; i++)
