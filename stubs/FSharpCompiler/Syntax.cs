@@ -81,7 +81,8 @@ namespace FSharpCompiler
                 {
                     while (i < text.Length && char.IsDigit(text[i])) i++;
                     bool isFloat = false;
-                    if (i + 1 < text.Length && text[i] == '.' && char.IsDigit(text[i + 1]))
+                    // `1.5` and `1.` are floats; `1.ToString()` is a member of 1.
+                    if (i < text.Length && text[i] == '.' && (i + 1 == text.Length || !char.IsLetter(text[i + 1]) && text[i + 1] != '_' && text[i + 1] != '.'))
                     {
                         isFloat = true;
                         i++;
