@@ -3,6 +3,11 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using FSharp.ExpressionEvaluator;
 using Microsoft.FSharp.Core;
+using Xunit;
+
+// The marker file switches every component off, and the engine stand-in keeps its current instance
+// in a static: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FSharp.ExpressionEvaluator.Tests
 {
