@@ -73,3 +73,8 @@ let move (p: Point) (dx: int) (dy: int) =
 let describe (name: string) (count: int) =
     let text = sprintf "%s x %d" name count
     text
+
+/// A class argument with a settable property.
+let rename (c: Counter) (label: string) =
+    c.Label <- label
+    c.Add 1
