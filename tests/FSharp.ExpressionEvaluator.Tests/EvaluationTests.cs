@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Reflection.PortableExecutable;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
+using Microsoft.VisualStudio.Debugger.CallStack;
 using Microsoft.VisualStudio.Debugger.Engine;
 using Microsoft.VisualStudio.Debugger.Evaluation;
 using Xunit;
@@ -34,23 +35,48 @@ namespace FSharp.ExpressionEvaluator.Tests
         static object Run(CompiledExpression compiled, params object[] arguments) =>
             Assembly.Load(compiled.il).GetType(compiled.typeName).GetMethod(compiled.methodName).Invoke(null, arguments);
 
-        [Fact]
-        public void ExpressionCompilesAndRunsInTheFrame()
+        static readonly Lazy<DebuggerEngine> engine = new Lazy<DebuggerEngine>(() =>
         {
-            var compiled = session.Value.CompileExpression(frame, "Operators.fst (a * 10 + s.Length, s) > 20 && not (s = \"y\")", null).ResultValue;
-            Assert.Equal(true, Run(compiled, 2, "x"));
-            Assert.Equal(false, Run(compiled, 1, "x"));
-            Assert.Equal("bool", compiled.fsharpType.Value);
-            Assert.True(compiled.isBoolean);
+            var e = new DebuggerEngine(Path.Combine(AppContext.BaseDirectory, "FSharp.ExpressionEvaluator.vsdconfigxml"), TextWriter.Null);
+            e.LoadModules(typeof(global::Debuggee.Shapes).Assembly);
+            return e;
+        });
+
+        static DkmStackWalkFrame Stop(string function, params object[] arguments) =>
+            engine.Value.Stop(typeof(global::Debuggee.Shapes).GetMethod(function), arguments);
+
+        [Fact]
+        public void Job7_AWatchExpressionIsCompiledInTheFrameAndRun()
+        {
+            var result = (DkmSuccessEvaluationResult)engine.Value.Evaluate(Stop("move", global::Debuggee.Shapes.corner, 1, 2), "p.X * 10 + dx > 30 && not (dy = 3)");
+            Assert.StartsWith("compiled by ExpressionCompiler", engine.Value.Answered);
+            Assert.Equal("true", result.Value);
+            Assert.Equal("bool", result.Type);
         }
 
         [Fact]
-        public void UndefinedNameIsErrorFS0039()
+        public void Job8_ImmediateLetMakesAVariableThatALaterExpressionReads()
         {
-            var diagnostics = session.Value.CompileExpression(frame, "a + nope", null).ErrorValue;
-            Assert.Equal("nope", diagnostics.Head.Error);
-            Assert.StartsWith("error FS0039: ", ExpressionCompiler.errorText(diagnostics));
-            Assert.Contains("'nope'", ExpressionCompiler.errorText(diagnostics));
+            var stopped = Stop("move", global::Debuggee.Shapes.corner, 4, 2);
+            Assert.Equal("unit", ((DkmSuccessEvaluationResult)engine.Value.Evaluate(stopped, "let v : int = dx + 1")).Type);
+            Assert.Equal("10", ((DkmSuccessEvaluationResult)engine.Value.Evaluate(stopped, "v * 2")).Value);
+        }
+
+        [Fact]
+        public void Job9_AssignmentWritesAnArgumentAndAProperty()
+        {
+            var stopped = Stop("rename", new global::Debuggee.Shapes.Counter(1), "x");
+            Assert.Null(engine.Value.Assign(stopped, engine.Value.Evaluate(stopped, "c.Label"), "\"renamed\""));
+            Assert.Null(engine.Value.Assign(stopped, engine.Value.Evaluate(stopped, "label"), "label + \"y\""));
+            Assert.Equal("\"renamed xy\"", ((DkmSuccessEvaluationResult)engine.Value.Evaluate(stopped, "c.Label + \" \" + label")).Value);
+        }
+
+        [Fact]
+        public void Job14_AnErrorReadsTheNumberAndTheMessageOfTheCompilersCatalogue()
+        {
+            var stopped = Stop("move", global::Debuggee.Shapes.corner, 1, 2);
+            Assert.Equal("error FS1129: The record type 'Debuggee.Shapes.Point' has no field named 'Z'.", ((DkmFailedEvaluationResult)engine.Value.Evaluate(stopped, "p.Z")).ErrorMessage);
+            Assert.Equal("error FS0039: ", ((DkmFailedEvaluationResult)engine.Value.Evaluate(stopped, "dx + nope")).ErrorMessage.Substring(0, 14));
         }
 
         [Fact]
@@ -69,17 +95,6 @@ namespace FSharp.ExpressionEvaluator.Tests
             var run = FSharpFunc<FrameContext, FSharpResult<CompiledExpression, FSharpList<EvaluationDiagnostic>>>.FromConverter(f => session.Value.CompileExpression(f, "a + 1", null));
             Assert.Null(run.Invoke(withOpen).ErrorValue.Head.Error);
             Assert.Equal(8, Run(ExpressionCompiler.withoutFailingOpens(withOpen, run).ResultValue, 7, "x"));
-        }
-
-        [Fact]
-        public void ImmediateLetMakesAVariableThatALaterExpressionReads()
-        {
-            Environment.SetEnvironmentVariable("FSHARP_EE_LOG", Path.Combine(Path.GetTempPath(), "fsharp-ee-evaluation-tests.log"));
-            var engine = new DebuggerEngine(Path.Combine(AppContext.BaseDirectory, "FSharp.ExpressionEvaluator.vsdconfigxml"), TextWriter.Null);
-            engine.LoadModules(typeof(EvaluationTests).Assembly);
-            var stopped = engine.Stop(typeof(EvaluationTests).GetMethod(nameof(Frame)), new object[] { 4, "x" });
-            Assert.Equal("unit", ((DkmSuccessEvaluationResult)engine.Evaluate(stopped, "let v : int = a + 1")).Type);
-            Assert.Equal("10", ((DkmSuccessEvaluationResult)engine.Evaluate(stopped, "v * 2")).Value);
         }
     }
 }

@@ -27,7 +27,6 @@ namespace FSharp.ExpressionEvaluator.Tests
     {
         static readonly Lazy<DebuggerEngine> engine = new Lazy<DebuggerEngine>(() =>
         {
-            Environment.SetEnvironmentVariable("FSHARP_EE_LOG", Path.Combine(Path.GetTempPath(), "fsharp-ee-frame-decoder-tests.log"));
             var e = new DebuggerEngine(Path.Combine(AppContext.BaseDirectory, "FSharp.ExpressionEvaluator.vsdconfigxml"), TextWriter.Null);
             e.LoadModules(typeof(Shapes).Assembly);
             // The Locals window waits for the session, so the frame names below all see the F#

@@ -19,9 +19,6 @@ namespace FSharp.ExpressionEvaluator.Tests
     [Collection("Debugger engine")]
     public class ResultProviderTests
     {
-        static ResultProviderTests() =>
-            Environment.SetEnvironmentVariable("FSHARP_EE_LOG", Path.Combine(Path.GetTempPath(), "fsharp-ee-tests.log"));
-
         private readonly DebuggerEngine engine = new DebuggerEngine(Path.Combine(AppContext.BaseDirectory, "FSharp.ExpressionEvaluator.vsdconfigxml"), TextWriter.Null);
         private readonly IDkmClrResultProvider provider = new ResultProvider();
 
