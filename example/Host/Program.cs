@@ -48,8 +48,18 @@ namespace Host
             var modules = engine.LoadModules(debuggee);
             Console.WriteLine("engine: module loads notified: " + string.Join(", ", modules.Select(m => m.Name)));
 
-            MethodInfo method = FindFunction(debuggee, function);
-            object[] values = Arguments(debuggee, ref method, arguments);
+            MethodInfo method;
+            object[] values;
+            try
+            {
+                method = FindFunction(debuggee, function);
+                values = Arguments(debuggee, ref method, arguments);
+            }
+            catch (Exception e) when (e is ArgumentException || e is FormatException || e is OverflowException)
+            {
+                Console.Error.WriteLine("Host: " + e.Message);
+                return 2;
+            }
             DkmStackWalkFrame frame = engine.Stop(method, values);
 
             Console.WriteLine();
@@ -112,14 +122,18 @@ namespace Host
             Dictionary<Type, Type> inferred = new Dictionary<Type, Type>();
             for (int i = 0; i < values.Length; i++)
             {
-                Type t = parameters[i].ParameterType;
+                Type t = parameters[i].ParameterType, declared = t;
                 values[i] = t == typeof(string) || t.IsPrimitive || t == typeof(decimal)
                     ? Convert.ChangeType(texts[i], t, CultureInfo.InvariantCulture)
-                    : ModuleValue(debuggee, texts[i]);
-                if (values[i] != null) Infer(t, values[i].GetType(), inferred);
+                    : ModuleValue(debuggee, texts[i], out declared);
+                Infer(t, declared, inferred);
             }
             if (method.IsGenericMethodDefinition)
                 method = method.MakeGenericMethod(method.GetGenericArguments().Select(g => inferred.TryGetValue(g, out Type a) ? a : typeof(object)).ToArray());
+            parameters = method.GetParameters();
+            for (int i = 0; i < values.Length; i++)
+                if (values[i] != null && !parameters[i].ParameterType.IsInstanceOfType(values[i]))
+                    throw new ArgumentException(parameters[i].Name + ": " + texts[i] + " is not a " + parameters[i].ParameterType.Name + " value");
             return values;
         }
 
@@ -136,12 +150,12 @@ namespace Host
                 }
         }
 
-        private static object ModuleValue(Assembly debuggee, string name)
+        private static object ModuleValue(Assembly debuggee, string name, out Type declared)
         {
             foreach (Type type in debuggee.GetExportedTypes())
             {
                 PropertyInfo p = type.GetProperty(name, BindingFlags.Public | BindingFlags.Static);
-                if (p != null) return p.GetValue(null);
+                if (p != null) { declared = p.PropertyType; return p.GetValue(null); }
             }
             throw new ArgumentException("the debuggee has no module-level value " + name);
         }
