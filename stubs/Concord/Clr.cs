@@ -111,17 +111,15 @@ namespace Microsoft.VisualStudio.Debugger.Clr
 
     public class DkmClrInstructionAddress : DkmInstructionAddress
     {
-        internal DkmClrInstructionAddress(DkmClrRuntimeInstance runtimeInstance, DkmClrModuleInstance moduleInstance, DkmClrMethodId methodId, uint ilOffset)
+        internal DkmClrInstructionAddress(DkmClrRuntimeInstance runtimeInstance, DkmClrModuleInstance moduleInstance, DkmClrMethodId methodId)
             : base(runtimeInstance, moduleInstance)
         {
             MethodId = methodId;
-            ILOffset = ilOffset;
         }
 
         public new DkmClrRuntimeInstance RuntimeInstance => (DkmClrRuntimeInstance)base.RuntimeInstance;
         public new DkmClrModuleInstance ModuleInstance => (DkmClrModuleInstance)base.ModuleInstance;
         public DkmClrMethodId MethodId { get; }
-        public uint ILOffset { get; }
     }
 
     /// <summary>A type of the debuggee, mirrored through <see cref="Metadata.Type"/>.</summary>

@@ -108,13 +108,12 @@ namespace Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation
 
     public class DkmCompiledClrInspectionQuery : DkmCompiledInspectionQuery
     {
-        private DkmCompiledClrInspectionQuery(DkmRuntimeInstance runtimeInstance, DkmDataContainer dataContainer, DkmCompilerId languageId, ReadOnlyCollection<byte> binary, string typeName, string methodName, ReadOnlyCollection<string> formatSpecifiers, DkmClrCompilationResultFlags compilationFlags, DkmEvaluationResultCategory resultCategory, DkmEvaluationResultAccessType access, DkmEvaluationResultStorageType storageType, DkmEvaluationResultTypeModifierFlags typeModifierFlags, DkmClrCustomTypeInfo customTypeInfo)
+        private DkmCompiledClrInspectionQuery(DkmRuntimeInstance runtimeInstance, DkmDataContainer dataContainer, DkmCompilerId languageId, ReadOnlyCollection<byte> binary, string typeName, string methodName, ReadOnlyCollection<string> formatSpecifiers, DkmClrCompilationResultFlags compilationFlags, DkmEvaluationResultAccessType access, DkmEvaluationResultStorageType storageType, DkmEvaluationResultTypeModifierFlags typeModifierFlags, DkmClrCustomTypeInfo customTypeInfo)
             : base(runtimeInstance, dataContainer, languageId, binary, typeName)
         {
             MethodName = methodName;
             FormatSpecifiers = formatSpecifiers;
             CompilationFlags = compilationFlags;
-            ResultCategory = resultCategory;
             Access = access;
             StorageType = storageType;
             TypeModifierFlags = typeModifierFlags;
@@ -122,12 +121,11 @@ namespace Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation
         }
 
         public static DkmCompiledClrInspectionQuery Create(DkmRuntimeInstance RuntimeInstance, DkmDataContainer DataContainer, DkmCompilerId LanguageId, ReadOnlyCollection<byte> Binary, string TypeName, string MethodName, ReadOnlyCollection<string> FormatSpecifiers, DkmClrCompilationResultFlags CompilationFlags, DkmEvaluationResultCategory ResultCategory, DkmEvaluationResultAccessType Access, DkmEvaluationResultStorageType StorageType, DkmEvaluationResultTypeModifierFlags TypeModifierFlags, DkmClrCustomTypeInfo CustomTypeInfo)
-            => new DkmCompiledClrInspectionQuery(RuntimeInstance, DataContainer, LanguageId, Binary, TypeName, MethodName, FormatSpecifiers, CompilationFlags, ResultCategory, Access, StorageType, TypeModifierFlags, CustomTypeInfo);
+            => new DkmCompiledClrInspectionQuery(RuntimeInstance, DataContainer, LanguageId, Binary, TypeName, MethodName, FormatSpecifiers, CompilationFlags, Access, StorageType, TypeModifierFlags, CustomTypeInfo);
 
         public string MethodName { get; }
         public ReadOnlyCollection<string> FormatSpecifiers { get; }
         public DkmClrCompilationResultFlags CompilationFlags { get; }
-        public DkmEvaluationResultCategory ResultCategory { get; }
         public DkmEvaluationResultAccessType Access { get; }
         public DkmEvaluationResultStorageType StorageType { get; }
         public DkmEvaluationResultTypeModifierFlags TypeModifierFlags { get; }
@@ -151,24 +149,22 @@ namespace Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation
     /// <summary>One row of a locals query: MethodName names the query method that reads it.</summary>
     public class DkmClrLocalVariableInfo
     {
-        private DkmClrLocalVariableInfo(string localDisplayName, string localName, string methodName, DkmClrCompilationResultFlags compilationFlags, DkmEvaluationResultCategory resultCategory, DkmClrCustomTypeInfo customTypeInfo)
+        private DkmClrLocalVariableInfo(string localDisplayName, string localName, string methodName, DkmClrCompilationResultFlags compilationFlags, DkmClrCustomTypeInfo customTypeInfo)
         {
             LocalDisplayName = localDisplayName;
             LocalName = localName;
             MethodName = methodName;
             CompilationFlags = compilationFlags;
-            ResultCategory = resultCategory;
             CustomTypeInfo = customTypeInfo;
         }
 
         public static DkmClrLocalVariableInfo Create(string LocalDisplayName, string LocalName, string MethodName, DkmClrCompilationResultFlags CompilationFlags, DkmEvaluationResultCategory ResultCategory, DkmClrCustomTypeInfo CustomTypeInfo)
-            => new DkmClrLocalVariableInfo(LocalDisplayName, LocalName, MethodName, CompilationFlags, ResultCategory, CustomTypeInfo);
+            => new DkmClrLocalVariableInfo(LocalDisplayName, LocalName, MethodName, CompilationFlags, CustomTypeInfo);
 
         public string LocalDisplayName { get; }
         public string LocalName { get; }
         public string MethodName { get; }
         public DkmClrCompilationResultFlags CompilationFlags { get; }
-        public DkmEvaluationResultCategory ResultCategory { get; }
         public DkmClrCustomTypeInfo CustomTypeInfo { get; }
     }
 }

@@ -57,17 +57,6 @@ namespace Microsoft.VisualStudio.Debugger
         {
             if (item != null) lock (items) items[item.GetType()] = item;
         }
-
-        public T GetOrCreateDataItem<T>(Func<T> creator) where T : DkmDataItem
-        {
-            lock (items)
-            {
-                if (items.TryGetValue(typeof(T), out DkmDataItem item)) return (T)item;
-                T created = creator();
-                items[typeof(T)] = created;
-                return created;
-            }
-        }
     }
 
     /// <summary>This process: memory reads come from the module images the engine holds.</summary>

@@ -149,7 +149,7 @@ namespace Microsoft.VisualStudio.Debugger.Engine
                 Type t = slots[i].LocalType;
                 locals[i] = t.IsValueType && !t.IsByRefLike && !t.ContainsGenericParameters ? Activator.CreateInstance(t) : null;
             }
-            DkmClrInstructionAddress address = new DkmClrInstructionAddress(Runtime, module, new DkmClrMethodId(method.MetadataToken, 1U), 0U);
+            DkmClrInstructionAddress address = new DkmClrInstructionAddress(Runtime, module, new DkmClrMethodId(method.MetadataToken, 1U));
             DkmStackWalkFrame frame = new DkmStackWalkFrame(address, method, arguments, locals);
             frames.Add(frame);
             return frame;

@@ -276,24 +276,17 @@ namespace Microsoft.VisualStudio.Debugger.Evaluation
     /// <summary>A row whose text is to be evaluated again in another language.</summary>
     public class DkmIntermediateEvaluationResult : DkmEvaluationResult
     {
-        private DkmIntermediateEvaluationResult(DkmInspectionContext inspectionContext, DkmStackWalkFrame stackFrame, string name, string fullName, string expression, DkmLanguage intermediateLanguage, DkmRuntimeInstance targetRuntime)
+        private DkmIntermediateEvaluationResult(DkmInspectionContext inspectionContext, DkmStackWalkFrame stackFrame, string name, string fullName)
             : base(inspectionContext, stackFrame, name, fullName)
         {
-            Expression = expression;
-            IntermediateLanguage = intermediateLanguage;
-            TargetRuntime = targetRuntime;
         }
 
         public static DkmIntermediateEvaluationResult Create(DkmInspectionContext InspectionContext, DkmStackWalkFrame StackFrame, string Name, string FullName, string Expression, DkmLanguage IntermediateLanguage, DkmRuntimeInstance TargetRuntime, DkmDataItem DataItem)
         {
-            DkmIntermediateEvaluationResult result = new DkmIntermediateEvaluationResult(InspectionContext, StackFrame, Name, FullName, Expression, IntermediateLanguage, TargetRuntime);
+            DkmIntermediateEvaluationResult result = new DkmIntermediateEvaluationResult(InspectionContext, StackFrame, Name, FullName);
             Defaults.Attach(result, DataItem);
             return result;
         }
-
-        public string Expression { get; }
-        public DkmLanguage IntermediateLanguage { get; }
-        public DkmRuntimeInstance TargetRuntime { get; }
     }
 
     /// <summary>The rows past the first page of a row's children.</summary>

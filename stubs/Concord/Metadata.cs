@@ -47,7 +47,6 @@ namespace Microsoft.VisualStudio.Debugger.Metadata
 
         public string FullName => type.FullName;
         public string Namespace => type.Namespace;
-        public string AssemblyQualifiedName => type.AssemblyQualifiedName;
         public Assembly Assembly => Assembly.Of(type.Assembly, appDomain);
         public Type BaseType => Of(type.BaseType, appDomain);
         public bool IsGenericParameter => type.IsGenericParameter;
@@ -59,12 +58,6 @@ namespace Microsoft.VisualStudio.Debugger.Metadata
         public bool IsValueType => type.IsValueType;
         public bool IsEnum => type.IsEnum;
         public bool IsPrimitive => type.IsPrimitive;
-        public bool IsInterface => type.IsInterface;
-        public bool IsClass => type.IsClass;
-        public bool IsAbstract => type.IsAbstract;
-        public bool IsSealed => type.IsSealed;
-        public bool IsPublic => type.IsPublic;
-        public bool IsNestedPublic => type.IsNestedPublic;
 
         public Type GetGenericTypeDefinition() => Of(type.GetGenericTypeDefinition(), appDomain);
         public Type[] GetGenericArguments() => Array.ConvertAll(type.GetGenericArguments(), t => Of(t, appDomain));
@@ -93,7 +86,6 @@ namespace Microsoft.VisualStudio.Debugger.Metadata
         internal override DkmClrAppDomain Domain => appDomain;
         public Type FieldType => Type.Of(fieldInfo.FieldType, appDomain);
         public bool IsStatic => fieldInfo.IsStatic;
-        public bool IsPublic => fieldInfo.IsPublic;
         public bool IsLiteral => fieldInfo.IsLiteral;
         public FieldAttributes Attributes => fieldInfo.Attributes;
     }
@@ -114,7 +106,6 @@ namespace Microsoft.VisualStudio.Debugger.Metadata
         public Type PropertyType => Type.Of(property.PropertyType, appDomain);
         /// <summary>Whether its accessor is static (the stand-in's own member).</summary>
         public bool IsStatic => (property.GetMethod ?? property.SetMethod).IsStatic;
-        public bool CanRead => property.CanRead;
         public bool CanWrite => property.CanWrite;
         public MethodInfo GetGetMethod(bool nonPublic) => property.GetGetMethod(nonPublic) == null ? null : new MethodInfo(property.GetGetMethod(nonPublic), appDomain);
         public ParameterInfo[] GetIndexParameters() => Array.ConvertAll(property.GetIndexParameters(), p => new ParameterInfo(p, appDomain));
@@ -135,7 +126,6 @@ namespace Microsoft.VisualStudio.Debugger.Metadata
         internal override DkmClrAppDomain Domain => appDomain;
         public Type ReturnType => method is System.Reflection.MethodInfo m ? Type.Of(m.ReturnType, appDomain) : null;
         public bool IsStatic => method.IsStatic;
-        public bool IsPublic => method.IsPublic;
         public bool IsGenericMethodDefinition => method.IsGenericMethodDefinition;
         public int MetadataToken => method.MetadataToken;
         public ParameterInfo[] GetParameters() => Array.ConvertAll(method.GetParameters(), p => new ParameterInfo(p, appDomain));
@@ -222,7 +212,6 @@ namespace Microsoft.VisualStudio.Debugger.Metadata
     {
         internal CustomAttributeTypedArgument(System.Reflection.CustomAttributeTypedArgument argument, DkmClrAppDomain appDomain)
         {
-            ArgumentType = Type.Of(argument.ArgumentType, appDomain);
             object value = argument.Value;
             if (value is System.Type t) value = Type.Of(t, appDomain);
             else if (value is ReadOnlyCollection<System.Reflection.CustomAttributeTypedArgument> items)
@@ -234,7 +223,6 @@ namespace Microsoft.VisualStudio.Debugger.Metadata
             Value = value;
         }
 
-        public Type ArgumentType { get; }
         public object Value { get; }
     }
 }
