@@ -47,7 +47,8 @@ namespace Host
         }
     }
 
-    /// <summary>Visual Studio's async service provider, answering only the Unified Settings manager.</summary>
+    /// <summary>Visual Studio's async service provider, which the package would ask for the Unified Settings manager; outside
+    /// Visual Studio the package's constructor fails first, so nothing asks it, and a call only says what it was asked.</summary>
     public class ServiceProviderStandIn : DispatchProxy
     {
         private SettingsStandIn settings;

@@ -29,12 +29,20 @@ namespace Host
             List<string> evals = new List<string>();
             (string target, string value)? assign = null;
             bool? setting = null;
-            for (int i = 1; i < args.Length; i++)
+            try
             {
-                if (args[i] == "--eval") evals.Add(args[++i]);
-                else if (args[i] == "--assign") { assign = (args[i + 1], args[i + 2]); i += 2; }
-                else if (args[i] == "--setting") setting = bool.Parse(args[++i].Substring("enabled=".Length));
-                else arguments.Add(args[i]);
+                for (int i = 1; i < args.Length; i++)
+                {
+                    if (args[i] == "--eval") evals.Add(args[++i]);
+                    else if (args[i] == "--assign") { assign = (args[i + 1], args[i + 2]); i += 2; }
+                    else if (args[i] == "--setting") setting = bool.Parse(args[++i].Substring("enabled=".Length));
+                    else arguments.Add(args[i]);
+                }
+            }
+            catch (Exception e) when (e is IndexOutOfRangeException || e is ArgumentException || e is FormatException)
+            {
+                Console.Error.WriteLine("usage: Host <function> [argument ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]");
+                return 2;
             }
             if (Environment.GetEnvironmentVariable("FSHARP_EE_LOG") == null)
                 Environment.SetEnvironmentVariable("FSHARP_EE_LOG", Path.Combine(Path.GetTempPath(), "fsharp-ee-host.log"));
