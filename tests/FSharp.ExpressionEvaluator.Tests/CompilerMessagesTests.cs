@@ -14,12 +14,10 @@ namespace FSharp.ExpressionEvaluator.Tests
         static RichText Keyword(string text) => RichTextModule.ofTag(TextTag.Keyword, text);
 
         [Fact]
-        public void NumberedMessageGivesItsNumberAndFormattedText()
+        public void NumberedMessageWithoutArgumentsGivesItsNumberAndItsRow()
         {
-            Tuple<int, RichText> label = FSComp.StringResources.nrRecordDoesNotContainSuchLabel("Point", "Z");
-            Assert.Equal(1129, label.Item1);
-            Assert.Equal("The record type 'Point' has no field named 'Z'.", label.Item2.Text);
-            // No arguments: the row's text as it is, from the global half of the catalogue.
+            // The string overload with arguments is job 14's test (EvaluationTests); here no
+            // arguments: the row's text as it is, from the global half of the catalogue.
             Tuple<int, RichText> expr = StringResources.parsExpectingExpression();
             Assert.Equal(3524, expr.Item1);
             Assert.Equal("An expression was expected here.", expr.Item2.Text);
