@@ -47,11 +47,10 @@ namespace FSharpCompiler
                 Assemblies.Add(m.DeclaringType.Assembly.GetName().Name);
         }
 
-        /// <summary>A member for the image writer: members of generic types it takes from their
-        /// definitions itself; the others are unwrapped from their modifiers.</summary>
+        /// <summary>A member for the image writer, unwrapped from its modifiers.</summary>
         internal static MethodInfo Plain(MethodInfo m)
         {
-            return m.DeclaringType.IsGenericType ? m : new PlainMethod(m);
+            return new PlainMethod(m);
         }
 
         internal static FieldInfo Plain(FieldInfo f)

@@ -287,7 +287,7 @@ namespace FSharpCompiler
     /// can't take a generic method's signature apart through that wrapping).</summary>
     internal sealed class PlainMethod : MethodInfo
     {
-        readonly MethodInfo inner;
+        internal readonly MethodInfo inner;
 
         internal PlainMethod(MethodInfo inner)
         {
@@ -316,7 +316,7 @@ namespace FSharpCompiler
         }
 
         public override string Name => inner.Name;
-        public override Type DeclaringType => inner.DeclaringType;
+        public override Type DeclaringType => inner.DeclaringType.IsConstructedGenericType ? new PlainGenericType(inner.DeclaringType) : inner.DeclaringType;
         public override Type ReflectedType => inner.ReflectedType;
         public override Module Module => inner.Module;
         public override int MetadataToken => inner.MetadataToken;
@@ -339,6 +339,25 @@ namespace FSharpCompiler
         public override IList<CustomAttributeData> GetCustomAttributesData() => inner.GetCustomAttributesData();
         public override bool IsDefined(Type attributeType, bool inherit) => inner.IsDefined(attributeType, inherit);
         public override object Invoke(object obj, BindingFlags invokeAttr, Binder binder, object[] parameters, System.Globalization.CultureInfo culture) => throw new NotSupportedException();
+    }
+}
+
+namespace FSharpCompiler
+{
+    /// <summary>A generic type of the references as the image writer sees it: the writer takes a
+    /// member's signature from the type's definition, where it gets a PlainMethod too.</summary>
+    internal sealed class PlainGenericType : TypeDelegator
+    {
+        internal PlainGenericType(Type type) : base(type)
+        {
+        }
+
+        public override bool IsGenericType => typeImpl.IsGenericType;
+        public override bool IsGenericTypeDefinition => typeImpl.IsGenericTypeDefinition;
+        public override Type DeclaringType => typeImpl.DeclaringType;
+        public override Type[] GetGenericArguments() => typeImpl.GetGenericArguments();
+        public override Type GetGenericTypeDefinition() => new PlainGenericType(typeImpl.GetGenericTypeDefinition());
+        public override MemberInfo GetMemberWithSameMetadataDefinitionAs(MemberInfo member) => new PlainMethod((MethodInfo)typeImpl.GetMemberWithSameMetadataDefinitionAs(((PlainMethod)member).inner));
     }
 }
 

@@ -80,6 +80,13 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
+        public void AMethodOfAGenericTypeReturningAGenericTypeIsCalled()
+        {
+            var stopped = engine.Value.Stop(typeof(global::Debuggee.Shapes.Table).GetMethod("Lookup"), new object[] { global::Debuggee.Shapes.key, global::Debuggee.Shapes.pair, global::Debuggee.Shapes.names });
+            Assert.Equal("Some 1", ((DkmSuccessEvaluationResult)engine.Value.Evaluate(stopped, "table.TryFind(\"one\")")).Value);
+        }
+
+        [Fact]
         public void FormatSpecifiersAfterACommaAreSplitOffButATupleStays()
         {
             var compiled = session.Value.CompileExpression(frame, "a, s, raw", null).ResultValue;
