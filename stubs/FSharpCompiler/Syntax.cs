@@ -153,7 +153,12 @@ namespace FSharpCompiler
                 case 'r': return '\r';
                 case '0': return '\0';
                 case 'b': return '\b';
-                default: return c;
+                case 'a': return '\a';
+                case 'f': return '\f';
+                case 'v': return '\v';
+                case '\\': case '"': case '\'': return c;
+                // Any other backslash stands for itself, as in F#: "C:\Users".
+                default: i--; return '\\';
             }
         }
 

@@ -96,6 +96,12 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
+        public void ABackslashBeforeAnythingButAnEscapeStandsForItself()
+        {
+            Assert.Equal("C:\\Users\n", Run(session.Value.CompileExpression(frame, "\"C:\\Users\\n\"", null).ResultValue, 0, ""));
+        }
+
+        [Fact]
         public void AFailingScopeOpenIsRetriedWithout()
         {
             var withOpen = new FrameContext(frame.assemblies, frame.members, frame.pristineSources, ListModule.Singleton("No.Such.Namespace"), frame.globalValues, frame.sandboxOpens, frame.isBreak, frame.aliases, frame.retiredNames);
