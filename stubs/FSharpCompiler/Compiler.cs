@@ -192,12 +192,14 @@ namespace FSharpCompiler
             return Emit(checker, getters);
         }
 
-        /// <summary>F# names of the method's parameter types and of its return type.</summary>
+        /// <summary>F# names of the method's parameter types and of its return type; null for one
+        /// that mentions a generic parameter, which only the frame's instantiation names.</summary>
         internal static Tuple<string[], string> SignatureTypeNames(References references, string assembly, int methodToken)
         {
             var method = references.Method(references.Load(assembly), methodToken);
             var returnType = method is MethodInfo m ? m.ReturnType : references.CoreType("System.Void");
-            return Tuple.Create(method.GetParameters().Select(p => FSharpCompiler.Checker.FSharpName(p.ParameterType)).ToArray(), FSharpCompiler.Checker.FSharpName(returnType));
+            Func<Type, string> name = t => t.ContainsGenericParameters ? null : FSharpCompiler.Checker.FSharpName(t);
+            return Tuple.Create(method.GetParameters().Select(p => name(p.ParameterType)).ToArray(), name(returnType));
         }
 
         /// <summary>The image: a type `&lt;&gt;x` with a static method `&lt;&gt;mN` for each body,

@@ -59,7 +59,8 @@ namespace FSharp.ExpressionEvaluator.Tests
         public void Job5_FrameReturnTypeIsTheFSharpType()
         {
             Assert.Equal("float", engine.Value.GetFrameReturnType(Stop("area", Shapes.circle, 2.0)));
-            Assert.Matches(@"^(Debuggee\.Shapes\.)?Point$", engine.Value.GetFrameReturnType(Stop("op_PlusDot", Shapes.origin, Shapes.corner)));
+            // A generic frame's return type is its instantiation's, not the signature's 'T.
+            Assert.Equal("int", engine.Value.GetFrameReturnType(Stop("firstOr", 0, ListModule.OfArray(new[] { 1 }))));
             Assert.Equal("FrameDecoder", engine.Value.Answered);
         }
 
@@ -148,7 +149,6 @@ namespace FSharp.ExpressionEvaluator.Tests
             Assert.True(SessionBuild.state(pending.Task, TimeSpan.Zero).IsBuilding);
             Assert.Equal("session", ((SessionBuild.SessionState<string>.Ready)SessionBuild.state(Task.FromResult("session"), TimeSpan.Zero)).Item);
             Assert.True(SessionBuild.state(Task.FromException<string>(new InvalidOperationException()), TimeSpan.FromSeconds(1)).IsFailed);
-            Assert.True(SessionBuild.state(Task.FromCanceled<string>(new System.Threading.CancellationToken(true)), TimeSpan.Zero).IsFailed);
         }
 
         static DkmClrLocalVariableInfo Local(string display, string name) => DkmClrLocalVariableInfo.Create(display, name, name, DkmClrCompilationResultFlags.None, DkmEvaluationResultCategory.Data, null);

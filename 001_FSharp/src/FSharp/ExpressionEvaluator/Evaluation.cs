@@ -563,8 +563,8 @@ namespace FSharp.ExpressionEvaluator
       {
         var names = FSharpCompiler.Compiler.SignatureTypeNames(references, assemblyName, methodToken);
         return new Tuple<FSharpList<FSharpOption<string>>, FSharpOption<string>>(
-          ListModule.OfSeq(System.Linq.Enumerable.Select(names.Item1, n => FSharpOption<string>.Some(n))),
-          FSharpOption<string>.Some(names.Item2));
+          ListModule.OfSeq(System.Linq.Enumerable.Select(names.Item1, n => n == null ? null : FSharpOption<string>.Some(n))),
+          names.Item2 == null ? null : FSharpOption<string>.Some(names.Item2));
       }
 
       internal FSharpResult<CompiledExpression, FSharpList<EvaluationDiagnostic>> CompileExpression(FrameContext frame, string text, FSharpOption<object> options)
