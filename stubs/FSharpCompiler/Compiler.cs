@@ -192,12 +192,14 @@ namespace FSharpCompiler
             return Emit(checker, getters);
         }
 
-        /// <summary>F# names of the method's parameter types and of its return type.</summary>
+        /// <summary>F# names of the method's parameter types and of its return type; null for one
+        /// that mentions a generic parameter, which only the frame's instantiation names.</summary>
         internal static Tuple<string[], string> SignatureTypeNames(References references, string assembly, int methodToken)
         {
             var method = references.Method(references.Load(assembly), methodToken);
             var returnType = method is MethodInfo m ? m.ReturnType : references.CoreType("System.Void");
-            return Tuple.Create(method.GetParameters().Select(p => FSharpCompiler.Checker.FSharpName(p.ParameterType)).ToArray(), FSharpCompiler.Checker.FSharpName(returnType));
+            Func<Type, string> name = t => t.ContainsGenericParameters ? null : FSharpCompiler.Checker.FSharpName(t);
+            return Tuple.Create(method.GetParameters().Select(p => name(p.ParameterType)).ToArray(), name(returnType));
         }
 
         /// <summary>The image: a type `&lt;&gt;x` with a static method `&lt;&gt;mN` for each body,
@@ -287,7 +289,7 @@ namespace FSharpCompiler
     /// can't take a generic method's signature apart through that wrapping).</summary>
     internal sealed class PlainMethod : MethodInfo
     {
-        readonly MethodInfo inner;
+        internal readonly MethodInfo inner;
 
         internal PlainMethod(MethodInfo inner)
         {
@@ -316,7 +318,7 @@ namespace FSharpCompiler
         }
 
         public override string Name => inner.Name;
-        public override Type DeclaringType => inner.DeclaringType;
+        public override Type DeclaringType => inner.DeclaringType.IsConstructedGenericType ? new PlainGenericType(inner.DeclaringType) : inner.DeclaringType;
         public override Type ReflectedType => inner.ReflectedType;
         public override Module Module => inner.Module;
         public override int MetadataToken => inner.MetadataToken;
@@ -339,6 +341,25 @@ namespace FSharpCompiler
         public override IList<CustomAttributeData> GetCustomAttributesData() => inner.GetCustomAttributesData();
         public override bool IsDefined(Type attributeType, bool inherit) => inner.IsDefined(attributeType, inherit);
         public override object Invoke(object obj, BindingFlags invokeAttr, Binder binder, object[] parameters, System.Globalization.CultureInfo culture) => throw new NotSupportedException();
+    }
+}
+
+namespace FSharpCompiler
+{
+    /// <summary>A generic type of the references as the image writer sees it: the writer takes a
+    /// member's signature from the type's definition, where it gets a PlainMethod too.</summary>
+    internal sealed class PlainGenericType : TypeDelegator
+    {
+        internal PlainGenericType(Type type) : base(type)
+        {
+        }
+
+        public override bool IsGenericType => typeImpl.IsGenericType;
+        public override bool IsGenericTypeDefinition => typeImpl.IsGenericTypeDefinition;
+        public override Type DeclaringType => typeImpl.DeclaringType;
+        public override Type[] GetGenericArguments() => typeImpl.GetGenericArguments();
+        public override Type GetGenericTypeDefinition() => new PlainGenericType(typeImpl.GetGenericTypeDefinition());
+        public override MemberInfo GetMemberWithSameMetadataDefinitionAs(MemberInfo member) => new PlainMethod((MethodInfo)typeImpl.GetMemberWithSameMetadataDefinitionAs(((PlainMethod)member).inner));
     }
 }
 

@@ -80,12 +80,25 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
+        public void AMethodOfAGenericTypeReturningAGenericTypeIsCalled()
+        {
+            var stopped = engine.Value.Stop(typeof(global::Debuggee.Shapes.Table).GetMethod("Lookup"), new object[] { global::Debuggee.Shapes.key, global::Debuggee.Shapes.pair, global::Debuggee.Shapes.names });
+            Assert.Equal("Some 1", ((DkmSuccessEvaluationResult)engine.Value.Evaluate(stopped, "table.TryFind(\"one\")")).Value);
+        }
+
+        [Fact]
         public void FormatSpecifiersAfterACommaAreSplitOffButATupleStays()
         {
             var compiled = session.Value.CompileExpression(frame, "a, s, raw", null).ResultValue;
             Assert.Equal(new[] { "raw" }, compiled.formatSpecifiers);
             Assert.Equal(Tuple.Create(3, "x"), Run(compiled, 3, "x"));
             Assert.Equal("int * string", compiled.fsharpType.Value);
+        }
+
+        [Fact]
+        public void ABackslashBeforeAnythingButAnEscapeStandsForItself()
+        {
+            Assert.Equal("C:\\Users\n", Run(session.Value.CompileExpression(frame, "\"C:\\Users\\n\"", null).ResultValue, 0, ""));
         }
 
         [Fact]
