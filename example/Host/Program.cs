@@ -1,6 +1,6 @@
 // The start: loads example/Debuggee into this process, lets the debugger engine stand-in create the components
 // that the manifest names, stops in a debuggee function and prints what the debugger's windows would show.
-//   dotnet run --project example/Host -- <function> [argument ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]
+//   dotnet run --project example/Host -- <function> [argument ...] [--returned <function> [argument ...] ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,16 +17,20 @@ namespace Host
     {
         private const string EnabledSetting = "debugging.fsharpExpressionEvaluator.enabled";
 
+        private const string Usage = "usage: Host <function> [argument ...] [--returned <function> [argument ...] ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]";
+
         private static int Main(string[] args)
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: Host <function> [argument ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]");
+                Console.Error.WriteLine(Usage);
                 return 2;
             }
             string function = args[0];
             List<string> arguments = new List<string>();
             List<string> evals = new List<string>();
+            // Calls that returned just before the stop, as stepping over them leaves them.
+            List<List<string>> returned = new List<List<string>>();
             (string target, string value)? assign = null;
             bool? setting = null;
             try
@@ -36,12 +40,13 @@ namespace Host
                     if (args[i] == "--eval") evals.Add(args[++i]);
                     else if (args[i] == "--assign") { assign = (args[i + 1], args[i + 2]); i += 2; }
                     else if (args[i] == "--setting") setting = bool.Parse(args[++i].Substring("enabled=".Length));
-                    else arguments.Add(args[i]);
+                    else if (args[i] == "--returned") returned.Add(new List<string> { args[++i] });
+                    else (returned.Count > 0 ? returned[returned.Count - 1] : arguments).Add(args[i]);
                 }
             }
             catch (Exception e) when (e is IndexOutOfRangeException || e is ArgumentException || e is FormatException)
             {
-                Console.Error.WriteLine("usage: Host <function> [argument ...] [--eval <expression> ...] [--assign <target> <value>] [--setting enabled=false]");
+                Console.Error.WriteLine(Usage);
                 return 2;
             }
             if (Environment.GetEnvironmentVariable("FSHARP_EE_LOG") == null)
@@ -58,10 +63,17 @@ namespace Host
 
             MethodInfo method;
             object[] values;
+            List<(MethodInfo, object[])> calls = new List<(MethodInfo, object[])>();
             try
             {
                 method = FindFunction(debuggee, function);
                 values = Arguments(debuggee, ref method, arguments);
+                foreach (List<string> call in returned)
+                {
+                    MethodInfo called = FindFunction(debuggee, call[0]);
+                    object[] callValues = Arguments(debuggee, ref called, call.GetRange(1, call.Count - 1));
+                    calls.Add((called, callValues));
+                }
             }
             catch (Exception e) when (e is ArgumentException || e is FormatException || e is OverflowException)
             {
@@ -69,6 +81,8 @@ namespace Host
                 return 2;
             }
             DkmStackWalkFrame frame = engine.Stop(method, values);
+            foreach ((MethodInfo called, object[] callValues) in calls)
+                engine.Returned(called, called.Invoke(null, callValues));
 
             Console.WriteLine();
             Console.WriteLine("Call Stack");
@@ -112,9 +126,10 @@ namespace Host
             return 0;
         }
 
+        /// <summary>A function of the debuggee, or of FSharp.Core by its compiled name (ListModule.Length).</summary>
         private static MethodInfo FindFunction(Assembly debuggee, string function)
         {
-            foreach (Type type in debuggee.GetExportedTypes())
+            foreach (Type type in debuggee.GetExportedTypes().Concat(typeof(Microsoft.FSharp.Core.Unit).Assembly.GetExportedTypes()))
                 foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
                     if (m.Name == function || type.Name + "." + m.Name == function) return m;
             throw new ArgumentException("the debuggee has no function " + function);

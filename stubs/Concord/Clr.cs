@@ -193,7 +193,7 @@ namespace Microsoft.VisualStudio.Debugger.Clr
         {
             lock (current.aliases)
                 foreach ((DkmClrAlias alias, object value) in current.aliases)
-                    if (alias.Name == name) return value;
+                    if (alias.FullName == name) return value;
             throw new InvalidOperationException("no debugger variable " + name);
         }
 

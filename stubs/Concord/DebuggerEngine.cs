@@ -149,10 +149,29 @@ namespace Microsoft.VisualStudio.Debugger.Engine
                 Type t = slots[i].LocalType;
                 locals[i] = t.IsValueType && !t.IsByRefLike && !t.ContainsGenericParameters ? Activator.CreateInstance(t) : null;
             }
+            // A new stop has no return values until Returned reports the calls stepped over.
+            lock (Runtime.aliases) Runtime.aliases.RemoveAll(a => a.alias.Kind == DkmClrAliasKind.ReturnValue);
             DkmClrInstructionAddress address = new DkmClrInstructionAddress(Runtime, module, new DkmClrMethodId(method.MetadataToken, 1U));
             DkmStackWalkFrame frame = new DkmStackWalkFrame(address, method, arguments, locals);
             frames.Add(frame);
             return frame;
+        }
+
+        /// <summary>
+        /// A call that returned just before the stop, as stepping over it leaves it: the value becomes
+        /// $ReturnValueN, shown as "Type.Method returned", and $ReturnValue is the latest one.
+        /// </summary>
+        public void Returned(MethodInfo method, object value)
+        {
+            string name = method.DeclaringType.FullName + "." + method.Name + " returned";
+            string type = method.ReturnType.AssemblyQualifiedName;
+            lock (Runtime.aliases)
+            {
+                Runtime.aliases.RemoveAll(a => a.alias.FullName == "$ReturnValue");
+                int n = Runtime.aliases.FindAll(a => a.alias.Kind == DkmClrAliasKind.ReturnValue).Count + 1;
+                Runtime.aliases.Add((new DkmClrAlias(Runtime, name, "$ReturnValue" + n.ToString(System.Globalization.CultureInfo.InvariantCulture), DkmClrAliasKind.ReturnValue, type, null), value));
+                Runtime.aliases.Add((new DkmClrAlias(Runtime, name, "$ReturnValue", DkmClrAliasKind.ReturnValue, type, null), value));
+            }
         }
 
         internal DkmStackWalkFrame FrameAt(DkmClrInstructionAddress address)

@@ -74,9 +74,14 @@ namespace FSharp.ExpressionEvaluator.Tests
         [Fact]
         public void Job10_LocalsWindowHasTheFSharpNamesAndValues()
         {
-            var rows = engine.Value.GetLocals(Stop("move", Shapes.corner, 1, 2));
+            var frame = Stop("move", Shapes.corner, 1, 2);
+            engine.Value.Returned(typeof(Shapes).GetMethod("area"), 12.5);
+            engine.Value.Returned(typeof(ListModule).GetMethod("Length").MakeGenericMethod(typeof(int)), 3);
+            var rows = engine.Value.GetLocals(frame);
             Assert.StartsWith("ExpressionCompiler;", engine.Value.Answered);
-            Assert.Equal(new[] { "p", "dx", "dy", "moved" }, rows.Select(r => r.Name).ToArray());
+            // Of the return values, FSharp.Core's and the latest one's second name are left out.
+            Assert.Equal(new[] { "p", "dx", "dy", "moved", "Debuggee.Shapes.area returned" }, rows.Select(r => r.Name).ToArray());
+            Assert.Equal("12.5", ((DkmSuccessEvaluationResult)rows[4]).Value);
             Assert.Equal("2", ((DkmSuccessEvaluationResult)rows[2]).Value);
         }
 
