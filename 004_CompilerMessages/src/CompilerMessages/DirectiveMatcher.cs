@@ -18,7 +18,7 @@ namespace CompilerMessages
         {
             // Arguments stop at space, semicolon or slash, so a trailing ";;" or "//" comment is
             // not taken as an argument.
-            DirectivePattern = new Regex("( *)#(\\S+)(?: +([^ \\r\\n/;]+))*(?:;;)?( *)(\\/\\/.*)?$", RegexOptions.CultureInvariant);
+            DirectivePattern = new Regex("( *)#([^\\s/;]+)(?: +([^ \\r\\n/;]+))*(?:;;)?( *)(\\/\\/.*)?$", RegexOptions.CultureInvariant);
         }
     }
 }
