@@ -1,6 +1,6 @@
 // Stand-in for the F# compiler that the expression evaluator carried inside it: the lexer and
-// parser of the small part of F# that the evaluator's queries use (see DESIGN.md, "The F#
-// compiler: a stand-in"). Anything outside that part is a numbered diagnostic.
+// parser of the small part of F# that the evaluator's queries use (see the README, "The F#
+// compiler stand-in"). Anything outside that part is a numbered diagnostic.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

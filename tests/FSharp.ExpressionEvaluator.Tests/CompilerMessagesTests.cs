@@ -16,7 +16,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         [Fact]
         public void NumberedMessageWithoutArgumentsGivesItsNumberAndItsRow()
         {
-            // The string overload with arguments is job 14's test (EvaluationTests); here no
+            // The string overload with arguments is tested through an evaluation error (EvaluationTests); here no
             // arguments: the row's text as it is, from the global half of the catalogue.
             Tuple<int, RichText> expr = StringResources.parsExpectingExpression();
             Assert.Equal(3524, expr.Item1);

@@ -46,7 +46,7 @@ namespace FSharp.ExpressionEvaluator.Tests
             engine.Value.Stop(typeof(global::Debuggee.Shapes).GetMethod(function), arguments);
 
         [Fact]
-        public void Job7_AWatchExpressionIsCompiledInTheFrameAndRun()
+        public void AWatchExpressionIsCompiledInTheFrameAndRun()
         {
             var result = (DkmSuccessEvaluationResult)engine.Value.Evaluate(Stop("move", global::Debuggee.Shapes.corner, 1, 2), "p.X * 10 + dx > 30 && not (dy = 3)");
             Assert.StartsWith("compiled by ExpressionCompiler", engine.Value.Answered);
@@ -55,7 +55,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job8_ImmediateLetMakesAVariableThatALaterExpressionReads()
+        public void ImmediateLetMakesAVariableThatALaterExpressionReads()
         {
             var stopped = Stop("move", global::Debuggee.Shapes.corner, 4, 2);
             Assert.Equal("unit", ((DkmSuccessEvaluationResult)engine.Value.Evaluate(stopped, "let v : int = dx + 1")).Type);
@@ -63,7 +63,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job9_AssignmentWritesAnArgumentAndAProperty()
+        public void AssignmentWritesAnArgumentAndAProperty()
         {
             var stopped = Stop("rename", new global::Debuggee.Shapes.Counter(1), "x");
             Assert.Null(engine.Value.Assign(stopped, engine.Value.Evaluate(stopped, "c.Label"), "\"renamed\""));
@@ -72,7 +72,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job14_AnErrorReadsTheNumberAndTheMessageOfTheCompilersCatalogue()
+        public void AnErrorReadsTheNumberAndTheMessageOfTheCompilersCatalogue()
         {
             var stopped = Stop("move", global::Debuggee.Shapes.corner, 1, 2);
             Assert.Equal("error FS1129: The record type 'Debuggee.Shapes.Point' has no field named 'Z'.", ((DkmFailedEvaluationResult)engine.Value.Evaluate(stopped, "p.Z")).ErrorMessage);

@@ -19,8 +19,8 @@ using Shapes = global::Debuggee.Shapes;
 namespace FSharp.ExpressionEvaluator.Tests
 {
     /// <summary>
-    /// Jobs 4, 5, 6, 10 and 11 through the debugger engine stand-in over example/Debuggee, then the
-    /// rules they rest on.
+    /// Call Stack names and return types, method names, the Locals window and the compiler warm-up
+    /// through the debugger engine stand-in over example/Debuggee, then the rules they rest on.
     /// </summary>
     [Collection("Debugger engine")]
     public class FrameDecoderTests
@@ -44,7 +44,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         const DkmVariableInfoFlags NamesAndTypes = DkmVariableInfoFlags.Names | DkmVariableInfoFlags.Types;
 
         [Fact]
-        public void Job4_FrameNameShowsArgumentNamesTypesAndValues()
+        public void FrameNameShowsArgumentNamesTypesAndValues()
         {
             var frame = Stop("area", Shapes.circle, 2.0);
             var name = engine.Value.GetFrameName(frame, NamesAndTypes | DkmVariableInfoFlags.Values);
@@ -56,7 +56,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job5_FrameReturnTypeIsTheFSharpType()
+        public void FrameReturnTypeIsTheFSharpType()
         {
             Assert.Equal("float", engine.Value.GetFrameReturnType(Stop("area", Shapes.circle, 2.0)));
             // A generic frame's return type is its instantiation's, not the signature's 'T.
@@ -65,14 +65,14 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job6_MethodNameForTheInstructionAddress()
+        public void MethodNameForTheInstructionAddress()
         {
             Assert.Matches(@"^Debuggee\.Shapes\.distance \(a: (Debuggee\.Shapes\.)?Point, b: (Debuggee\.Shapes\.)?Point\)$", engine.Value.GetMethodName(Stop("distance", Shapes.origin, Shapes.corner), NamesAndTypes));
             Assert.Equal("FrameDecoder", engine.Value.Answered);
         }
 
         [Fact]
-        public void Job10_LocalsWindowHasTheFSharpNamesAndValues()
+        public void LocalsWindowHasTheFSharpNamesAndValues()
         {
             var frame = Stop("move", Shapes.corner, 1, 2);
             engine.Value.Returned(typeof(Shapes).GetMethod("area"), 12.5);
@@ -86,7 +86,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job11_FSharpCoreLoadStartsTheCompilerWarmUpAndIsTimed()
+        public void FSharpCoreLoadStartsTheCompilerWarmUpAndIsTimed()
         {
             Assert.NotNull(engine.Value);
             Assert.True(Debuggee.compilerWarmUp.IsValueCreated);

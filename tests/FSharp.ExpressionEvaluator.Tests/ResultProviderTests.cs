@@ -1,4 +1,4 @@
-// The result provider (002): the rows and children of F# values in the Locals and Watch windows (jobs 1, 2, 3),
+// The result provider (002): the rows and children of F# values in the Locals and Watch windows,
 // asked through the debugger engine stand-in as Visual Studio's engine asks the component, on example/Debuggee.
 using System;
 using System.IO;
@@ -50,7 +50,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job1_AnFSharpValueGetsAnFSharpRow()
+        public void AnFSharpValueGetsAnFSharpRow()
         {
             DkmSuccessEvaluationResult shape = Locals("area", Value("circle"), 2.0)[0];
             Assert.Equal(("shape", "Circle ({ X = 3; Y = 4 }, 2.5)", "Debuggee.Shapes.Shape"), (shape.Name, shape.Value, shape.Type));
@@ -58,7 +58,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job2_TheChildrenOfAUnionCaseAreItsFieldsAndRawView()
+        public void TheChildrenOfAUnionCaseAreItsFieldsAndRawView()
         {
             DkmEvaluationResult[] children = engine.GetChildren(Locals("area", Value("circle"), 2.0)[0]);
             Assert.Equal(new[] { "centre", "radius", "Raw View" }, children.Select(c => c.Name));
@@ -72,7 +72,7 @@ namespace FSharp.ExpressionEvaluator.Tests
         }
 
         [Fact]
-        public void Job3_UnderlyingStringAndClrValueComeFromTheValueShown()
+        public void UnderlyingStringAndClrValueComeFromTheValueShown()
         {
             DkmSuccessEvaluationResult[] rows = Locals("area", Value("circle"), 2.0);
             // scale is the engine's row with the F# type column ("float" for "double"): both come from the original.
