@@ -42,11 +42,11 @@ namespace FSharp.ExpressionEvaluator
         /// falls back to the default compiler.
         /// </summary>
         void IDkmClrExpressionCompiler.CompileExpression(DkmLanguageExpression expression, DkmClrInstructionAddress instructionAddress, DkmInspectionContext inspectionContext, out string error, out DkmCompiledClrInspectionQuery result) {
-            var asExpression = !expression.CompilationFlags.HasFlag(DkmEvaluationFlags.TreatAsExpression);
+            var isStatement = !expression.CompilationFlags.HasFlag(DkmEvaluationFlags.TreatAsExpression);
             var done = ExpressionCompiler.compile(
                 $"CompileExpression '{expression.Text}'",
                 instructionAddress, inspectionContext,
-                run: new Callbacks.CompilerSetup.CompileExpressionThunk(expression, asExpression));
+                run: new Callbacks.CompilerSetup.CompileExpressionThunk(expression, isStatement));
             // A Some holding an error is shown to the user as the error and does not fall back.
             if (done != null) {
                 var pair = ExpressionCompiler.outputs(done.Value);
