@@ -1,4 +1,4 @@
-namespace aa.af.Compiler;
+namespace StartupCode.Compiler;
 
 using System.Diagnostics;
 

@@ -1,6 +1,6 @@
 using System.Text.RegularExpressions;
 
-namespace aa.af.Compiler
+namespace StartupCode.Compiler
 {
     internal static partial class GeneratedNames
     {

@@ -2,7 +2,7 @@ using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using Internal.Utilities.Text.Lexing;
 
-namespace aa.af.Compiler
+namespace StartupCode.Compiler
 {
     static partial class Lexer
     {

@@ -2,7 +2,7 @@ using System;
 using System.Text.RegularExpressions;
 using System.Threading;
 
-namespace aa.af.Compiler
+namespace StartupCode.Compiler
 {
     internal static partial class GeneratedNames
     {
