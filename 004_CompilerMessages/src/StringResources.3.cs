@@ -368,11 +368,11 @@ internal partial class StringResources
     }
 
     /// <summary>
-    /// Delegates to the factory named here with the single rich value. Number and text come from
-    /// that factory.
+    /// Delegates to XmlDocDuplicateParameterMessage with the single rich value; that factory
+    /// renders it and calls the string overload above, which gives the number and text.
     /// </summary>
     internal static Tuple<int, FSharp.Compiler.Text.RichText> xmlDocDuplicateParameter(FSharp.Compiler.Text.RichText a0) {
-        return FSharp.Compiler.Text.RichMessage.numbered(new CompilerMessages.MessageFactories.EmptyMessage(a0));
+        return FSharp.Compiler.Text.RichMessage.numbered(new CompilerMessages.MessageFactories.XmlDocDuplicateParameterMessage(a0));
     }
 
     internal static Tuple<int, FSharp.Compiler.Text.RichText> xmlDocUnresolvedCrossReference(string a0) {

@@ -521,10 +521,10 @@ namespace CompilerMessages {
             }
         }
         [System.Serializable()]
-        internal sealed partial class EmptyMessage : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText, string>, System.Tuple<int, FSharp.Compiler.Text.RichText>> {
+        internal sealed partial class XmlDocDuplicateParameterMessage : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText, string>, System.Tuple<int, FSharp.Compiler.Text.RichText>> {
             public FSharp.Compiler.Text.RichText Text;
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal EmptyMessage(FSharp.Compiler.Text.RichText text) {
+            internal XmlDocDuplicateParameterMessage(FSharp.Compiler.Text.RichText text) {
                 this.Text = text;
             }
         }

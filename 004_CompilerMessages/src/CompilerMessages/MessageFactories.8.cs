@@ -3,7 +3,7 @@ namespace CompilerMessages
     using System;
     internal static partial class MessageFactories
     {
-        sealed internal partial class EmptyMessage : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText,string>,System.Tuple<int,FSharp.Compiler.Text.RichText>>{
+        sealed internal partial class XmlDocDuplicateParameterMessage : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText,string>,System.Tuple<int,FSharp.Compiler.Text.RichText>>{
             public override System.Tuple<int,FSharp.Compiler.Text.RichText> Invoke(Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText,string> rich){
                 // Renders Text with the supplied formatter and builds the diagnostic from
                 // StringResources.xmlDocDuplicateParameter. As with every builder here, a null
