@@ -648,16 +648,16 @@ namespace CompilerMessages
             }
         }
         [Serializable]
-        internal sealed partial class RichTextPair : FSharpFunc<FSharpFunc<FSharp.Compiler.Text.RichText, string>, string>
+        internal sealed partial class TypeDoesNotSupportOperatorNullableMessage : FSharpFunc<FSharpFunc<FSharp.Compiler.Text.RichText, string>, string>
         {
             /// <summary>
-            /// Holds two RichText values for the partial RichTextPair. They are kept as given and
-            /// not rendered at construction.
+            /// Holds two RichText values for the partial TypeDoesNotSupportOperatorNullableMessage.
+            /// They are kept as given and not rendered at construction.
             /// </summary>
             public FSharp.Compiler.Text.RichText FirstText;
             public FSharp.Compiler.Text.RichText SecondText;
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal RichTextPair(FSharp.Compiler.Text.RichText firstText, FSharp.Compiler.Text.RichText secondText)
+            internal TypeDoesNotSupportOperatorNullableMessage(FSharp.Compiler.Text.RichText firstText, FSharp.Compiler.Text.RichText secondText)
             {
                 // Only stores the reference, so later changes to the RichText object appear when
                 // it is rendered.

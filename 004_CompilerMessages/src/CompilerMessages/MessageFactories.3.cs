@@ -699,7 +699,7 @@ namespace CompilerMessages
         }
 
         [global::System.Serializable]
-        internal sealed partial class DeferredMessage : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::FSharp.Compiler.Text.RichText, global::System.String>, global::System.Tuple<global::System.Int32, global::FSharp.Compiler.Text.RichText>>
+        internal sealed partial class PropertyIsNotReadableError : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::FSharp.Compiler.Text.RichText, global::System.String>, global::System.Tuple<global::System.Int32, global::FSharp.Compiler.Text.RichText>>
         {
             /// <summary>
             /// Holds the one text part for this message. The class is partial, so its other members
@@ -708,7 +708,7 @@ namespace CompilerMessages
             public global::FSharp.Compiler.Text.RichText Arg;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal DeferredMessage(global::FSharp.Compiler.Text.RichText arg)
+            internal PropertyIsNotReadableError(global::FSharp.Compiler.Text.RichText arg)
             {
                 // Only stores the part here. Nothing is formatted until the message is asked for.
                 this.Arg = arg;

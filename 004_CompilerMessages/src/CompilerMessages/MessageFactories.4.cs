@@ -10,7 +10,7 @@ namespace CompilerMessages
 
     internal static partial class MessageFactories
     {
-        internal sealed partial class DeferredMessage:NumberedMessageFactory
+        internal sealed partial class PropertyIsNotReadableError:NumberedMessageFactory
         {
             /// <summary>
             /// Arg is declared in another part of this partial class; this part only maps it
@@ -395,7 +395,7 @@ namespace CompilerMessages
         }
 
         [System.Serializable]
-        internal sealed partial class RichTextHolder:TextMessageFactory
+        internal sealed partial class DebugPMOption:TextMessageFactory
         {
             /// <summary>
             /// This part holds only the field. Its Invoke, if present, lies in another part of this

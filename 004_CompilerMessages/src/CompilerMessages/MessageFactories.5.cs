@@ -584,7 +584,7 @@ namespace CompilerMessages
             }
         }
         [Serializable]
-        internal sealed partial class ArgumentHolder2 : FSharpFunc<FSharpFunc<RichText, string>, Tuple<int, RichText>>
+        internal sealed partial class UnexpectedExceptionFromProvidedMemberMessage : FSharpFunc<FSharpFunc<RichText, string>, Tuple<int, RichText>>
         {
             /// <summary>
             /// Four pieces declared in field order. Invoke and any other members are declared in

@@ -7,14 +7,14 @@ namespace CompilerMessages
 {
     internal static partial class MessageFactories
     {
-        internal sealed partial class ArgumentHolder2 : FSharpFunc<FSharpFunc<RichText, string>, Tuple<int, RichText>>
+        internal sealed partial class UnexpectedExceptionFromProvidedMemberMessage : FSharpFunc<FSharpFunc<RichText, string>, Tuple<int, RichText>>
         {
             /// <summary>
             /// Fields First to Fourth are declared in another part of this partial class; the
             /// constructor only fills them, in argument order.
             /// </summary>
             [DebuggerNonUserCode]
-            internal ArgumentHolder2(RichText first, RichText second, RichText third, RichText fourth)
+            internal UnexpectedExceptionFromProvidedMemberMessage(RichText first, RichText second, RichText third, RichText fourth)
             {
                 this.First = first;
                 this.Second = second;
@@ -564,7 +564,7 @@ namespace CompilerMessages
             }
         }
         [Serializable]
-        internal sealed partial class MessageFormatter : FSharpFunc<FSharpFunc<RichText, string>, string>
+        internal sealed partial class JoinTextMessage : FSharpFunc<FSharpFunc<RichText, string>, string>
         {
             /// <summary>
             /// These three fields are public and can be replaced after construction; they are read
@@ -574,7 +574,7 @@ namespace CompilerMessages
             public RichText Second;
             public RichText Third;
             [DebuggerNonUserCode]
-            internal MessageFormatter(RichText first, RichText second, RichText third)
+            internal JoinTextMessage(RichText first, RichText second, RichText third)
             {
                 this.First = first;
                 this.Second = second;

@@ -512,7 +512,7 @@ namespace CompilerMessages
             }
         }
         [System.Serializable]
-        sealed internal partial class DeferredMessagePair : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText,string>,System.Tuple<int,FSharp.Compiler.Text.RichText>>{
+        sealed internal partial class PropertyIsNotReadable2Error : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText,string>,System.Tuple<int,FSharp.Compiler.Text.RichText>>{
             /// <summary>
             /// The field is public and mutable, like the other builders' fields, so it is read at
             /// render time rather than captured once.

@@ -10,14 +10,14 @@ namespace CompilerMessages
 
     internal static partial class MessageFactories
     {
-        internal sealed partial class RichTextHolder:TextMessageFactory
+        internal sealed partial class DebugPMOption:TextMessageFactory
         {
             [System.Diagnostics.DebuggerNonUserCode()]
-            internal RichTextHolder(RichText argument) { this.Argument = argument; }
+            internal DebugPMOption(RichText argument) { this.Argument = argument; }
             public override string Invoke(RichFormatter rich) { return global::FSComp.StringResources.optsDebugPM(rich.Invoke(Argument)); }
         }
 
-        internal sealed partial class MessageFormatter:TextMessageFactory
+        internal sealed partial class JoinTextMessage:TextMessageFactory
         {
             public override string Invoke(RichFormatter rich) { return global::FSComp.StringResources.customOperationTextLikeJoin(rich.Invoke(First), rich.Invoke(Second), rich.Invoke(Third)); }
         }
@@ -35,23 +35,23 @@ namespace CompilerMessages
         /// Follows csTypesDoNotSupportOperatorNullable as csTypeDoesNotSupportOperator follows
         /// csTypesDoNotSupportOperator: the singular twin.
         /// </summary>
-        internal sealed partial class RichTextPair:TextMessageFactory
+        internal sealed partial class TypeDoesNotSupportOperatorNullableMessage:TextMessageFactory
         {
             public override string Invoke(RichFormatter rich) { return StringResources.csTypeDoesNotSupportOperatorNullable(rich.Invoke(FirstText), rich.Invoke(SecondText)); }
         }
 
         /// <summary>
-        /// The two-argument twin of DeferredMessage (tcPropertyIsNotReadable), named the way the
-        /// catalogue names its variants (csNoMemberTakesTheseArguments2).
+        /// The two-argument twin of PropertyIsNotReadableError (tcPropertyIsNotReadable), named the
+        /// way the catalogue names its variants (csNoMemberTakesTheseArguments2).
         /// </summary>
-        internal sealed partial class DeferredMessagePair:NumberedMessageFactory
+        internal sealed partial class PropertyIsNotReadable2Error:NumberedMessageFactory
         {
             [System.Diagnostics.DebuggerNonUserCode()]
-            internal DeferredMessagePair(RichText firstText, RichText secondText) { this.FirstText = firstText; this.SecondText = secondText; }
+            internal PropertyIsNotReadable2Error(RichText firstText, RichText secondText) { this.FirstText = firstText; this.SecondText = secondText; }
             public override Tuple<int, RichText> Invoke(RichFormatter rich) { return StringResources.tcPropertyIsNotReadable2(rich.Invoke(FirstText), rich.Invoke(SecondText)); }
         }
 
-        internal sealed partial class ArgumentHolder
+        internal sealed partial class UnusedThisVariableMessage
         {
             public RichText Arg0;
         }

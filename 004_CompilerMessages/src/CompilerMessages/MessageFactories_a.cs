@@ -4,10 +4,10 @@ namespace CompilerMessages
 {
     internal static partial class MessageFactories
     {
-        internal sealed partial class ArgumentHolder : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText, string>, System.Tuple<int, FSharp.Compiler.Text.RichText>>
+        internal sealed partial class UnusedThisVariableMessage : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<FSharp.Compiler.Text.RichText, string>, System.Tuple<int, FSharp.Compiler.Text.RichText>>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal ArgumentHolder(FSharp.Compiler.Text.RichText arg0)
+            internal UnusedThisVariableMessage(FSharp.Compiler.Text.RichText arg0)
             {
                 this.Arg0 = arg0;
             }

@@ -199,13 +199,8 @@ namespace FSComp
     internal static global::System.String optsDebugPM(global::System.String argument)
                                            {object[] args = new object[1] {argument}; return FormatMessage("optsDebugPM", args);}
 
-    /// <summary>
-    /// Unlike its neighbours, this rich overload wraps the argument in the general RichTextHolder
-    /// rather than in a factory named after the option. Whatever text that holder produces is what
-    /// this help line shows.
-    /// </summary>
     internal static global::FSharp.Compiler.Text.RichText optsDebugPM(global::FSharp.Compiler.Text.RichText argument)
-      => global::FSharp.Compiler.Text.RichMessage.text(new global::CompilerMessages.MessageFactories.RichTextHolder(argument));
+      => global::FSharp.Compiler.Text.RichMessage.text(new global::CompilerMessages.MessageFactories.DebugPMOption(argument));
     /// <summary>
     /// This has one format argument, for the key "optsDebug".
     /// </summary>

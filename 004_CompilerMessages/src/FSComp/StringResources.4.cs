@@ -219,10 +219,10 @@ namespace FSComp
         
         /// <summary>
         /// This RichText overload wraps its three arguments with RichMessage.text through
-        /// MessageFormatter. Like the string overload, it yields text without a number.
+        /// JoinTextMessage. Like the string overload, it yields text without a number.
         /// </summary>
         internal static FSharp.Compiler.Text.RichText customOperationTextLikeJoin(FSharp.Compiler.Text.RichText a0, FSharp.Compiler.Text.RichText a1, FSharp.Compiler.Text.RichText a2) {
-              return FSharp.Compiler.Text.RichMessage.text(new CompilerMessages.MessageFactories.MessageFormatter(a0, a1, a2));
+              return FSharp.Compiler.Text.RichMessage.text(new CompilerMessages.MessageFactories.JoinTextMessage(a0, a1, a2));
         }
         
         internal static string customOperationTextLikeGroupJoin(string a0, string a1, string a2) {
