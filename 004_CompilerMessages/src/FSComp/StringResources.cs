@@ -14,7 +14,7 @@ namespace FSComp
     /// </summary>
     internal static Tuple<int, RichText> csNoMemberTakesTheseArguments(string text1, string text2, int number)
     {
-      object[] objArray = new object[3]{(object) text1, (object) text2, (object) number};
+      object[] objArray = new object[3]{text1, text2, number};
       // The code 506 is paired here with plain text wrapped as a single Text tag, so a caller
       // always gets a numbered diagnostic even when no rich formatting is wanted.
       return new Tuple<int, RichText>(506, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("csNoMemberTakesTheseArguments", objArray)));
@@ -45,10 +45,10 @@ namespace FSComp
     {
       object[] objArray = new object[4]
       {
-        (object) text1,
-        (object) text2,
-        (object) number1,
-        (object) number2
+        text1,
+        text2,
+        number1,
+        number2
       };
       return new Tuple<int, RichText>(507, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("csNoMemberTakesTheseArguments2", objArray)));
     }
@@ -74,10 +74,10 @@ namespace FSComp
     {
       object[] objArray = new object[4]
       {
-        (object) text1,
-        (object) text2,
-        (object) number,
-        (object) text3
+        text1,
+        text2,
+        number,
+        text3
       };
       return new Tuple<int, RichText>(508, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("csNoMemberTakesTheseArguments3", objArray)));
     }
@@ -93,7 +93,7 @@ namespace FSComp
 
     internal static Tuple<int, RichText> csMethodNotFound(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return new Tuple<int, RichText>(509, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("csMethodNotFound", objArray)));
     }
 
@@ -108,7 +108,7 @@ namespace FSComp
     /// </summary>
     internal static string csNoOverloadsFound(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csNoOverloadsFound", objArray);
     }
 
@@ -127,7 +127,7 @@ namespace FSComp
     /// </summary>
     internal static string csNoOverloadsFoundArgumentsPrefixSingular(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csNoOverloadsFoundArgumentsPrefixSingular", objArray);
     }
 
@@ -138,7 +138,7 @@ namespace FSComp
 
     internal static string csNoOverloadsFoundArgumentsPrefixPlural(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csNoOverloadsFoundArgumentsPrefixPlural", objArray);
     }
 
@@ -149,7 +149,7 @@ namespace FSComp
 
     internal static string csNoOverloadsFoundTypeParametersPrefixSingular(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csNoOverloadsFoundTypeParametersPrefixSingular", objArray);
     }
 
@@ -160,7 +160,7 @@ namespace FSComp
 
     internal static string csNoOverloadsFoundTypeParametersPrefixPlural(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csNoOverloadsFoundTypeParametersPrefixPlural", objArray);
     }
 
@@ -171,7 +171,7 @@ namespace FSComp
 
     internal static string csNoOverloadsFoundReturnType(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csNoOverloadsFoundReturnType", objArray);
     }
 
@@ -182,7 +182,7 @@ namespace FSComp
 
     internal static string csMethodIsOverloaded(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csMethodIsOverloaded", objArray);
     }
 
@@ -193,7 +193,7 @@ namespace FSComp
 
     internal static string csCandidates(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csCandidates", objArray);
     }
 
@@ -204,7 +204,7 @@ namespace FSComp
 
     internal static string csIncomparableConcreteness(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csIncomparableConcreteness", objArray);
     }
 
@@ -219,7 +219,7 @@ namespace FSComp
     /// </summary>
     internal static string csConcretenessMoreConcreteAt(string text1, string text2)
     {
-      object[] objArray = new object[2]{ (object) text1, (object) text2 };
+      object[] objArray = new object[2]{ text1, text2 };
       return StringResources.FormatMessage("csConcretenessMoreConcreteAt", objArray);
     }
 
@@ -234,13 +234,13 @@ namespace FSComp
     /// </summary>
     internal static string csConcretenessPosition(int number)
     {
-      object[] objArray = new object[1]{ (object) number };
+      object[] objArray = new object[1]{ number };
       return StringResources.FormatMessage("csConcretenessPosition", objArray);
     }
 
     internal static string csConcretenessPositions(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csConcretenessPositions", objArray);
     }
 
@@ -251,7 +251,7 @@ namespace FSComp
 
     internal static string csAvailableOverloads(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csAvailableOverloads", objArray);
     }
 
@@ -262,7 +262,7 @@ namespace FSComp
 
     internal static string csOverloadCandidateNamedArgumentTypeMismatch(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return StringResources.FormatMessage("csOverloadCandidateNamedArgumentTypeMismatch", objArray);
     }
 
@@ -277,7 +277,7 @@ namespace FSComp
     /// </summary>
     internal static string csOverloadCandidateIndexedArgumentTypeMismatch(int number)
     {
-      object[] objArray = new object[1]{ (object) number };
+      object[] objArray = new object[1]{ number };
       return StringResources.FormatMessage("csOverloadCandidateIndexedArgumentTypeMismatch", objArray);
     }
 
@@ -286,7 +286,7 @@ namespace FSComp
     /// </summary>
     internal static Tuple<int, RichText> parsDoCannotHaveVisibilityDeclarations(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return new Tuple<int, RichText>(512, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("parsDoCannotHaveVisibilityDeclarations", objArray)));
     }
 
@@ -399,7 +399,7 @@ namespace FSComp
     /// </summary>
     internal static Tuple<int, RichText> parsUnexpectedVisibilityDeclaration(string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return new Tuple<int, RichText>(529, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("parsUnexpectedVisibilityDeclaration", objArray)));
     }
 
@@ -448,7 +448,7 @@ namespace FSComp
     internal static Tuple<int, RichText> parsIgnoreAttributesOnModuleAbbreviationAlwaysPrivate(
       string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return new Tuple<int, RichText>(536, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("parsIgnoreAttributesOnModuleAbbreviationAlwaysPrivate", objArray)));
     }
 
@@ -461,7 +461,7 @@ namespace FSComp
     internal static Tuple<int, RichText> parsIgnoreVisibilityOnModuleAbbreviationAlwaysPrivate(
       string text)
     {
-      object[] objArray = new object[1]{ (object) text };
+      object[] objArray = new object[1]{ text };
       return new Tuple<int, RichText>(537, RichTextModule.ofTag(TextTag.Text, StringResources.FormatMessage("parsIgnoreVisibilityOnModuleAbbreviationAlwaysPrivate", objArray)));
     }
 

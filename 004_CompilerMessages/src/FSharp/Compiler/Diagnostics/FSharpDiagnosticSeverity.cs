@@ -123,9 +123,9 @@ namespace FSharp.Compiler.Diagnostics
             // A null operand sorts before every case, and two nulls compare equal.
             if (this == null)
             {
-                return ((FSharpDiagnosticSeverity)obj) != null ? -1 : 0;
+                return obj != null ? -1 : 0;
             }
-            else if (((FSharpDiagnosticSeverity)obj) == null)
+            else if (obj == null)
             {
                 return 1;
             }
