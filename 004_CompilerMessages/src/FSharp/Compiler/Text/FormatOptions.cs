@@ -134,8 +134,7 @@ namespace FSharp.Compiler.Text
             RichText richText = other as RichText;
             if (richText != null)
             {
-                RichText fsobj = richText;
-                return string.Equals(text, fsobj.text);
+                return string.Equals(text, richText.text);
             }
             return false;
         }
@@ -162,8 +161,7 @@ namespace FSharp.Compiler.Text
             }
             else
             {
-                TextTag tag = TextTag.Text;
-                parts.Add(new TaggedText(tag, value));
+                parts.Add(new TaggedText(TextTag.Text, value));
             }
         }
 
@@ -176,26 +174,22 @@ namespace FSharp.Compiler.Text
 
         internal void Append(DiagnosticMessage.ResourceString<FSharpFunc<string, string>> message, RichText a0)
         {
-            RichTextBuilder a = this;
-            a.Append(new CompilerMessages.RichMessageFormats.RichTextFormatOne(message, a0));
+            Append(new CompilerMessages.RichMessageFormats.RichTextFormatOne(message, a0));
         }
 
         internal void Append(DiagnosticMessage.ResourceString<FSharpFunc<string, FSharpFunc<string, string>>> message, RichText a0, RichText a1)
         {
-            RichTextBuilder a = this;
-            a.Append(new CompilerMessages.RichMessageFormats.RichTextFormatTwo(message, a0, a1));
+            Append(new CompilerMessages.RichMessageFormats.RichTextFormatTwo(message, a0, a1));
         }
 
         internal void Append(DiagnosticMessage.ResourceString<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>> message, RichText a0, RichText a1, RichText a2)
         {
-            RichTextBuilder a = this;
-            a.Append(new CompilerMessages.RichMessageFormats.RichTextFormatThree(message, a0, a1, a2));
+            Append(new CompilerMessages.RichMessageFormats.RichTextFormatThree(message, a0, a1, a2));
         }
 
         internal void Append(DiagnosticMessage.ResourceString<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>>> message, RichText a0, RichText a1, RichText a2, RichText a3)
         {
-            RichTextBuilder a = this;
-            a.Append(new CompilerMessages.RichMessageFormats.RichTextFormatFour(message, a0, a1, a2, a3));
+            Append(new CompilerMessages.RichMessageFormats.RichTextFormatFour(message, a0, a1, a2, a3));
         }
 
         internal void Append(FSharpFunc<FSharpFunc<RichText, string>, string> format)
@@ -210,8 +204,7 @@ namespace FSharp.Compiler.Text
         /// </summary>
         public override string ToString()
         {
-            RichTextBuilder a = this;
-            return RichTextModule.ofParts(a.mergeAdjacentParts()).text;
+            return RichTextModule.ofParts(mergeAdjacentParts()).text;
         }
 
         /// <summary>
@@ -226,13 +219,12 @@ namespace FSharp.Compiler.Text
         /// </summary>
         internal TaggedText[] mergeAdjacentParts()
         {
-            RichTextBuilder fsthis = this;
             List<TaggedText> list = new List<TaggedText>(parts.Count);
             foreach (TaggedText parts_elem in parts)
             {
                 // Joins only when the two parts share a tag and both are exactly TaggedText, so a
                 // part of a derived type keeps its own boundaries even next to an equal tag.
-                if (list.Count > 0 && list[list.Count - 1].Tag.Equals(parts_elem.Tag, LanguagePrimitives.GenericEqualityComparer) && fsthis.isPlain(list[list.Count - 1]) && fsthis.isPlain(parts_elem))
+                if (list.Count > 0 && list[list.Count - 1].Tag.Equals(parts_elem.Tag, LanguagePrimitives.GenericEqualityComparer) && isPlain(list[list.Count - 1]) && isPlain(parts_elem))
                 {
                     list[list.Count - 1] = new TaggedText(parts_elem.Tag, list[list.Count - 1].Text + parts_elem.Text);
                 }
