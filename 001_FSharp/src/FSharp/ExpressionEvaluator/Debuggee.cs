@@ -26,7 +26,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return global::o.aa.ExpressionEvaluator.Debuggee.WriteLine;
+        return global::StartupCode.ExpressionEvaluator.Debuggee.WriteLine;
       }
     }
 
@@ -430,7 +430,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return global::o.aa.ExpressionEvaluator.Debuggee.StartupTask;
+        return global::StartupCode.ExpressionEvaluator.Debuggee.StartupTask;
       }
     }
 

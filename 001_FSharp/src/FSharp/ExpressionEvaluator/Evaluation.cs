@@ -24,7 +24,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return global::o.aa.ExpressionEvaluator.Evaluation.KeywordSet;
+        return global::StartupCode.ExpressionEvaluator.Evaluation.KeywordSet;
       }
     }
 
@@ -33,7 +33,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return global::o.aa.ExpressionEvaluator.Evaluation.QualifiedNameSet;
+        return global::StartupCode.ExpressionEvaluator.Evaluation.QualifiedNameSet;
       }
     }
 
@@ -42,7 +42,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return global::o.aa.ExpressionEvaluator.Evaluation.LetBindingPattern;
+        return global::StartupCode.ExpressionEvaluator.Evaluation.LetBindingPattern;
       }
     }
 
@@ -54,7 +54,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::o.aa.ExpressionEvaluator.Evaluation).TypeHandle);
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::StartupCode.ExpressionEvaluator.Evaluation).TypeHandle);
         return DebuggeeFileSystem.instance.Value;
       }
     }

@@ -61,10 +61,10 @@ namespace FSharp.ExpressionEvaluator
         /// Shared provider instance for decoding attribute values.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static AttributeTypes attributeTypes => global::o.aa.ExpressionEvaluator.MetadataTypes.AttributeTypeInfo;
+        internal static AttributeTypes attributeTypes => global::StartupCode.ExpressionEvaluator.MetadataTypes.AttributeTypeInfo;
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpSet<string> knownAttributes => global::o.aa.ExpressionEvaluator.MetadataTypes.CompilerAttributeNames;
+        internal static FSharpSet<string> knownAttributes => global::StartupCode.ExpressionEvaluator.MetadataTypes.CompilerAttributeNames;
 
         /// <summary>
         /// The attributes among knownAttributes, with their fixed arguments decoded through

@@ -569,7 +569,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return o.aa.ExpressionEvaluator.MethodNames.aeq;
+        return StartupCode.ExpressionEvaluator.MethodNames.aeq;
       }
     }
 
@@ -578,7 +578,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return o.aa.ExpressionEvaluator.MethodNames.aer;
+        return StartupCode.ExpressionEvaluator.MethodNames.aer;
       }
     }
 
@@ -587,7 +587,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return o.aa.ExpressionEvaluator.MethodNames.aes;
+        return StartupCode.ExpressionEvaluator.MethodNames.aes;
       }
     }
 

@@ -20,7 +20,7 @@ namespace FSharp.ExpressionEvaluator
         {
             get
             {
-                return o.aa.ExpressionEvaluator.Phases.Timings;
+                return StartupCode.ExpressionEvaluator.Phases.Timings;
             }
         }
 
@@ -129,7 +129,7 @@ namespace FSharp.ExpressionEvaluator
     }
 }
 
-namespace o.aa.ExpressionEvaluator
+namespace StartupCode.ExpressionEvaluator
 {
     static class Phases
     {

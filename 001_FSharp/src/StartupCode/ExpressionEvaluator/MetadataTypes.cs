@@ -1,4 +1,4 @@
-namespace o.aa.ExpressionEvaluator
+namespace StartupCode.ExpressionEvaluator
 {
     using System.Diagnostics;
     using Microsoft.FSharp.Collections;

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Collections;
 
-namespace o.aa.ExpressionEvaluator
+namespace StartupCode.ExpressionEvaluator
 {
     static class Evaluation
     {

@@ -1,4 +1,4 @@
-namespace o.aa.ExpressionEvaluator
+namespace StartupCode.ExpressionEvaluator
 {
     using System;
     using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System;
 using Microsoft.FSharp.Control;
-namespace o.aa.ExpressionEvaluator
+namespace StartupCode.ExpressionEvaluator
 {
   /// <summary>
   /// Holds process-wide state shared by the evaluator: the log writer, the compiler warm-up task
