@@ -569,7 +569,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return StartupCode.ExpressionEvaluator.MethodNames.aeq;
+        return StartupCode.ExpressionEvaluator.MethodNames.NoArguments;
       }
     }
 
@@ -578,7 +578,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return StartupCode.ExpressionEvaluator.MethodNames.aer;
+        return StartupCode.ExpressionEvaluator.MethodNames.Operators;
       }
     }
 
@@ -587,7 +587,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return StartupCode.ExpressionEvaluator.MethodNames.aes;
+        return StartupCode.ExpressionEvaluator.MethodNames.OperatorChars;
       }
     }
 

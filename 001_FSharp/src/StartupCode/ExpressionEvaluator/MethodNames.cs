@@ -12,16 +12,16 @@ namespace StartupCode.ExpressionEvaluator
     internal static class MethodNames
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly ArgumentFormat aeq;
+        internal static readonly ArgumentFormat NoArguments;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly IDictionary<string, string> aer;
+        internal static readonly IDictionary<string, string> Operators;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly FSharpList<Tuple<string, string>> aes;
+        internal static readonly FSharpList<Tuple<string, string>> OperatorChars;
         static MethodNames()
         {
-            aeq = new ArgumentFormat(false, false, null);
+            NoArguments = new ArgumentFormat(false, false, null);
             // Compiled names that do not spell their symbol fragment by fragment.
-            aer = new Dictionary<string, string>
+            Operators = new Dictionary<string, string>
             {
                 { "op_Addition", "+" }, { "op_Subtraction", "-" }, { "op_Multiply", "*" }, { "op_Division", "/" },
                 { "op_Modulus", "%" }, { "op_Exponentiation", "**" }, { "op_UnaryNegation", "~-" }, { "op_UnaryPlus", "~+" },
@@ -34,7 +34,7 @@ namespace StartupCode.ExpressionEvaluator
                 { "op_Dynamic", "?" }, { "op_DynamicAssignment", "?<-" }, { "op_ColonColon", "::" }
             };
             // The first fragment that prefixes the rest of the name wins.
-            aes = ListModule.OfArray(new[]
+            OperatorChars = ListModule.OfArray(new[]
             {
                 Tuple.Create("Greater", ">"), Tuple.Create("Less", "<"), Tuple.Create("Plus", "+"), Tuple.Create("Minus", "-"),
                 Tuple.Create("Multiply", "*"), Tuple.Create("Divide", "/"), Tuple.Create("Equals", "="), Tuple.Create("Twiddle", "~"),
