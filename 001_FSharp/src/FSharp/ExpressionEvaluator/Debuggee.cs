@@ -849,11 +849,11 @@ namespace FSharp.ExpressionEvaluator
       /// </summary>
       public override Task Invoke(Unit unitVar)
       {
-        return Task.Run(new Action(CompilerWarmUp2.Invoke));
+        return Task.Run(new Action(CompilerWarmUpRun.Invoke));
       }
     }
 
-    internal static class CompilerWarmUp2
+    internal static class CompilerWarmUpRun
     {
       internal static void Invoke()
       {

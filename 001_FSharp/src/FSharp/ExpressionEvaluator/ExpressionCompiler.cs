@@ -42,11 +42,11 @@ namespace FSharp.ExpressionEvaluator
         /// falls back to the default compiler.
         /// </summary>
         void IDkmClrExpressionCompiler.CompileExpression(DkmLanguageExpression expression, DkmClrInstructionAddress instructionAddress, DkmInspectionContext inspectionContext, out string error, out DkmCompiledClrInspectionQuery result) {
-            var asExpression = !expression.CompilationFlags.HasFlag(DkmEvaluationFlags.TreatAsExpression);
+            var isStatement = !expression.CompilationFlags.HasFlag(DkmEvaluationFlags.TreatAsExpression);
             var done = ExpressionCompiler.compile(
                 $"CompileExpression '{expression.Text}'",
                 instructionAddress, inspectionContext,
-                run: new Callbacks.CompilerSetup.CompileExpressionThunk(expression, asExpression));
+                run: new Callbacks.CompilerSetup.CompileExpressionThunk(expression, isStatement));
             // A Some holding an error is shown to the user as the error and does not fall back.
             if (done != null) {
                 var pair = ExpressionCompiler.outputs(done.Value);
@@ -246,13 +246,13 @@ namespace FSharp.ExpressionEvaluator
                 var frame = new Evaluation.FrameContext(frame0.assemblies, frame0.members, frame0.pristineSources, frame0.scopeOpens, frame0.globalValues, frame0.sandboxOpens, frame0.isBreak, ListModule.Filter<Evaluation.Alias>(keepAlias, frame0.aliases), frame0.retiredNames);
                 var result = Phases.record<FSharpResult<Evaluation.CompiledLocals, FSharpList<Evaluation.EvaluationDiagnostic>>>(
                     new Callbacks.CompilerSetup.CompileLocalsThunk(argumentsOnly, session, frame));
-                // Item2 holds the failures recorded during the run; they are only logged, not
+                // Item2 holds the times recorded during the run; they are only logged, not
                 // returned.
-                var failures = result.Item2;
-                var result1 = result.Item1;
-                if (!result1.IsError) {
-                    var compiled = result1.ResultValue;
-                    Log.verbose("EC", new Callbacks.CompilerSetup.LocalsTimingReport(stopwatch, displayNames, frame, failures, compiled));
+                var times = result.Item2;
+                var outcome = result.Item1;
+                if (!outcome.IsError) {
+                    var compiled = outcome.ResultValue;
+                    Log.verbose("EC", new Callbacks.CompilerSetup.LocalsTimingReport(stopwatch, displayNames, frame, times, compiled));
                     // Item1 holds locals that have a displayable name and Item2 those left out.
                     var parts = ListModule.Partition<Evaluation.CompiledLocal>(
                         new Callbacks.CompilerSetup.HasDisplayableLocal(displayNames),
@@ -279,7 +279,7 @@ namespace FSharp.ExpressionEvaluator
                             new ReadOnlyCollection<DkmClrLocalVariableInfo>(localList)));
                 }
                 else {
-                    var diagnostics = result1.ErrorValue;
+                    var diagnostics = outcome.ErrorValue;
                     ExpressionCompiler.log.Invoke($"GetClrLocalVariableQuery: {ExpressionCompiler.errorText(diagnostics)}");
                     return null;
                 }
