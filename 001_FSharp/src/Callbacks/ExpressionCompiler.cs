@@ -75,9 +75,8 @@ namespace Callbacks
             public override bool Invoke(EvaluationDiagnostic d)
             {
                 // A diagnostic passes only when its Error is null, so this keeps the diagnostics
-                // that carry no error. The cast to object makes this a reference check and
-                // bypasses any overloaded ==.
-                return (object)d.Error == null;
+                // that carry no error.
+                return d.Error == null;
             }
         }
 

@@ -33,10 +33,10 @@ namespace FSharp.ExpressionEvaluator
     internal static DkmClrModuleInstance[] modulesInAppDomain(DkmClrInstructionAddress address)
     {
       var appDomainId = address.ModuleInstance.AppDomain.Id;
-      var modules = ((DkmRuntimeInstance)address.RuntimeInstance).GetModuleInstances();
+      var modules = address.RuntimeInstance.GetModuleInstances();
       return SeqModule.ToArray(SeqModule.Choose<DkmModuleInstance, DkmClrModuleInstance>(FSharpFunc<DkmModuleInstance, FSharpOption<DkmClrModuleInstance>>.FromConverter(moduleInstance =>
       {
-        if ((moduleInstance is DkmClrModuleInstance) && (((DkmDataContainer)((DkmClrModuleInstance)moduleInstance).AppDomain).IsUnloaded == false && ((DkmClrModuleInstance)moduleInstance).AppDomain.Id == appDomainId))
+        if ((moduleInstance is DkmClrModuleInstance) && (((DkmClrModuleInstance)moduleInstance).AppDomain.IsUnloaded == false && ((DkmClrModuleInstance)moduleInstance).AppDomain.Id == appDomainId))
         {
           var m = (DkmClrModuleInstance)moduleInstance;
           return FSharpOption<DkmClrModuleInstance>.Some(m);
@@ -60,13 +60,13 @@ namespace FSharp.ExpressionEvaluator
     internal static byte[] readImage(DkmClrModuleInstance m, int offset, int size)
     {
       var buffer = ArrayModule.ZeroCreate<byte>(size);
-      var bytesRead = ((DkmModuleInstance)m).Process.ReadMemory(((DkmModuleInstance)m).BaseAddress + (ulong)offset, DkmReadMemoryFlags.None, buffer);
+      var bytesRead = m.Process.ReadMemory(m.BaseAddress + (ulong)offset, DkmReadMemoryFlags.None, buffer);
 
       // A short read would leave zeros in the buffer, so anything less than the full size is an
       // error and not a truncated result.
       if (bytesRead != size)
       {
-        throw new Exception("read " + bytesRead.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " of " + size.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " bytes at +0x" + string.Format((IFormatProvider)CultureInfo.InvariantCulture, "{0:X}", offset));
+        throw new Exception("read " + bytesRead.ToString(CultureInfo.InvariantCulture) + " of " + size.ToString(CultureInfo.InvariantCulture) + " bytes at +0x" + string.Format(CultureInfo.InvariantCulture, "{0:X}", offset));
       }
 
       return buffer;
@@ -165,7 +165,7 @@ namespace FSharp.ExpressionEvaluator
           }
           else
           {
-            var y = ((FSharpOption<string>)error).Value;
+            var y = error.Value;
             Logger.Invoke("no metadata for " + reference.FullName + ": " + size.ToString() + " bytes that are not an assembly's metadata (" + y + ")");
             return null;
           }
@@ -212,7 +212,7 @@ namespace FSharp.ExpressionEvaluator
 
       // A module laid out as in memory is read at RVAs as they stand; any other layout maps RVAs
       // to file offsets through the section table first.
-      var toImageOffset = ((DkmModuleInstance)m).MemoryLayout.ToString().Equals("MemoryPE") ? FSharpFunc<int, int>.FromConverter(x => x) : PeImage.cliResources(read, false).ToImageOffsetValue;
+      var toImageOffset = m.MemoryLayout.ToString().Equals("MemoryPE") ? FSharpFunc<int, int>.FromConverter(x => x) : PeImage.cliResources(read, false).ToImageOffsetValue;
       return PeImage.readMethodIL(read, toImageOffset, token);
     }
 
@@ -231,7 +231,7 @@ namespace FSharp.ExpressionEvaluator
       }
 
       FSharpFunc<int, FSharpFunc<int, byte[]>> read = new ImageReaderFunc(m);
-      var offset = (((DkmModuleInstance)m).MemoryLayout.ToString().Equals("MemoryPE") ? FSharpFunc<int, int>.FromConverter(x => x) : PeImage.cliResources(read, false).ToImageOffsetValue).Invoke(rva);
+      var offset = (m.MemoryLayout.ToString().Equals("MemoryPE") ? FSharpFunc<int, int>.FromConverter(x => x) : PeImage.cliResources(read, false).ToImageOffsetValue).Invoke(rva);
 
       // A fat header (low bits 3) keeps the locals signature token at byte 8.
       if ((readImage(m, offset, 1)[0] & 3) != 3)
@@ -400,7 +400,7 @@ namespace FSharp.ExpressionEvaluator
         times.FSharpCore = System.Diagnostics.Stopwatch.GetTimestamp();
         // Stopwatch ticks become milliseconds by multiplying by 1000 before dividing by the
         // frequency; for example 30,000,000 ticks at a frequency of 10,000,000 give 3000 ms.
-        Logger.Invoke("FSharp.Core loaded, " + ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after the runtime's first module");
+        Logger.Invoke("FSharp.Core loaded, " + ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString(CultureInfo.InvariantCulture) + " ms after the runtime's first module");
       }
     }
 
@@ -412,11 +412,11 @@ namespace FSharp.ExpressionEvaluator
       {
         if (times.FSharpCore != 0L)
         {
-          return ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after the runtime's first module, " + ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FSharpCore) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after FSharp.Core";
+          return ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString(CultureInfo.InvariantCulture) + " ms after the runtime's first module, " + ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FSharpCore) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString(CultureInfo.InvariantCulture) + " ms after FSharp.Core";
         }
         else
         {
-          return ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms after the runtime's first module";
+          return ((System.Diagnostics.Stopwatch.GetTimestamp() - times.FirstModule) * 1000L / System.Diagnostics.Stopwatch.Frequency).ToString(CultureInfo.InvariantCulture) + " ms after the runtime's first module";
         }
       }
       else
@@ -483,14 +483,14 @@ namespace FSharp.ExpressionEvaluator
       }
       else
       {
-        Logger.Invoke("session for AppDomain " + appDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": build starts, " + buildStart(address.RuntimeInstance));
+        Logger.Invoke("session for AppDomain " + appDomain.Id.ToString(CultureInfo.InvariantCulture) + ": build starts, " + buildStart(address.RuntimeInstance));
         var stopwatch = System.Diagnostics.Stopwatch.StartNew();
         var loaded = ListModule.OfArray(ArrayModule.Choose(FSharpFunc<DkmClrModuleInstance, FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>>.FromConverter(m =>
         {
           return debuggeeModule(m);
         }), modules));
         var readLoaded = stopwatch.ElapsedMilliseconds;
-        var loadedNames = new FSharpSet<string>((IEnumerable<string>)ListModule.Map(FSharpFunc<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>, string>.FromConverter(tupledArg =>
+        var loadedNames = new FSharpSet<string>(ListModule.Map(FSharpFunc<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>, string>.FromConverter(tupledArg =>
         {
           return tupledArg.Item2;
         }), loaded));
@@ -565,13 +565,13 @@ namespace FSharp.ExpressionEvaluator
       // query can pick up the finished session.
       if (state.IsBuilding)
       {
-        Logger.Invoke("session for AppDomain " + address.ModuleInstance.AppDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": still building after " + timeout.TotalSeconds.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " s");
+        Logger.Invoke("session for AppDomain " + address.ModuleInstance.AppDomain.Id.ToString(CultureInfo.InvariantCulture) + ": still building after " + timeout.TotalSeconds.ToString(CultureInfo.InvariantCulture) + " s");
         return SessionBuild.SessionState<EvaluationSession>.Building;
       }
 
       if (wasBuilding)
       {
-        Logger.Invoke("session for AppDomain " + address.ModuleInstance.AppDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": a query waited " + stopwatch.ElapsedMilliseconds.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms for it");
+        Logger.Invoke("session for AppDomain " + address.ModuleInstance.AppDomain.Id.ToString(CultureInfo.InvariantCulture) + ": a query waited " + stopwatch.ElapsedMilliseconds.ToString(CultureInfo.InvariantCulture) + " ms for it");
       }
 
       return state;
@@ -591,7 +591,7 @@ namespace FSharp.ExpressionEvaluator
       }
       catch (Exception ex)
       {
-        Log.exn("EE", "session for AppDomain " + appDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " (" + loaded.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " loaded and " + referenced.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " referenced modules; C# until they change)", ex);
+        Log.exn("EE", "session for AppDomain " + appDomain.Id.ToString(CultureInfo.InvariantCulture) + " (" + loaded.Length.ToString(CultureInfo.InvariantCulture) + " loaded and " + referenced.Length.ToString(CultureInfo.InvariantCulture) + " referenced modules; C# until they change)", ex);
         throw;
       }
 
@@ -600,7 +600,7 @@ namespace FSharp.ExpressionEvaluator
       var builtTime = pair.Item2;
       var preWarm = stopwatch.ElapsedMilliseconds;
       var compiled = session.WarmUp(frame);
-      Logger.Invoke("session for AppDomain " + appDomain.Id.ToString((IFormatProvider)CultureInfo.InvariantCulture) + ": " + loaded.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " loaded and " + referenced.Length.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " referenced modules, read in " + readLoaded.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " + " + referencedTimes + ", built in " + builtTime + ", warmed up in " + (stopwatch.ElapsedMilliseconds - preWarm).ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms (compiled: " + compiled.ToString() + ")");
+      Logger.Invoke("session for AppDomain " + appDomain.Id.ToString(CultureInfo.InvariantCulture) + ": " + loaded.Length.ToString(CultureInfo.InvariantCulture) + " loaded and " + referenced.Length.ToString(CultureInfo.InvariantCulture) + " referenced modules, read in " + readLoaded.ToString(CultureInfo.InvariantCulture) + " + " + referencedTimes + ", built in " + builtTime + ", warmed up in " + (stopwatch.ElapsedMilliseconds - preWarm).ToString(CultureInfo.InvariantCulture) + " ms (compiled: " + compiled.ToString() + ")");
       return session;
     }
 
@@ -703,7 +703,7 @@ namespace FSharp.ExpressionEvaluator
 
         if (error != null)
         {
-          Logger.Invoke("module " + ((DkmModuleInstance)m).Name + " left out: " + error.Value);
+          Logger.Invoke("module " + m.Name + " left out: " + error.Value);
           return new Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool>(null, true);
         }
 
@@ -729,17 +729,17 @@ namespace FSharp.ExpressionEvaluator
           else
           {
             FSharpFunc<int, FSharpFunc<int, byte[]>> read = new ImageReaderFunc(m);
-            var cli = PeImage.cliResources(read, ((DkmModuleInstance)m).MemoryLayout.ToString().Equals("MemoryPE"));
+            var cli = PeImage.cliResources(read, m.MemoryLayout.ToString().Equals("MemoryPE"));
             resources = ListModule.Map(new ResourceReader(read, cli), offsets);
           }
 
-          var module = new DebuggeeModule(Path.Combine(Path.GetTempPath(), "FSharpExpressionEvaluator", "loaded", m.Mvid.ToString(), ((DkmModuleInstance)m).Name), DebuggeeImage.NewMetadata(metadata, resources), false);
+          var module = new DebuggeeModule(Path.Combine(Path.GetTempPath(), "FSharpExpressionEvaluator", "loaded", m.Mvid.ToString(), m.Name), DebuggeeImage.NewMetadata(metadata, resources), false);
           return new Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool>(FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>.Some(new Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>(module, name, references)), true);
         }
       }
       catch (Exception ex)
       {
-        Log.exn("EE", "module " + ((DkmModuleInstance)m).Name, ex);
+        Log.exn("EE", "module " + m.Name, ex);
         return new Tuple<FSharpOption<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>>, bool>(null, false);
       }
     }
@@ -865,7 +865,7 @@ namespace FSharp.ExpressionEvaluator
           var result = Evaluation.EvaluationSession.WarmUpCompiler();
           var moduleCount = result.Item1;
           var compiled = result.Item2;
-          Logger.Invoke("compiler warmed up over " + moduleCount.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " modules in " + stopwatch.ElapsedMilliseconds.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " ms (compiled: " + compiled.ToString() + ")");
+          Logger.Invoke("compiler warmed up over " + moduleCount.ToString(CultureInfo.InvariantCulture) + " modules in " + stopwatch.ElapsedMilliseconds.ToString(CultureInfo.InvariantCulture) + " ms (compiled: " + compiled.ToString() + ")");
         }
         catch (Exception ex)
         {
@@ -882,7 +882,7 @@ namespace FSharp.ExpressionEvaluator
         // task holds nothing to release.
         if (task.Status == TaskStatus.RanToCompletion)
         {
-          ((IDisposable)task.Result).Dispose();
+          task.Result.Dispose();
         }
       }
     }

@@ -306,7 +306,7 @@ namespace FSharp.ExpressionEvaluator
             FSharpRef<int> i = new FSharpRef<int>(0);
             try
             {
-                return FSharpOption<SigType>.Some(MetadataTypes.ParseTypeSpec(text, i, (Unit)null));
+                return FSharpOption<SigType>.Some(MetadataTypes.ParseTypeSpec(text, i, null));
             }
             catch (Exception)
             {
@@ -447,30 +447,30 @@ namespace FSharp.ExpressionEvaluator
             FSharpList<SigType> args;
             // Only "[[" opens a generic argument list. A single '[' followed by ']' or ',' is an
             // array suffix and is left for the loop below.
-            if (MetadataTypes.PeekChar(text, i, (Unit)null) == '[' && i.contents + 1 < text.Length && text[i.contents + 1] == '[')
+            if (MetadataTypes.PeekChar(text, i, null) == '[' && i.contents + 1 < text.Length && text[i.contents + 1] == '[')
             {
                 // Consumes the outer '['. Each pass of the loop then consumes one inner '[' before
                 // parsing an argument.
                 i.contents = i.contents + 1;
                 List<SigType> argList = new List<SigType>();
-                while (MetadataTypes.PeekChar(text, i, (Unit)null) == '[')
+                while (MetadataTypes.PeekChar(text, i, null) == '[')
                 {
                     i.contents = i.contents + 1;
                     // The recursive call shares the cursor, so nested generics and arrays inside
                     // an argument are consumed in place.
-                    argList.Add(MetadataTypes.ParseTypeSpec(text, i, (Unit)null));
+                    argList.Add(MetadataTypes.ParseTypeSpec(text, i, null));
                     // Skips any assembly qualifier, e.g. ", mscorlib, Version=..." inside
                     // "[System.String, mscorlib]". It stops on the ']' that closes this argument
                     // and steps over bracket pairs nested inside the qualifier.
-                    MetadataTypes.SkipNestedBrackets(text, i, (Unit)null);
-                    if (MetadataTypes.PeekChar(text, i, (Unit)null) == ']')
+                    MetadataTypes.SkipNestedBrackets(text, i, null);
+                    if (MetadataTypes.PeekChar(text, i, null) == ']')
                     {
                         i.contents = i.contents + 1;
                     }
                     
                     // The comma between "[...]" arguments. If it is missing, the loop ends unless
                     // another '[' follows at once.
-                    if (MetadataTypes.PeekChar(text, i, (Unit)null) == ',')
+                    if (MetadataTypes.PeekChar(text, i, null) == ',')
                     {
                         i.contents = i.contents + 1;
                     }
@@ -478,7 +478,7 @@ namespace FSharp.ExpressionEvaluator
 
                 // Closes the outer generic list. If it is absent, parsing goes on from wherever
                 // the cursor stands.
-                if (MetadataTypes.PeekChar(text, i, (Unit)null) == ']')
+                if (MetadataTypes.PeekChar(text, i, null) == ']')
                 {
                     i.contents = i.contents + 1;
                 }
@@ -493,7 +493,7 @@ namespace FSharp.ExpressionEvaluator
             SigType res = SigType.NewNamed(named, args);
             // Array suffixes may repeat, as in "Int32[][,]", and each wraps the result so far. The
             // first suffix becomes the innermost array.
-            while (MetadataTypes.PeekChar(text, i, (Unit)null) == '[' && i.contents + 1 < text.Length && (text[i.contents + 1] == ']' || text[i.contents + 1] == ','))
+            while (MetadataTypes.PeekChar(text, i, null) == '[' && i.contents + 1 < text.Length && (text[i.contents + 1] == ']' || text[i.contents + 1] == ','))
             {
                 length = text.IndexOf(']', i.contents);
                 // The rank is the distance from '[' to the next ']': "[]" gives 1, "[,]" gives 2,
@@ -1310,7 +1310,7 @@ namespace FSharp.ExpressionEvaluator
                 MetadataTypes.GenericContext tupledArg = (MetadataTypes.GenericContext)obj;
                 if (this != null)
                 {
-                    if ((MetadataTypes.GenericContext)obj != null)
+                    if (tupledArg != null)
                     {
                         MetadataTypes.GenericContext obj2 = (MetadataTypes.GenericContext)obj;
                         int res = comp.Compare(typeParameterNames, obj2.typeParameterNames);

@@ -163,7 +163,7 @@ namespace FSharp.ExpressionEvaluator
 
         if (this != null)
         {
-          if ((ArgumentFormat)obj != null)
+          if (argumentFormat != null)
           {
             int num = comp.Compare(this.showNames, argumentFormat.showNames);
             if (num < 0)
@@ -191,7 +191,7 @@ namespace FSharp.ExpressionEvaluator
           return 1;
         }
 
-        if ((ArgumentFormat)obj != null)
+        if (argumentFormat != null)
         {
           return -1;
         }

@@ -47,7 +47,7 @@ namespace FSharp.ExpressionEvaluator
             log.Invoke("left out " + (query.LocalInfo.Count - localInfos.Count).ToString(null, CultureInfo.InvariantCulture) + " FSharp.Core return value(s)");
             // Rebuilds the query with every field copied except the kept locals, which keep their
             // original order.
-            return DkmCompiledClrLocalsQuery.Create(((DkmCompiledInspectionQuery)query).RuntimeInstance, ((DkmCompiledInspectionQuery)query).DataContainer, ((DkmCompiledInspectionQuery)query).LanguageId, query.Binary, query.TypeName, new ReadOnlyCollection<DkmClrLocalVariableInfo>(localInfos));
+            return DkmCompiledClrLocalsQuery.Create(query.RuntimeInstance, query.DataContainer, query.LanguageId, query.Binary, query.TypeName, new ReadOnlyCollection<DkmClrLocalVariableInfo>(localInfos));
         }
 
         /// <summary>

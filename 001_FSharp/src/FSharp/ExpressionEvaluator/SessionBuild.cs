@@ -54,7 +54,7 @@ namespace FSharp.ExpressionEvaluator
 
     [DebuggerNonUserCode()]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal bool IsBuilding => ((object)this) is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>._Building;
+    internal bool IsBuilding => this is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>._Building;
 
     [global::System.Serializable]
     [global::System.Runtime.CompilerServices.SpecialName]
@@ -86,7 +86,7 @@ namespace FSharp.ExpressionEvaluator
 
     [DebuggerNonUserCode()]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal bool IsReady => ((object)this) is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready;
+    internal bool IsReady => this is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready;
 
     /// <summary>
     /// Always returns the one shared Failed instance; equality still goes by tag, so a separately
@@ -118,7 +118,7 @@ namespace FSharp.ExpressionEvaluator
 
     [DebuggerNonUserCode()]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal bool IsFailed => ((object)this) is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>._Failed;
+    internal bool IsFailed => this is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>._Failed;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static readonly global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T> _unique_Failed = new global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>._Failed();
@@ -171,7 +171,7 @@ namespace FSharp.ExpressionEvaluator
           // cast below valid.
           if (tag1 == tag2) {
             if (thiz is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready thizRdy) {
-              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)(object)obj);
+              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)obj);
               // Uses the F# generic comparer, so items compare structurally rather than by
               // reference.
               return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<T>(LanguagePrimitives.GenericComparer, thizRdy.item, otherRdy.item);
@@ -229,7 +229,7 @@ namespace FSharp.ExpressionEvaluator
           };
           if (tag1 == tag2) {
             if (thiz is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready thizRdy) {
-              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)(object)other);
+              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)other);
               return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<T>(comp, thizRdy.item, otherRdy.item);
             } else {
               return 0;
@@ -298,7 +298,7 @@ namespace FSharp.ExpressionEvaluator
           };
           if (tag1 == tag2) {
             if (thiz is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready thizRdy) {
-              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)(object)obj);
+              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)obj);
               return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<T>(comp, thizRdy.item, otherRdy.item);
             } else {
               return true;
@@ -350,7 +350,7 @@ namespace FSharp.ExpressionEvaluator
           };
           if (tag1 == tag2) {
             if (thiz is global::FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready thizRdy) {
-              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)(object)obj);
+              FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready otherRdy = ((FSharp.ExpressionEvaluator.SessionBuild.SessionState<T>.Ready)obj);
               return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<T>(thizRdy.item, otherRdy.item);
             } else {
               return true;
