@@ -477,11 +477,7 @@ namespace Callbacks
 
             public override string Invoke(Unit unitVar0)
             {
-                string prefix = "GetFrameName [";
-
-                DkmVariableInfoFlags flags = argumentFlags;
-
-                return prefix + flags.ToString() + "] " + name;
+                return "GetFrameName [" + argumentFlags.ToString() + "] " + name;
             }
         }
 

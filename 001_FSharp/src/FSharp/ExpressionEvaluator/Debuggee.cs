@@ -38,8 +38,7 @@ namespace FSharp.ExpressionEvaluator
       {
         if ((moduleInstance is DkmClrModuleInstance) && (((DkmClrModuleInstance)moduleInstance).AppDomain.IsUnloaded == false && ((DkmClrModuleInstance)moduleInstance).AppDomain.Id == appDomainId))
         {
-          var m = (DkmClrModuleInstance)moduleInstance;
-          return FSharpOption<DkmClrModuleInstance>.Some(m);
+          return FSharpOption<DkmClrModuleInstance>.Some((DkmClrModuleInstance)moduleInstance);
         }
         else
         {
@@ -165,8 +164,7 @@ namespace FSharp.ExpressionEvaluator
           }
           else
           {
-            var y = error.Value;
-            Logger.Invoke("no metadata for " + reference.FullName + ": " + size.ToString() + " bytes that are not an assembly's metadata (" + y + ")");
+            Logger.Invoke("no metadata for " + reference.FullName + ": " + size.ToString() + " bytes that are not an assembly's metadata (" + error.Value + ")");
             return null;
           }
         }
@@ -451,9 +449,8 @@ namespace FSharp.ExpressionEvaluator
         ids[i] = modules[i].Mvid;
       }
 
-      var sorted = ids;
-      ArrayModule.SortInPlace(sorted);
-      return sorted;
+      ArrayModule.SortInPlace(ids);
+      return ids;
     }
 
     internal partial class SessionItem : DkmDataItem
@@ -509,9 +506,8 @@ namespace FSharp.ExpressionEvaluator
           }), loaded))));
         }));
 
-        var pair = value;
-        var referencedTimes = pair.Item2;
-        var referenced = pair.Item1;
+        var referencedTimes = value.Item2;
+        var referenced = value.Item1;
         // Loaded modules come before referenced ones in the list given to the session.
         var debuggeeModules = Microsoft.FSharp.Core.Operators.op_Append(ListModule.Map(FSharpFunc<Tuple<DebuggeeModule, string, FSharpList<AssemblyName>>, DebuggeeModule>.FromConverter(tupledArg =>
         {
@@ -595,9 +591,8 @@ namespace FSharp.ExpressionEvaluator
         throw;
       }
 
-      var pair = value;
-      var session = pair.Item1;
-      var builtTime = pair.Item2;
+      var session = value.Item1;
+      var builtTime = value.Item2;
       var preWarm = stopwatch.ElapsedMilliseconds;
       var compiled = session.WarmUp(frame);
       Logger.Invoke("session for AppDomain " + appDomain.Id.ToString(CultureInfo.InvariantCulture) + ": " + loaded.Length.ToString(CultureInfo.InvariantCulture) + " loaded and " + referenced.Length.ToString(CultureInfo.InvariantCulture) + " referenced modules, read in " + readLoaded.ToString(CultureInfo.InvariantCulture) + " + " + referencedTimes + ", built in " + builtTime + ", warmed up in " + (stopwatch.ElapsedMilliseconds - preWarm).ToString(CultureInfo.InvariantCulture) + " ms (compiled: " + compiled.ToString() + ")");
@@ -634,7 +629,7 @@ namespace FSharp.ExpressionEvaluator
     /// </summary>
     internal static void warmUpCompiler()
     {
-      var task = compilerWarmUp.Value;
+      _ = compilerWarmUp.Value;
     }
 
     internal sealed class DebuggeeModuleItem : DkmDataItem

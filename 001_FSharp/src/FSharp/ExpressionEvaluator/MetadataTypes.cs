@@ -153,11 +153,8 @@ namespace FSharp.ExpressionEvaluator
         {
             TypeDefinition typeDef = md.GetTypeDefinition(h);
             TypeDefinitionHandle declaringHandle = typeDef.GetDeclaringType();
-            string n = md.GetString(typeDef.Namespace);
-            string n2 = md.GetString(typeDef.Name);
-            
-            string typeNamespace = n;
-            string typeName = n2;
+            string typeNamespace = md.GetString(typeDef.Namespace);
+            string typeName = md.GetString(typeDef.Name);
             string actualNamespace;
             string actualName;
             FSharpOption<TypeRef> declaring;
@@ -189,11 +186,8 @@ namespace FSharp.ExpressionEvaluator
         internal static TypeRef typeRefRef(MetadataReader md, TypeReferenceHandle h)
         {
             TypeReference typeRef = md.GetTypeReference(h);
-            string n = md.GetString(typeRef.Namespace);
-            string n2 = md.GetString(typeRef.Name);
-            
-            string typeNamespace = n;
-            string typeName = n2;
+            string typeNamespace = md.GetString(typeRef.Namespace);
+            string typeName = md.GetString(typeRef.Name);
             string actualNamespace;
             string actualName;
             FSharpOption<TypeRef> declaring;
@@ -230,8 +224,7 @@ namespace FSharp.ExpressionEvaluator
                 case 0:
                 {
                     SigType.Named n = (SigType.Named)t;
-                    FSharpList<SigType> args2 = n._args;
-                    return SigType.NewNamed(n.item1, ListModule.Map(new SubstituteMapper(args), args2));
+                    return SigType.NewNamed(n.item1, ListModule.Map(new SubstituteMapper(args), n._args));
                 }
 
                 case 1:
@@ -283,8 +276,7 @@ namespace FSharp.ExpressionEvaluator
             FSharpOption<TypeRef> decl = r.Declaring;
             if (decl != null)
             {
-                FSharpOption<TypeRef> s = decl;
-                TypeRef d = s.Value;
+                TypeRef d = decl.Value;
                 return MetadataTypes.fullName(d) + "+" + r.Name;
             }
             else if (!String.IsNullOrEmpty(r.Namespace))
@@ -340,48 +332,30 @@ namespace FSharp.ExpressionEvaluator
         {
             while (true)
             {
-                FSharpList<string> l = names;
-                FSharpList<string> tailOrNull = l.TailOrNull;
-                if (tailOrNull == null)
+                FSharpList<string> tail = names.TailOrNull;
+                if (tail == null)
                 {
                     // The list is used up, so the last built TypeRef is the innermost type. When
                     // the list is non-empty on entry, declaring is always Some here.
                     return OptionModule.GetValue(declaring);
                 }
 
-                FSharpList<string> t = tailOrNull;
-                FSharpList<string> fSharpList = t;
-                string headOrDefault = l.HeadOrDefault;
-                string n2 = ns;
-                FSharpList<string> ns2 = fSharpList;
-                string nextNamespace;
-                FSharpList<string> nextNames;
-                string nextNamespace2;
-                
-                string n = n2;
+                string head = names.HeadOrDefault;
+                string typeNamespace;
                 
                 if (declaring == null)
                 {
-                    FSharpList<string> ns2_local = ns2;
-                    string n_local = n;
-                    nextNamespace = n_local;
-                    nextNames = ns2_local;
-                    nextNamespace2 = ns;
+                    typeNamespace = ns;
                 }
                 else
                 {
-                    FSharpList<string> ns2_local = ns2;
-                    string n_local = n;
-                    nextNamespace = n_local;
-                    nextNames = ns2_local;
                     // A nested type's namespace is "", because fullName reaches the namespace only
                     // through the outermost declaring type.
-                    nextNamespace2 = "";
+                    typeNamespace = "";
                 }
                 
-                declaring = FSharpOption<TypeRef>.Some(new TypeRef(nextNamespace2, headOrDefault, declaring, FSharpList<AttributeData>.Empty));
-                names = nextNames;
-                ns = nextNamespace;
+                declaring = FSharpOption<TypeRef>.Some(new TypeRef(typeNamespace, head, declaring, FSharpList<AttributeData>.Empty));
+                names = tail;
             }
         }
 
@@ -424,21 +398,17 @@ namespace FSharp.ExpressionEvaluator
             }
 
             string[] remainingParts;
-            int length = parts.Length;
             // count is parts.Length - 1, the number of nested names after the first. It is 0 when
             // there was no '+', so the copy is skipped.
-            int current = 0 + length - 1;
-            int count = current - 1 + 1;
+            int count = parts.Length - 1;
             if (count <= 0)
             {
                 remainingParts = Array.Empty<string>();
             }
             else
             {
-                string[] destinationArray;
-                destinationArray = new string[count];
-                Array.Copy(parts, 1, destinationArray, 0, count);
-                remainingParts = destinationArray;
+                remainingParts = new string[count];
+                Array.Copy(parts, 1, remainingParts, 0, count);
             }
 
             // The outermost name goes first, so MakeTypeRefFromNames builds the chain from the
@@ -495,13 +465,13 @@ namespace FSharp.ExpressionEvaluator
             // first suffix becomes the innermost array.
             while (MetadataTypes.PeekChar(text, i, null) == '[' && i.contents + 1 < text.Length && (text[i.contents + 1] == ']' || text[i.contents + 1] == ','))
             {
-                length = text.IndexOf(']', i.contents);
+                int close = text.IndexOf(']', i.contents);
                 // The rank is the distance from '[' to the next ']': "[]" gives 1, "[,]" gives 2,
                 // "[,,]" gives 3.
-                current = length - i.contents;
-                res = SigType.NewArrayOf(res, current);
+                int rank = close - i.contents;
+                res = SigType.NewArrayOf(res, rank);
                 // Moves the cursor past the ']' that ends this array suffix.
-                i.contents = length + 1;
+                i.contents = close + 1;
             }
 
             return res;
@@ -687,10 +657,9 @@ namespace FSharp.ExpressionEvaluator
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                MetadataTypes.SigType thisVal = this;
                 if (obj is MetadataTypes.SigType sigVal)
                 {
-                    return thisVal.Equals(sigVal, comp);
+                    return this.Equals(sigVal, comp);
                 }
 
                 return false;
@@ -1085,9 +1054,7 @@ namespace FSharp.ExpressionEvaluator
                             {
                                 if (comp.Equals(declaringRef, obj.declaringRef))
                                 {
-                                    FSharpList<AttributeData> e1 = attributeList;
-                                    FSharpList<AttributeData> e2 = obj.attributeList;
-                                    return e1.Equals(e2, comp);
+                                    return attributeList.Equals(obj.attributeList, comp);
                                 }
 
                                 return false;
@@ -1112,10 +1079,9 @@ namespace FSharp.ExpressionEvaluator
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                MetadataTypes.TypeRef thisVal = this;
                 if (obj is MetadataTypes.TypeRef typeRefVal)
                 {
-                    return thisVal.Equals(typeRefVal, comp);
+                    return this.Equals(typeRefVal, comp);
                 }
 
                 return false;
@@ -1312,8 +1278,7 @@ namespace FSharp.ExpressionEvaluator
                 {
                     if (tupledArg != null)
                     {
-                        MetadataTypes.GenericContext obj2 = (MetadataTypes.GenericContext)obj;
-                        int res = comp.Compare(typeParameterNames, obj2.typeParameterNames);
+                        int res = comp.Compare(typeParameterNames, tupledArg.typeParameterNames);
                         if (res < 0)
                         {
                             return res;
@@ -1324,7 +1289,7 @@ namespace FSharp.ExpressionEvaluator
                         }
                         else
                         {
-                            return comp.Compare(methodParameterNames, obj2.methodParameterNames);
+                            return comp.Compare(methodParameterNames, tupledArg.methodParameterNames);
                         }
                     }
                     return 1;

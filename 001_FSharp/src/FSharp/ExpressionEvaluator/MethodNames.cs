@@ -351,10 +351,7 @@ namespace FSharp.ExpressionEvaluator
           {
             if (string.Equals(this.paramName, obj.paramName))
             {
-              var t = this.paramType;
-              var t2 = obj.paramType;
-
-              return t.Equals(t2, comp) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.fsharpTypeName, obj.fsharpTypeName);
+              return this.paramType.Equals(obj.paramType, comp) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.fsharpTypeName, obj.fsharpTypeName);
             }
 
             return false;
@@ -614,8 +611,7 @@ namespace FSharp.ExpressionEvaluator
 
       if (fSharpOption != null)
       {
-        var fSharpOption2 = fSharpOption;
-        var listModule = fSharpOption2.Value.Args;
+        var listModule = fSharpOption.Value.Args;
 
         if (listModule.TailOrNull != null)
         {
@@ -654,15 +650,12 @@ namespace FSharp.ExpressionEvaluator
     {
       if (typeArguments != null)
       {
-        var fSharpOption = typeArguments;
-        var listModule = fSharpOption.Value;
-
         // Substitution is used only when the argument count matches type plus method parameters,
         // because arguments pair by position with the type parameters first. On any mismatch the
         // map is empty, and names print as type variables.
-        if (listModule.Length == typeParameters.Length + methodParameters.Length)
+        if (typeArguments.Value.Length == typeParameters.Length + methodParameters.Length)
         {
-          return MapModule.OfSeq(SeqModule.Zip(ArrayModule.Append(typeParameters, methodParameters), fSharpOption.Value));
+          return MapModule.OfSeq(SeqModule.Zip(ArrayModule.Append(typeParameters, methodParameters), typeArguments.Value));
         }
       }
 
@@ -802,8 +795,6 @@ namespace FSharp.ExpressionEvaluator
         }
       }
 
-      FSharpOption<string> fSharpOption4 = fSharpOption;
-
       if (!string.Equals(text, ".ctor", StringComparison.Ordinal))
       {
         if (!string.Equals(text, ".cctor", StringComparison.Ordinal))
@@ -820,18 +811,14 @@ namespace FSharp.ExpressionEvaluator
           FSharpOption<string> fSharpOption5 = MethodNames.operatorName(text);
 
           // A compiled source name takes precedence over an operator symbol.
-          if (fSharpOption4 != null)
+          if (fSharpOption != null)
           {
-            var fSharpOption6 = fSharpOption4;
-
-            return FSharpTypes.displayIdent(fSharpOption6.Value);
+            return FSharpTypes.displayIdent(fSharpOption.Value);
           }
 
           if (fSharpOption5 != null)
           {
-            var fSharpOption7 = fSharpOption5;
-
-            return "(" + fSharpOption7.Value + ")";
+            return "(" + fSharpOption5.Value + ")";
           }
 
           return FSharpTypes.displayIdent(text);
@@ -848,44 +835,35 @@ namespace FSharp.ExpressionEvaluator
       string text;
       var names = format.showNames;
       var types = format.showTypes;
-      string fSharpTypeName;
 
       if (names)
       {
         if (types)
         {
-          fSharpTypeName = FSharpTypes.displayIdent(p.paramName) + ": " + MethodNames.parameterTypeName(p);
+          text = FSharpTypes.displayIdent(p.paramName) + ": " + MethodNames.parameterTypeName(p);
         }
         else
         {
-          fSharpTypeName = FSharpTypes.displayIdent(p.paramName);
+          text = FSharpTypes.displayIdent(p.paramName);
         }
       }
       else if (types)
       {
-        fSharpTypeName = MethodNames.parameterTypeName(p);
+        text = MethodNames.parameterTypeName(p);
       }
       else
       {
-        fSharpTypeName = "";
+        text = "";
       }
-      text = fSharpTypeName;
       if (value != null)
       {
-        var fSharpOption = value;
-
-        string text2;
-
         // With neither name nor type shown, only the value is printed, with no " = ".
         if (text != null && text.Length == 0)
         {
-          text2 = fSharpOption.Value;
-
-          return text2;
+          return value.Value;
         }
-        text2 = fSharpOption.Value;
 
-        return text + " = " + text2;
+        return text + " = " + value.Value;
       }
 
       return text;
@@ -910,11 +888,9 @@ namespace FSharp.ExpressionEvaluator
     {
       if (group.TailOrNull != null)
       {
-        var listModule = group;
-
         // Only groups of two or more parameters qualify, and the first must end in "_0". The
         // prefix is the name minus that suffix; for example "x_0" gives "x".
-        if (listModule.TailOrNull.TailOrNull != null && group.HeadOrDefault.paramName.EndsWith("_0"))
+        if (group.TailOrNull.TailOrNull != null && group.HeadOrDefault.paramName.EndsWith("_0"))
         {
           var prefix = group.HeadOrDefault.paramName.Substring(0, group.HeadOrDefault.paramName.Length - 2);
 
@@ -926,7 +902,7 @@ namespace FSharp.ExpressionEvaluator
             // length.
             var type = MetadataTypes.SigType.NewNamed(new MetadataTypes.TypeRef("System", "Tuple`" + group.Length.ToString(null, CultureInfo.InvariantCulture), null, FSharpList<AttributeData>.Empty), ListModule.Map(ParameterTypeSelector.Instance, group));
 
-            FSharpOption<string> fSharpOption;
+            FSharpOption<string> fSharpTypeName;
 
             // An F# display type is built only when at least one element has one; elements without
             // one fall back to their metadata type name inside parameterTypeName.
@@ -934,16 +910,14 @@ namespace FSharp.ExpressionEvaluator
             {
               FSharpList<string> values = ListModule.Map(ParameterTypeFormatter.Instance, group);
 
-              fSharpOption = FSharpOption<string>.Some(StringModule.Concat(" * ", values));
+              fSharpTypeName = FSharpOption<string>.Some(StringModule.Concat(" * ", values));
             }
             else
             {
-              fSharpOption = null;
+              fSharpTypeName = null;
             }
-            FSharpOption<string> fSharpTypeName = fSharpOption;
-            var fSharpOption2 = new Parameter(prefix, type, fSharpTypeName);
 
-            return FSharpOption<Parameter>.Some(fSharpOption2);
+            return FSharpOption<Parameter>.Some(new Parameter(prefix, type, fSharpTypeName));
           }
 
           return null;
@@ -956,20 +930,16 @@ namespace FSharp.ExpressionEvaluator
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
     internal static string formatArguments(ArgumentFormat format, FSharpList<int> groups, FSharpList<Parameter> parameters)
     {
-      FSharpOption<FSharpOption<string>[]> fSharpOption;
+      FSharpOption<FSharpOption<string>[]> values;
 
       if (format.valueSets is FSharpOption<FSharpList<FSharpOption<string>>> fSharpOption2)
       {
-        var fSharpOption3 = fSharpOption2;
-        var listModule = fSharpOption3.Value;
-
-        fSharpOption = FSharpOption<FSharpOption<string>[]>.Some(ArrayModule.OfList(listModule));
+        values = FSharpOption<FSharpOption<string>[]>.Some(ArrayModule.OfList(fSharpOption2.Value));
       }
       else
       {
-        fSharpOption = null;
+        values = null;
       }
-      FSharpOption<FSharpOption<string>[]> values = fSharpOption;
 
       // With names, types and values all off, nothing is printed, not even "()".
       if (!format.showNames && !format.showTypes && format.valueSets == null)
@@ -988,43 +958,38 @@ namespace FSharp.ExpressionEvaluator
     [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
     internal static FSharpList<int> argumentGroups(MetadataReader md, MethodDefinition m, TypeDefinition declaring, int parameterCount)
     {
-      FSharpOption<FSharpList<int>> fSharpOption;
+      FSharpOption<FSharpList<int>> argumentCounts;
       FSharpOption<AttributeData> fSharpOption2 = Types.attribute("Microsoft.FSharp.Core.CompilationArgumentCountsAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
 
       if (fSharpOption2 != null)
       {
-        var fSharpOption3 = fSharpOption2;
-        var listModule = fSharpOption3.Value.Args;
+        var listModule = fSharpOption2.Value.Args;
 
         if (listModule.TailOrNull != null)
         {
-          var listModule2 = listModule;
-
           // The counts are used only when the attribute carries exactly one list argument.
-          if (listModule.HeadOrDefault is FSharpList<object> counts && listModule2.TailOrNull.TailOrNull == null)
+          if (listModule.HeadOrDefault is FSharpList<object> counts && listModule.TailOrNull.TailOrNull == null)
           {
-            fSharpOption = FSharpOption<FSharpList<int>>.Some(ListModule.Map(ToInt32Converter.Instance, counts));
+            argumentCounts = FSharpOption<FSharpList<int>>.Some(ListModule.Map(ToInt32Converter.Instance, counts));
           }
           else
           {
-            fSharpOption = null;
+            argumentCounts = null;
           }
         }
         else
         {
-          fSharpOption = null;
+          argumentCounts = null;
         }
       }
       else
       {
-        fSharpOption = null;
+        argumentCounts = null;
       }
-      var argumentCounts = fSharpOption;
 
       if (argumentCounts != null)
       {
-        var fSharpOption4 = argumentCounts;
-        var listModule4 = fSharpOption4.Value;
+        var listModule4 = argumentCounts.Value;
         int num;
 
         if (listModule4.TailOrNull == null)
@@ -1055,7 +1020,7 @@ namespace FSharp.ExpressionEvaluator
         // FormatArgumentGroups never slices past the list.
         if (num == parameterCount)
         {
-          return fSharpOption4.Value;
+          return listModule4;
         }
       }
 
@@ -1074,18 +1039,16 @@ namespace FSharp.ExpressionEvaluator
     {
       if (parameters.TailOrNull != null)
       {
-        var listModule = parameters;
-
         // Async code has exactly one parameter. Either it is an AsyncActivation`1 returning
         // AsyncReturn, or it is unit or compiler-named "_argN" and returns FSharpAsync`1.
-        if (listModule.TailOrNull.TailOrNull == null)
+        if (parameters.TailOrNull.TailOrNull == null)
         {
-          if (MethodNames.IsFSharpControlType("AsyncActivation`1", listModule.HeadOrDefault.Item2))
+          if (MethodNames.IsFSharpControlType("AsyncActivation`1", parameters.HeadOrDefault.Item2))
           {
             return MethodNames.IsFSharpControlType("AsyncReturn", returnType);
           }
 
-          if (isUnit(listModule.HeadOrDefault.Item2) || MethodNames.IsArgumentNameSuffix(listModule.HeadOrDefault.Item1))
+          if (isUnit(parameters.HeadOrDefault.Item2) || MethodNames.IsArgumentNameSuffix(parameters.HeadOrDefault.Item1))
           {
             return MethodNames.IsFSharpControlType("FSharpAsync`1", returnType);
           }
@@ -1192,9 +1155,8 @@ namespace FSharp.ExpressionEvaluator
 
         if (fSharpOption != null)
         {
-          var fSharpOption2 = fSharpOption;
-          var p = fSharpOption2.Value.Item1;
-          var item = fSharpOption2.Value.Item2;
+          var p = fSharpOption.Value.Item1;
+          var item = fSharpOption.Value.Item2;
 
           rest = rest.Substring(p.Length);
           acc = FSharpList<string>.Cons(item, acc);
@@ -1212,8 +1174,7 @@ namespace FSharp.ExpressionEvaluator
     {
       if (values != null)
       {
-        var fSharpOption = values;
-        var array = fSharpOption.Value;
+        var array = values.Value;
 
         // Negative indices are not checked; callers pass indices from zero upward.
         if (i < array.Length)
@@ -1313,9 +1274,7 @@ namespace FSharp.ExpressionEvaluator
 
         if (string.Equals(tr.namespaceName, "Microsoft.FSharp.Control", StringComparison.Ordinal))
         {
-          var typeName = tr.typeName;
-
-          return string.Equals(typeName, name, StringComparison.Ordinal);
+          return string.Equals(tr.typeName, name, StringComparison.Ordinal);
         }
       }
 

@@ -58,8 +58,6 @@ namespace FSharp.ExpressionEvaluator
             }
             public override int Invoke(int rva)
             {
-                var isLoadedImage = this.isLoadedImage;
-                FSharpList<SectionHeader<int, int, int>> sections = this.sections;
                 return PeImage.RvaToFileOffset(isLoadedImage, sections, rva);
             }
         }
@@ -187,7 +185,6 @@ namespace FSharp.ExpressionEvaluator
             }
             public override bool Invoke(SectionHeader<int, int, int> s)
             {
-                var rva = this.rva;
                 var start = s.VirtualAddress;
                 // The range is half-open, so an RVA equal to the section end belongs to no
                 // section.

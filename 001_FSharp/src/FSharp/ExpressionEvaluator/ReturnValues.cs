@@ -33,9 +33,7 @@ namespace FSharp.ExpressionEvaluator
             {
                 return query;
             }
-            List<DkmClrLocalVariableInfo> localInfos;
-            ReadOnlyCollection<Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrLocalVariableInfo> info = query.LocalInfo;
-            localInfos = new List<Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrLocalVariableInfo>(SeqModule.Filter(ReturnValues.LocalFilter.Instance, info));
+            List<DkmClrLocalVariableInfo> localInfos = new List<DkmClrLocalVariableInfo>(SeqModule.Filter(ReturnValues.LocalFilter.Instance, query.LocalInfo));
             // Returns the same query object when nothing was dropped, so no new query is built and
             // nothing is logged.
             if (localInfos.Count == query.LocalInfo.Count)
