@@ -380,15 +380,15 @@ namespace FSharp.ExpressionEvaluator
     internal static void moduleLoaded(DkmModuleInstance moduleInstance, bool isFSharpCore)
     {
       var runtime = moduleInstance.RuntimeInstance;
-      var times0 = runtime.GetDataItem<LoadTimesItem>();
+      var existing = runtime.GetDataItem<LoadTimesItem>();
       // The first module to load in a runtime creates the timing item and records that moment as
       // the start for every later timing.
-      var times = times0 != null ? times0 : new Func<LoadTimesItem>(() =>
+      var times = existing != null ? existing : new Func<LoadTimesItem>(() =>
       {
-        var times1 = new LoadTimesItem(System.Diagnostics.Stopwatch.GetTimestamp());
-        runtime.SetDataItem<LoadTimesItem>(DkmDataCreationDisposition.CreateAlways, times1);
+        var created = new LoadTimesItem(System.Diagnostics.Stopwatch.GetTimestamp());
+        runtime.SetDataItem<LoadTimesItem>(DkmDataCreationDisposition.CreateAlways, created);
         Logger.Invoke("the runtime loaded its first module");
-        return times1;
+        return created;
       })();
 
       // Only the first FSharp.Core load is timed; later loads in the same runtime keep the first

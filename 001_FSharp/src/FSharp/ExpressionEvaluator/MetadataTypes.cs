@@ -1273,12 +1273,12 @@ namespace FSharp.ExpressionEvaluator
 
             public int CompareTo(object obj, IComparer comp)
             {
-                MetadataTypes.GenericContext tupledArg = (MetadataTypes.GenericContext)obj;
+                MetadataTypes.GenericContext other = (MetadataTypes.GenericContext)obj;
                 if (this != null)
                 {
-                    if (tupledArg != null)
+                    if (other != null)
                     {
-                        int res = comp.Compare(typeParameterNames, tupledArg.typeParameterNames);
+                        int res = comp.Compare(typeParameterNames, other.typeParameterNames);
                         if (res < 0)
                         {
                             return res;
@@ -1289,13 +1289,13 @@ namespace FSharp.ExpressionEvaluator
                         }
                         else
                         {
-                            return comp.Compare(methodParameterNames, tupledArg.methodParameterNames);
+                            return comp.Compare(methodParameterNames, other.methodParameterNames);
                         }
                     }
                     return 1;
                 }
 
-                if (tupledArg != null)
+                if (other != null)
                 {
                     return -1;
                 }

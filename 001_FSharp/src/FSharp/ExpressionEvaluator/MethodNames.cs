@@ -607,15 +607,15 @@ namespace FSharp.ExpressionEvaluator
     /// </summary>
     internal static int representationFlags(FSharpList<AttributeData> attributes)
     {
-      var fSharpOption = Types.attribute("Microsoft.FSharp.Core.CompilationRepresentationAttribute", attributes);
+      var attribute = Types.attribute("Microsoft.FSharp.Core.CompilationRepresentationAttribute", attributes);
 
-      if (fSharpOption != null)
+      if (attribute != null)
       {
-        var listModule = fSharpOption.Value.Args;
+        var args = attribute.Value.Args;
 
-        if (listModule.TailOrNull != null)
+        if (args.TailOrNull != null)
         {
-          return Convert.ToInt32(listModule.HeadOrDefault);
+          return Convert.ToInt32(args.HeadOrDefault);
         }
       }
 
@@ -632,11 +632,11 @@ namespace FSharp.ExpressionEvaluator
         for (int i = 0; i < array.Length; i++)
         {
           var s = parameters[i];
-          FSharpOption<MetadataTypes.SigType> fSharpOption = MapModule.TryFind(s, args);
+          FSharpOption<MetadataTypes.SigType> argument = MapModule.TryFind(s, args);
 
           // An unsubstituted parameter falls back to its F# type-variable form, e.g. T becomes
           // "'T". An empty parameter array yields "" rather than "<>".
-          array[i] = (fSharpOption != null) ? MetadataTypes.typeName(fSharpOption.Value) : ("'" + s);
+          array[i] = (argument != null) ? MetadataTypes.typeName(argument.Value) : ("'" + s);
         }
 
         return "<" + string.Join(", ", array) + ">";
@@ -667,36 +667,36 @@ namespace FSharp.ExpressionEvaluator
     {
       var typeDefinition = md.GetTypeDefinition(h);
       var declaringType = typeDefinition.GetDeclaringType();
-      var text = md.GetString(typeDefinition.Name);
+      var rawName = md.GetString(typeDefinition.Name);
       var representationFlags = MethodNames.representationFlags(MetadataTypes.attributes(md, typeDefinition.GetCustomAttributes()));
-      string text2;
-      string text3 = FSharpTypes.stripArity(text);
+      string shownName;
+      string bareName = FSharpTypes.stripArity(rawName);
 
       // With flag bit 4 set, a trailing "Module" is dropped, so "ListModule" is shown as "List".
       // The arity suffix is removed first so that the check sees the bare name.
-      if ((representationFlags & 4) != 0 && text3.EndsWith("Module"))
+      if ((representationFlags & 4) != 0 && bareName.EndsWith("Module"))
       {
-        text2 = text3.Substring(0, text3.Length - "Module".Length);
+        shownName = bareName.Substring(0, bareName.Length - "Module".Length);
       }
       else
       {
-        text2 = text3;
+        shownName = bareName;
       }
 
-      string text4 = FSharpTypes.displayIdent(text2);
-      string[] array = MetadataTypes.genericNames(md, typeDefinition.GetGenericParameters());
-      // Nested types repeat their parent's generic parameters in metadata. The first num are
-      // skipped so they are printed only on the parent. Math.Min guards against a nested type
-      // declaring fewer parameters than its parent.
-      int num = declaringType.IsNil ? 0 : md.GetTypeDefinition(declaringType).GetGenericParameters().Count;
-      var array2 = ArrayModule.Skip(Math.Min(num, array.Length), array);
-      string text5;
+      string ident = FSharpTypes.displayIdent(shownName);
+      string[] genericParameters = MetadataTypes.genericNames(md, typeDefinition.GetGenericParameters());
+      // Nested types repeat their parent's generic parameters in metadata. The first
+      // inheritedCount are skipped so they are printed only on the parent. Math.Min guards against
+      // a nested type declaring fewer parameters than its parent.
+      int inheritedCount = declaringType.IsNil ? 0 : md.GetTypeDefinition(declaringType).GetGenericParameters().Count;
+      var ownParameters = ArrayModule.Skip(Math.Min(inheritedCount, genericParameters.Length), genericParameters);
+      string prefix;
 
       if (!declaringType.IsNil)
       {
         // The parent is formatted with the same substitution map, since both share the inherited
         // parameter names.
-        text5 = qualifiedTypeName(md, declaringType, args) + ".";
+        prefix = qualifiedTypeName(md, declaringType, args) + ".";
       }
       else
       {
@@ -706,7 +706,7 @@ namespace FSharp.ExpressionEvaluator
         // identifier, except segments with '@', which are kept as written.
         if ((namespaceText != null) && namespaceText.Length == 0)
         {
-          text5 = "";
+          prefix = "";
         }
         else
         {
@@ -720,11 +720,11 @@ namespace FSharp.ExpressionEvaluator
             idents[i] = name.Contains("@") ? name : FSharpTypes.fsharpIdent(name);
           }
 
-          text5 = string.Join(".", idents) + ".";
+          prefix = string.Join(".", idents) + ".";
         }
       }
 
-      return text5 + text4 + MethodNames.genericArguments(args, array2);
+      return prefix + ident + MethodNames.genericArguments(args, ownParameters);
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
@@ -780,18 +780,18 @@ namespace FSharp.ExpressionEvaluator
     internal static string memberName(MetadataReader md, MethodDefinition m)
     {
       var text = md.GetString(m.Name);
-      var flag = m.Attributes.HasFlag(MethodAttributes.SpecialName);
-      FSharpOption<string> fSharpOption = null;
-      FSharpOption<AttributeData> fSharpOption2 = Types.attribute("Microsoft.FSharp.Core.CompilationSourceNameAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
+      var isSpecialName = m.Attributes.HasFlag(MethodAttributes.SpecialName);
+      FSharpOption<string> sourceName = null;
+      FSharpOption<AttributeData> attribute = Types.attribute("Microsoft.FSharp.Core.CompilationSourceNameAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
 
-      if (fSharpOption2 != null)
+      if (attribute != null)
       {
-        var listModule = fSharpOption2.Value.Args;
+        var args = attribute.Value.Args;
 
         // The source name is used only when the attribute has exactly one string argument.
-        if (listModule.TailOrNull != null && listModule.HeadOrDefault is string value && listModule.TailOrNull.TailOrNull == null)
+        if (args.TailOrNull != null && args.HeadOrDefault is string value && args.TailOrNull.TailOrNull == null)
         {
-          fSharpOption = FSharpOption<string>.Some(value);
+          sourceName = FSharpOption<string>.Some(value);
         }
       }
 
@@ -801,24 +801,24 @@ namespace FSharp.ExpressionEvaluator
         {
           // Property accessors need the SpecialName flag; a plain method called get_X keeps its
           // name.
-          if (flag && (text.StartsWith("get_") || text.StartsWith("set_")))
+          if (isSpecialName && (text.StartsWith("get_") || text.StartsWith("set_")))
           {
-            var text3 = text.StartsWith("get_") ? "get" : "set";
+            var accessor = text.StartsWith("get_") ? "get" : "set";
 
-            return text.Substring(4) + " (" + text3 + ")";
+            return text.Substring(4) + " (" + accessor + ")";
           }
 
-          FSharpOption<string> fSharpOption5 = MethodNames.operatorName(text);
+          FSharpOption<string> operatorSymbol = MethodNames.operatorName(text);
 
           // A compiled source name takes precedence over an operator symbol.
-          if (fSharpOption != null)
+          if (sourceName != null)
           {
-            return FSharpTypes.displayIdent(fSharpOption.Value);
+            return FSharpTypes.displayIdent(sourceName.Value);
           }
 
-          if (fSharpOption5 != null)
+          if (operatorSymbol != null)
           {
-            return "(" + fSharpOption5.Value + ")";
+            return "(" + operatorSymbol.Value + ")";
           }
 
           return FSharpTypes.displayIdent(text);
@@ -932,9 +932,9 @@ namespace FSharp.ExpressionEvaluator
     {
       FSharpOption<FSharpOption<string>[]> values;
 
-      if (format.valueSets is FSharpOption<FSharpList<FSharpOption<string>>> fSharpOption2)
+      if (format.valueSets is FSharpOption<FSharpList<FSharpOption<string>>> valueSets)
       {
-        values = FSharpOption<FSharpOption<string>[]>.Some(ArrayModule.OfList(fSharpOption2.Value));
+        values = FSharpOption<FSharpOption<string>[]>.Some(ArrayModule.OfList(valueSets.Value));
       }
       else
       {
@@ -959,16 +959,16 @@ namespace FSharp.ExpressionEvaluator
     internal static FSharpList<int> argumentGroups(MetadataReader md, MethodDefinition m, TypeDefinition declaring, int parameterCount)
     {
       FSharpOption<FSharpList<int>> argumentCounts;
-      FSharpOption<AttributeData> fSharpOption2 = Types.attribute("Microsoft.FSharp.Core.CompilationArgumentCountsAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
+      FSharpOption<AttributeData> attribute = Types.attribute("Microsoft.FSharp.Core.CompilationArgumentCountsAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
 
-      if (fSharpOption2 != null)
+      if (attribute != null)
       {
-        var listModule = fSharpOption2.Value.Args;
+        var args = attribute.Value.Args;
 
-        if (listModule.TailOrNull != null)
+        if (args.TailOrNull != null)
         {
           // The counts are used only when the attribute carries exactly one list argument.
-          if (listModule.HeadOrDefault is FSharpList<object> counts && listModule.TailOrNull.TailOrNull == null)
+          if (args.HeadOrDefault is FSharpList<object> counts && args.TailOrNull.TailOrNull == null)
           {
             argumentCounts = FSharpOption<FSharpList<int>>.Some(ListModule.Map(ToInt32Converter.Instance, counts));
           }
@@ -989,38 +989,38 @@ namespace FSharp.ExpressionEvaluator
 
       if (argumentCounts != null)
       {
-        var listModule4 = argumentCounts.Value;
-        int num;
+        var groupCounts = argumentCounts.Value;
+        int total;
 
-        if (listModule4.TailOrNull == null)
+        if (groupCounts.TailOrNull == null)
         {
-          num = 0;
+          total = 0;
         }
         else
         {
-          int num2 = 0;
-          var listModule5 = listModule4;
-          var tailOrNull = listModule5.TailOrNull;
+          int sum = 0;
+          var rest = groupCounts;
+          var tail = rest.TailOrNull;
 
-          while (tailOrNull != null)
+          while (tail != null)
           {
-            int n = listModule5.HeadOrDefault;
+            int n = rest.HeadOrDefault;
 
             // A checked sum throws on overflow instead of wrapping into a count that could falsely
             // match.
-            num2 = checked(num2 + n);
-            listModule5 = tailOrNull;
-            tailOrNull = listModule5.TailOrNull;
+            sum = checked(sum + n);
+            rest = tail;
+            tail = rest.TailOrNull;
           }
 
-          num = num2;
+          total = sum;
         }
 
         // Counts that do not sum to the actual parameter count are ignored, so
         // FormatArgumentGroups never slices past the list.
-        if (num == parameterCount)
+        if (total == parameterCount)
         {
-          return listModule4;
+          return groupCounts;
         }
       }
 
@@ -1151,15 +1151,15 @@ namespace FSharp.ExpressionEvaluator
         {
           return FSharpOption<string>.Some(StringModule.Concat("", ListModule.Reverse(acc)));
         }
-        var fSharpOption = ListModule.TryFind(new OperatorPrefixMatcher(rest), MethodNames.operatorChars);
+        var entry = ListModule.TryFind(new OperatorPrefixMatcher(rest), MethodNames.operatorChars);
 
-        if (fSharpOption != null)
+        if (entry != null)
         {
-          var p = fSharpOption.Value.Item1;
-          var item = fSharpOption.Value.Item2;
+          var fragment = entry.Value.Item1;
+          var symbol = entry.Value.Item2;
 
-          rest = rest.Substring(p.Length);
-          acc = FSharpList<string>.Cons(item, acc);
+          rest = rest.Substring(fragment.Length);
+          acc = FSharpList<string>.Cons(symbol, acc);
 
           continue;
         }
@@ -1199,15 +1199,15 @@ namespace FSharp.ExpressionEvaluator
         // Groups are consecutive slices of the flat parameter list. Example: groups [2; 1] over
         // parameters a, b, c give slices 0..1 and 2..2. Group counts must sum to the parameter
         // count, or the slice or indexer goes out of range.
-        var group2 = parameters.GetSlice(FSharpOption<int>.Some(start), FSharpOption<int>.Some(last));
+        var slice = parameters.GetSlice(FSharpOption<int>.Some(start), FSharpOption<int>.Some(last));
         var arguments = new List<string>();
         // A group whose parameters are prefix_0, prefix_1, ... is shown as one tupled parameter
         // named prefix rather than as separate arguments.
-        var tuple = MethodNames.tupleParameter(group2);
+        var tuple = MethodNames.tupleParameter(slice);
 
         if (tuple != null)
         {
-          FSharpOption<string> value2 = null;
+          FSharpOption<string> tupleValue = null;
 
           if (format.valueSets != null)
           {
@@ -1220,10 +1220,10 @@ namespace FSharp.ExpressionEvaluator
               tupleValues.Add(Operators.DefaultArg(MethodNames.ValueAt(values, i), "?"));
             }
 
-            value2 = FSharpOption<string>.Some("(" + string.Join(", ", tupleValues) + ")");
+            tupleValue = FSharpOption<string>.Some("(" + string.Join(", ", tupleValues) + ")");
           }
 
-          arguments.Add(MethodNames.formatArgument(format, tuple.Value, value2));
+          arguments.Add(MethodNames.formatArgument(format, tuple.Value, tupleValue));
         }
         else
         {
@@ -1236,7 +1236,7 @@ namespace FSharp.ExpressionEvaluator
         // A single unit-typed argument is shown as empty parentheses: the list collapses to one
         // empty string, which the check below always wraps as " ()". This replaces any name, type
         // or value already formatted for that parameter.
-        if (head == 1 && MethodNames.isUnit(group2.Head.paramType))
+        if (head == 1 && MethodNames.isUnit(slice.Head.paramType))
         {
           arguments = new List<string> { "" };
         }
@@ -1248,11 +1248,11 @@ namespace FSharp.ExpressionEvaluator
         // Bare form, with no parentheses, applies only to a single argument shown without types,
         // and without names unless no values are requested. Example: names on and values off gives
         // " x"; names and values on gives " (x = 1)".
-        bool flag = arguments.Count == 1 && !format.showTypes && (!format.showNames || format.valueSets == null);
+        bool bare = arguments.Count == 1 && !format.showTypes && (!format.showNames || format.valueSets == null);
 
         // An empty single argument still gets parentheses, so a unit group or a fully hidden
         // argument prints as " ()" rather than a lone space.
-        if (flag && !(arguments[0] != null && arguments[0].Length == 0))
+        if (bare && !(arguments[0] != null && arguments[0].Length == 0))
         {
           stringBuilder.Append(" " + arguments[0]);
         }
@@ -1297,10 +1297,10 @@ namespace FSharp.ExpressionEvaluator
     {
       // Names are looked up by 1-based sequence number while i is 0-based; an unnamed parameter
       // falls back to "arg" plus the 0-based index, e.g. "arg0".
-      FSharpOption<string> fSharpOption = MapModule.TryFind(i + 1, names);
-      var value = "arg" + i.ToString(null, CultureInfo.InvariantCulture);
+      FSharpOption<string> name = MapModule.TryFind(i + 1, names);
+      var fallback = "arg" + i.ToString(null, CultureInfo.InvariantCulture);
 
-      return fSharpOption != null ? fSharpOption.Value : value;
+      return name != null ? name.Value : fallback;
     }
   }
 }
