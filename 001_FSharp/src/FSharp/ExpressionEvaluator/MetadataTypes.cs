@@ -1431,14 +1431,13 @@ namespace FSharp.ExpressionEvaluator
 
             MetadataTypes.SigType IConstructedTypeProvider<MetadataTypes.SigType>.GetGenericInstantiation(MetadataTypes.SigType generic, ImmutableArray<MetadataTypes.SigType> args)
             {
-                MetadataTypes.SigType it = generic;
                 // Only a Named generic receives the arguments. Any other shape is returned
                 // unchanged, and args is dropped.
-                switch (it.Tag)
+                switch (generic.Tag)
                 {
                     case 0:
                     {
-                        MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                        MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)generic;
                         return MetadataTypes.SigType.NewNamed(n.item1, SeqModule.ToList(args));
                     }
 
@@ -1472,39 +1471,35 @@ namespace FSharp.ExpressionEvaluator
 
             MetadataTypes.SigType ISignatureTypeProvider<MetadataTypes.SigType, MetadataTypes.GenericContext>.GetGenericTypeParameter(MetadataTypes.GenericContext context, int index)
             {
-                MetadataTypes.GenericContext c = context;
-                int i = index;
                 string str;
                 // If the context has fewer names than the index needs, a name is made up from the
                 // index, e.g. index 2 gives "T2". Such names can only be substituted with keys
                 // spelled the same way.
-                if (i < c.typeParameterNames.Length)
+                if (index < context.typeParameterNames.Length)
                 {
-                    str = c.typeParameterNames[i];
+                    str = context.typeParameterNames[index];
                 }
                 else
                 {
                     // The invariant culture keeps the number as plain ASCII digits whatever the
                     // thread culture is.
-                    str = "T" + i.ToString(null, CultureInfo.InvariantCulture);
+                    str = "T" + index.ToString(null, CultureInfo.InvariantCulture);
                 }
                 return MetadataTypes.SigType.NewGenericParam(str);
             }
 
             MetadataTypes.SigType ISignatureTypeProvider<MetadataTypes.SigType, MetadataTypes.GenericContext>.GetGenericMethodParameter(MetadataTypes.GenericContext context, int index)
             {
-                MetadataTypes.GenericContext c = context;
-                int i = index;
                 string str;
-                if (i < c.methodParameterNames.Length)
+                if (index < context.methodParameterNames.Length)
                 {
-                    str = c.methodParameterNames[i];
+                    str = context.methodParameterNames[index];
                 }
                 else
                 {
                     // The method-parameter fallback uses an "M" prefix, so "M0" cannot clash with
                     // the type-parameter fallback "T0".
-                    str = "M" + i.ToString(null, CultureInfo.InvariantCulture);
+                    str = "M" + index.ToString(null, CultureInfo.InvariantCulture);
                 }
                 return MetadataTypes.SigType.NewGenericParam(str);
             }
@@ -1596,18 +1591,17 @@ namespace FSharp.ExpressionEvaluator
             /// </summary>
             internal static IType Of(MetadataTypes.SigType t)
             {
-                MetadataTypes.SigType it = t;
-                switch (it.Tag)
+                switch (t.Tag)
                 {
                     case 2:
                     {
-                        MetadataTypes.SigType.ByRef br = (MetadataTypes.SigType.ByRef)it;
+                        MetadataTypes.SigType.ByRef br = (MetadataTypes.SigType.ByRef)t;
                         MetadataTypes.SigType ty = br.item;
                         return new MetadataTypes.SigIType(MetadataTypes.SigType.NewNamed(new MetadataTypes.TypeRef("", "byref`1", null, FSharpList<AttributeData>.Empty), FSharpList<MetadataTypes.SigType>.Cons(ty, FSharpList<MetadataTypes.SigType>.Empty)));
                     }
                     case 3:
                     {
-                        MetadataTypes.SigType.Pointer pt = (MetadataTypes.SigType.Pointer)it;
+                        MetadataTypes.SigType.Pointer pt = (MetadataTypes.SigType.Pointer)t;
                         MetadataTypes.SigType ty = pt.item;
                         return new MetadataTypes.SigIType(MetadataTypes.SigType.NewNamed(new MetadataTypes.TypeRef("", "nativeptr`1", null, FSharpList<AttributeData>.Empty), FSharpList<MetadataTypes.SigType>.Cons(ty, FSharpList<MetadataTypes.SigType>.Empty)));
                     }
@@ -1625,12 +1619,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return MetadataTypes.fullName(n.item1);
                         }
 
@@ -1648,18 +1641,17 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return n.item1.Name;
                         }
 
                         case 4:
                         {
-                            MetadataTypes.SigType.GenericParam tp = (MetadataTypes.SigType.GenericParam)it;
+                            MetadataTypes.SigType.GenericParam tp = (MetadataTypes.SigType.GenericParam)sigType;
                             return tp._name;
                         }
 
@@ -1673,12 +1665,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return n.item1.Namespace;
                         }
 
@@ -1696,12 +1687,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             if (n.item1.Declaring != null)
                             {
                                 MetadataTypes.TypeRef declTy = n.item1.Declaring.Value;
@@ -1726,12 +1716,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return MetadataTypes.fullName(n.item1);
                         }
 
@@ -1745,12 +1734,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return ListModule.Map<MetadataTypes.SigType, IType>(MetadataTypes.SigITypeFactory.Instance, n._args);
                         }
 
@@ -1767,12 +1755,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 1:
                         {
-                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)it;
+                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)sigType;
                             return aa._rank;
                         }
 
@@ -1790,12 +1777,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 1:
                         {
-                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)it;
+                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)sigType;
                             return MetadataTypes.SigIType.Of(aa._element);
                         }
 
@@ -1813,12 +1799,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return n.item1.Attributes;
                         }
 
