@@ -1759,8 +1759,8 @@ namespace FSharp.ExpressionEvaluator
                     {
                         case 1:
                         {
-                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)sigType;
-                            return aa._rank;
+                            MetadataTypes.SigType.ArrayOf a = (MetadataTypes.SigType.ArrayOf)sigType;
+                            return a._rank;
                         }
 
                         default:
@@ -1781,8 +1781,8 @@ namespace FSharp.ExpressionEvaluator
                     {
                         case 1:
                         {
-                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)sigType;
-                            return MetadataTypes.SigIType.Of(aa._element);
+                            MetadataTypes.SigType.ArrayOf a = (MetadataTypes.SigType.ArrayOf)sigType;
+                            return MetadataTypes.SigIType.Of(a._element);
                         }
 
                         default:
