@@ -61,10 +61,10 @@ namespace FSharp.ExpressionEvaluator
         /// Shared provider instance for decoding attribute values.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static AttributeTypes attributeTypes => global::o.aa.ExpressionEvaluator.MetadataTypes.AttributeTypeInfo;
+        internal static AttributeTypes attributeTypes => global::StartupCode.ExpressionEvaluator.MetadataTypes.AttributeTypeInfo;
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpSet<string> knownAttributes => global::o.aa.ExpressionEvaluator.MetadataTypes.CompilerAttributeNames;
+        internal static FSharpSet<string> knownAttributes => global::StartupCode.ExpressionEvaluator.MetadataTypes.CompilerAttributeNames;
 
         /// <summary>
         /// The attributes among knownAttributes, with their fixed arguments decoded through
@@ -153,11 +153,8 @@ namespace FSharp.ExpressionEvaluator
         {
             TypeDefinition typeDef = md.GetTypeDefinition(h);
             TypeDefinitionHandle declaringHandle = typeDef.GetDeclaringType();
-            string n = md.GetString(typeDef.Namespace);
-            string n2 = md.GetString(typeDef.Name);
-            
-            string typeNamespace = n;
-            string typeName = n2;
+            string typeNamespace = md.GetString(typeDef.Namespace);
+            string typeName = md.GetString(typeDef.Name);
             string actualNamespace;
             string actualName;
             FSharpOption<TypeRef> declaring;
@@ -189,11 +186,8 @@ namespace FSharp.ExpressionEvaluator
         internal static TypeRef typeRefRef(MetadataReader md, TypeReferenceHandle h)
         {
             TypeReference typeRef = md.GetTypeReference(h);
-            string n = md.GetString(typeRef.Namespace);
-            string n2 = md.GetString(typeRef.Name);
-            
-            string typeNamespace = n;
-            string typeName = n2;
+            string typeNamespace = md.GetString(typeRef.Namespace);
+            string typeName = md.GetString(typeRef.Name);
             string actualNamespace;
             string actualName;
             FSharpOption<TypeRef> declaring;
@@ -230,8 +224,7 @@ namespace FSharp.ExpressionEvaluator
                 case 0:
                 {
                     SigType.Named n = (SigType.Named)t;
-                    FSharpList<SigType> args2 = n._args;
-                    return SigType.NewNamed(n.item1, ListModule.Map(new SubstituteMapper(args), args2));
+                    return SigType.NewNamed(n.item1, ListModule.Map(new SubstituteMapper(args), n._args));
                 }
 
                 case 1:
@@ -283,8 +276,7 @@ namespace FSharp.ExpressionEvaluator
             FSharpOption<TypeRef> decl = r.Declaring;
             if (decl != null)
             {
-                FSharpOption<TypeRef> s = decl;
-                TypeRef d = s.Value;
+                TypeRef d = decl.Value;
                 return MetadataTypes.fullName(d) + "+" + r.Name;
             }
             else if (!String.IsNullOrEmpty(r.Namespace))
@@ -306,7 +298,7 @@ namespace FSharp.ExpressionEvaluator
             FSharpRef<int> i = new FSharpRef<int>(0);
             try
             {
-                return FSharpOption<SigType>.Some(MetadataTypes.ParseTypeSpec(text, i, (Unit)null));
+                return FSharpOption<SigType>.Some(MetadataTypes.ParseTypeSpec(text, i, null));
             }
             catch (Exception)
             {
@@ -340,48 +332,30 @@ namespace FSharp.ExpressionEvaluator
         {
             while (true)
             {
-                FSharpList<string> l = names;
-                FSharpList<string> tailOrNull = l.TailOrNull;
-                if (tailOrNull == null)
+                FSharpList<string> tail = names.TailOrNull;
+                if (tail == null)
                 {
                     // The list is used up, so the last built TypeRef is the innermost type. When
                     // the list is non-empty on entry, declaring is always Some here.
                     return OptionModule.GetValue(declaring);
                 }
 
-                FSharpList<string> t = tailOrNull;
-                FSharpList<string> fSharpList = t;
-                string headOrDefault = l.HeadOrDefault;
-                string n2 = ns;
-                FSharpList<string> ns2 = fSharpList;
-                string nextNamespace;
-                FSharpList<string> nextNames;
-                string nextNamespace2;
-                
-                string n = n2;
+                string head = names.HeadOrDefault;
+                string typeNamespace;
                 
                 if (declaring == null)
                 {
-                    FSharpList<string> ns2_local = ns2;
-                    string n_local = n;
-                    nextNamespace = n_local;
-                    nextNames = ns2_local;
-                    nextNamespace2 = ns;
+                    typeNamespace = ns;
                 }
                 else
                 {
-                    FSharpList<string> ns2_local = ns2;
-                    string n_local = n;
-                    nextNamespace = n_local;
-                    nextNames = ns2_local;
                     // A nested type's namespace is "", because fullName reaches the namespace only
                     // through the outermost declaring type.
-                    nextNamespace2 = "";
+                    typeNamespace = "";
                 }
                 
-                declaring = FSharpOption<TypeRef>.Some(new TypeRef(nextNamespace2, headOrDefault, declaring, FSharpList<AttributeData>.Empty));
-                names = nextNames;
-                ns = nextNamespace;
+                declaring = FSharpOption<TypeRef>.Some(new TypeRef(typeNamespace, head, declaring, FSharpList<AttributeData>.Empty));
+                names = tail;
             }
         }
 
@@ -424,21 +398,17 @@ namespace FSharp.ExpressionEvaluator
             }
 
             string[] remainingParts;
-            int length = parts.Length;
             // count is parts.Length - 1, the number of nested names after the first. It is 0 when
             // there was no '+', so the copy is skipped.
-            int current = 0 + length - 1;
-            int count = current - 1 + 1;
+            int count = parts.Length - 1;
             if (count <= 0)
             {
                 remainingParts = Array.Empty<string>();
             }
             else
             {
-                string[] destinationArray;
-                destinationArray = new string[count];
-                Array.Copy(parts, 1, destinationArray, 0, count);
-                remainingParts = destinationArray;
+                remainingParts = new string[count];
+                Array.Copy(parts, 1, remainingParts, 0, count);
             }
 
             // The outermost name goes first, so MakeTypeRefFromNames builds the chain from the
@@ -447,30 +417,30 @@ namespace FSharp.ExpressionEvaluator
             FSharpList<SigType> args;
             // Only "[[" opens a generic argument list. A single '[' followed by ']' or ',' is an
             // array suffix and is left for the loop below.
-            if (MetadataTypes.PeekChar(text, i, (Unit)null) == '[' && i.contents + 1 < text.Length && text[i.contents + 1] == '[')
+            if (MetadataTypes.PeekChar(text, i, null) == '[' && i.contents + 1 < text.Length && text[i.contents + 1] == '[')
             {
                 // Consumes the outer '['. Each pass of the loop then consumes one inner '[' before
                 // parsing an argument.
                 i.contents = i.contents + 1;
                 List<SigType> argList = new List<SigType>();
-                while (MetadataTypes.PeekChar(text, i, (Unit)null) == '[')
+                while (MetadataTypes.PeekChar(text, i, null) == '[')
                 {
                     i.contents = i.contents + 1;
                     // The recursive call shares the cursor, so nested generics and arrays inside
                     // an argument are consumed in place.
-                    argList.Add(MetadataTypes.ParseTypeSpec(text, i, (Unit)null));
+                    argList.Add(MetadataTypes.ParseTypeSpec(text, i, null));
                     // Skips any assembly qualifier, e.g. ", mscorlib, Version=..." inside
                     // "[System.String, mscorlib]". It stops on the ']' that closes this argument
                     // and steps over bracket pairs nested inside the qualifier.
-                    MetadataTypes.SkipNestedBrackets(text, i, (Unit)null);
-                    if (MetadataTypes.PeekChar(text, i, (Unit)null) == ']')
+                    MetadataTypes.SkipNestedBrackets(text, i, null);
+                    if (MetadataTypes.PeekChar(text, i, null) == ']')
                     {
                         i.contents = i.contents + 1;
                     }
                     
                     // The comma between "[...]" arguments. If it is missing, the loop ends unless
                     // another '[' follows at once.
-                    if (MetadataTypes.PeekChar(text, i, (Unit)null) == ',')
+                    if (MetadataTypes.PeekChar(text, i, null) == ',')
                     {
                         i.contents = i.contents + 1;
                     }
@@ -478,7 +448,7 @@ namespace FSharp.ExpressionEvaluator
 
                 // Closes the outer generic list. If it is absent, parsing goes on from wherever
                 // the cursor stands.
-                if (MetadataTypes.PeekChar(text, i, (Unit)null) == ']')
+                if (MetadataTypes.PeekChar(text, i, null) == ']')
                 {
                     i.contents = i.contents + 1;
                 }
@@ -493,15 +463,15 @@ namespace FSharp.ExpressionEvaluator
             SigType res = SigType.NewNamed(named, args);
             // Array suffixes may repeat, as in "Int32[][,]", and each wraps the result so far. The
             // first suffix becomes the innermost array.
-            while (MetadataTypes.PeekChar(text, i, (Unit)null) == '[' && i.contents + 1 < text.Length && (text[i.contents + 1] == ']' || text[i.contents + 1] == ','))
+            while (MetadataTypes.PeekChar(text, i, null) == '[' && i.contents + 1 < text.Length && (text[i.contents + 1] == ']' || text[i.contents + 1] == ','))
             {
-                length = text.IndexOf(']', i.contents);
+                int close = text.IndexOf(']', i.contents);
                 // The rank is the distance from '[' to the next ']': "[]" gives 1, "[,]" gives 2,
                 // "[,,]" gives 3.
-                current = length - i.contents;
-                res = SigType.NewArrayOf(res, current);
+                int rank = close - i.contents;
+                res = SigType.NewArrayOf(res, rank);
                 // Moves the cursor past the ']' that ends this array suffix.
-                i.contents = length + 1;
+                i.contents = close + 1;
             }
 
             return res;
@@ -687,10 +657,9 @@ namespace FSharp.ExpressionEvaluator
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                MetadataTypes.SigType thisVal = this;
                 if (obj is MetadataTypes.SigType sigVal)
                 {
-                    return thisVal.Equals(sigVal, comp);
+                    return this.Equals(sigVal, comp);
                 }
 
                 return false;
@@ -1085,9 +1054,7 @@ namespace FSharp.ExpressionEvaluator
                             {
                                 if (comp.Equals(declaringRef, obj.declaringRef))
                                 {
-                                    FSharpList<AttributeData> e1 = attributeList;
-                                    FSharpList<AttributeData> e2 = obj.attributeList;
-                                    return e1.Equals(e2, comp);
+                                    return attributeList.Equals(obj.attributeList, comp);
                                 }
 
                                 return false;
@@ -1112,10 +1079,9 @@ namespace FSharp.ExpressionEvaluator
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                MetadataTypes.TypeRef thisVal = this;
                 if (obj is MetadataTypes.TypeRef typeRefVal)
                 {
-                    return thisVal.Equals(typeRefVal, comp);
+                    return this.Equals(typeRefVal, comp);
                 }
 
                 return false;
@@ -1307,13 +1273,12 @@ namespace FSharp.ExpressionEvaluator
 
             public int CompareTo(object obj, IComparer comp)
             {
-                MetadataTypes.GenericContext tupledArg = (MetadataTypes.GenericContext)obj;
+                MetadataTypes.GenericContext other = (MetadataTypes.GenericContext)obj;
                 if (this != null)
                 {
-                    if ((MetadataTypes.GenericContext)obj != null)
+                    if (other != null)
                     {
-                        MetadataTypes.GenericContext obj2 = (MetadataTypes.GenericContext)obj;
-                        int res = comp.Compare(typeParameterNames, obj2.typeParameterNames);
+                        int res = comp.Compare(typeParameterNames, other.typeParameterNames);
                         if (res < 0)
                         {
                             return res;
@@ -1324,13 +1289,13 @@ namespace FSharp.ExpressionEvaluator
                         }
                         else
                         {
-                            return comp.Compare(methodParameterNames, obj2.methodParameterNames);
+                            return comp.Compare(methodParameterNames, other.methodParameterNames);
                         }
                     }
                     return 1;
                 }
 
-                if (tupledArg != null)
+                if (other != null)
                 {
                     return -1;
                 }
@@ -1466,14 +1431,13 @@ namespace FSharp.ExpressionEvaluator
 
             MetadataTypes.SigType IConstructedTypeProvider<MetadataTypes.SigType>.GetGenericInstantiation(MetadataTypes.SigType generic, ImmutableArray<MetadataTypes.SigType> args)
             {
-                MetadataTypes.SigType it = generic;
                 // Only a Named generic receives the arguments. Any other shape is returned
                 // unchanged, and args is dropped.
-                switch (it.Tag)
+                switch (generic.Tag)
                 {
                     case 0:
                     {
-                        MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                        MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)generic;
                         return MetadataTypes.SigType.NewNamed(n.item1, SeqModule.ToList(args));
                     }
 
@@ -1507,39 +1471,35 @@ namespace FSharp.ExpressionEvaluator
 
             MetadataTypes.SigType ISignatureTypeProvider<MetadataTypes.SigType, MetadataTypes.GenericContext>.GetGenericTypeParameter(MetadataTypes.GenericContext context, int index)
             {
-                MetadataTypes.GenericContext c = context;
-                int i = index;
                 string str;
                 // If the context has fewer names than the index needs, a name is made up from the
                 // index, e.g. index 2 gives "T2". Such names can only be substituted with keys
                 // spelled the same way.
-                if (i < c.typeParameterNames.Length)
+                if (index < context.typeParameterNames.Length)
                 {
-                    str = c.typeParameterNames[i];
+                    str = context.typeParameterNames[index];
                 }
                 else
                 {
                     // The invariant culture keeps the number as plain ASCII digits whatever the
                     // thread culture is.
-                    str = "T" + i.ToString(null, CultureInfo.InvariantCulture);
+                    str = "T" + index.ToString(null, CultureInfo.InvariantCulture);
                 }
                 return MetadataTypes.SigType.NewGenericParam(str);
             }
 
             MetadataTypes.SigType ISignatureTypeProvider<MetadataTypes.SigType, MetadataTypes.GenericContext>.GetGenericMethodParameter(MetadataTypes.GenericContext context, int index)
             {
-                MetadataTypes.GenericContext c = context;
-                int i = index;
                 string str;
-                if (i < c.methodParameterNames.Length)
+                if (index < context.methodParameterNames.Length)
                 {
-                    str = c.methodParameterNames[i];
+                    str = context.methodParameterNames[index];
                 }
                 else
                 {
                     // The method-parameter fallback uses an "M" prefix, so "M0" cannot clash with
                     // the type-parameter fallback "T0".
-                    str = "M" + i.ToString(null, CultureInfo.InvariantCulture);
+                    str = "M" + index.ToString(null, CultureInfo.InvariantCulture);
                 }
                 return MetadataTypes.SigType.NewGenericParam(str);
             }
@@ -1631,18 +1591,17 @@ namespace FSharp.ExpressionEvaluator
             /// </summary>
             internal static IType Of(MetadataTypes.SigType t)
             {
-                MetadataTypes.SigType it = t;
-                switch (it.Tag)
+                switch (t.Tag)
                 {
                     case 2:
                     {
-                        MetadataTypes.SigType.ByRef br = (MetadataTypes.SigType.ByRef)it;
+                        MetadataTypes.SigType.ByRef br = (MetadataTypes.SigType.ByRef)t;
                         MetadataTypes.SigType ty = br.item;
                         return new MetadataTypes.SigIType(MetadataTypes.SigType.NewNamed(new MetadataTypes.TypeRef("", "byref`1", null, FSharpList<AttributeData>.Empty), FSharpList<MetadataTypes.SigType>.Cons(ty, FSharpList<MetadataTypes.SigType>.Empty)));
                     }
                     case 3:
                     {
-                        MetadataTypes.SigType.Pointer pt = (MetadataTypes.SigType.Pointer)it;
+                        MetadataTypes.SigType.Pointer pt = (MetadataTypes.SigType.Pointer)t;
                         MetadataTypes.SigType ty = pt.item;
                         return new MetadataTypes.SigIType(MetadataTypes.SigType.NewNamed(new MetadataTypes.TypeRef("", "nativeptr`1", null, FSharpList<AttributeData>.Empty), FSharpList<MetadataTypes.SigType>.Cons(ty, FSharpList<MetadataTypes.SigType>.Empty)));
                     }
@@ -1660,12 +1619,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return MetadataTypes.fullName(n.item1);
                         }
 
@@ -1683,18 +1641,17 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return n.item1.Name;
                         }
 
                         case 4:
                         {
-                            MetadataTypes.SigType.GenericParam tp = (MetadataTypes.SigType.GenericParam)it;
+                            MetadataTypes.SigType.GenericParam tp = (MetadataTypes.SigType.GenericParam)sigType;
                             return tp._name;
                         }
 
@@ -1708,12 +1665,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return n.item1.Namespace;
                         }
 
@@ -1731,12 +1687,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             if (n.item1.Declaring != null)
                             {
                                 MetadataTypes.TypeRef declTy = n.item1.Declaring.Value;
@@ -1761,12 +1716,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return MetadataTypes.fullName(n.item1);
                         }
 
@@ -1780,12 +1734,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return ListModule.Map<MetadataTypes.SigType, IType>(MetadataTypes.SigITypeFactory.Instance, n._args);
                         }
 
@@ -1802,13 +1755,12 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 1:
                         {
-                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)it;
-                            return aa._rank;
+                            MetadataTypes.SigType.ArrayOf a = (MetadataTypes.SigType.ArrayOf)sigType;
+                            return a._rank;
                         }
 
                         default:
@@ -1825,13 +1777,12 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 1:
                         {
-                            MetadataTypes.SigType.ArrayOf aa = (MetadataTypes.SigType.ArrayOf)it;
-                            return MetadataTypes.SigIType.Of(aa._element);
+                            MetadataTypes.SigType.ArrayOf a = (MetadataTypes.SigType.ArrayOf)sigType;
+                            return MetadataTypes.SigIType.Of(a._element);
                         }
 
                         default:
@@ -1848,12 +1799,11 @@ namespace FSharp.ExpressionEvaluator
             {
                 get
                 {
-                    MetadataTypes.SigType it = sigType;
-                    switch (it.Tag)
+                    switch (sigType.Tag)
                     {
                         case 0:
                         {
-                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)it;
+                            MetadataTypes.SigType.Named n = (MetadataTypes.SigType.Named)sigType;
                             return n.item1.Attributes;
                         }
 

@@ -163,7 +163,7 @@ namespace FSharp.ExpressionEvaluator
 
         if (this != null)
         {
-          if ((ArgumentFormat)obj != null)
+          if (argumentFormat != null)
           {
             int num = comp.Compare(this.showNames, argumentFormat.showNames);
             if (num < 0)
@@ -191,7 +191,7 @@ namespace FSharp.ExpressionEvaluator
           return 1;
         }
 
-        if ((ArgumentFormat)obj != null)
+        if (argumentFormat != null)
         {
           return -1;
         }
@@ -351,10 +351,7 @@ namespace FSharp.ExpressionEvaluator
           {
             if (string.Equals(this.paramName, obj.paramName))
             {
-              var t = this.paramType;
-              var t2 = obj.paramType;
-
-              return t.Equals(t2, comp) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.fsharpTypeName, obj.fsharpTypeName);
+              return this.paramType.Equals(obj.paramType, comp) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, this.fsharpTypeName, obj.fsharpTypeName);
             }
 
             return false;
@@ -569,7 +566,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return o.aa.ExpressionEvaluator.MethodNames.aeq;
+        return StartupCode.ExpressionEvaluator.MethodNames.NoArguments;
       }
     }
 
@@ -578,7 +575,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return o.aa.ExpressionEvaluator.MethodNames.aer;
+        return StartupCode.ExpressionEvaluator.MethodNames.Operators;
       }
     }
 
@@ -587,7 +584,7 @@ namespace FSharp.ExpressionEvaluator
     {
       get
       {
-        return o.aa.ExpressionEvaluator.MethodNames.aes;
+        return StartupCode.ExpressionEvaluator.MethodNames.OperatorChars;
       }
     }
 
@@ -610,16 +607,15 @@ namespace FSharp.ExpressionEvaluator
     /// </summary>
     internal static int representationFlags(FSharpList<AttributeData> attributes)
     {
-      var fSharpOption = Types.attribute("Microsoft.FSharp.Core.CompilationRepresentationAttribute", attributes);
+      var attribute = Types.attribute("Microsoft.FSharp.Core.CompilationRepresentationAttribute", attributes);
 
-      if (fSharpOption != null)
+      if (attribute != null)
       {
-        var fSharpOption2 = fSharpOption;
-        var listModule = fSharpOption2.Value.Args;
+        var args = attribute.Value.Args;
 
-        if (listModule.TailOrNull != null)
+        if (args.TailOrNull != null)
         {
-          return Convert.ToInt32(listModule.HeadOrDefault);
+          return Convert.ToInt32(args.HeadOrDefault);
         }
       }
 
@@ -636,11 +632,11 @@ namespace FSharp.ExpressionEvaluator
         for (int i = 0; i < array.Length; i++)
         {
           var s = parameters[i];
-          FSharpOption<MetadataTypes.SigType> fSharpOption = MapModule.TryFind(s, args);
+          FSharpOption<MetadataTypes.SigType> argument = MapModule.TryFind(s, args);
 
           // An unsubstituted parameter falls back to its F# type-variable form, e.g. T becomes
           // "'T". An empty parameter array yields "" rather than "<>".
-          array[i] = (fSharpOption != null) ? MetadataTypes.typeName(fSharpOption.Value) : ("'" + s);
+          array[i] = (argument != null) ? MetadataTypes.typeName(argument.Value) : ("'" + s);
         }
 
         return "<" + string.Join(", ", array) + ">";
@@ -654,15 +650,12 @@ namespace FSharp.ExpressionEvaluator
     {
       if (typeArguments != null)
       {
-        var fSharpOption = typeArguments;
-        var listModule = fSharpOption.Value;
-
         // Substitution is used only when the argument count matches type plus method parameters,
         // because arguments pair by position with the type parameters first. On any mismatch the
         // map is empty, and names print as type variables.
-        if (listModule.Length == typeParameters.Length + methodParameters.Length)
+        if (typeArguments.Value.Length == typeParameters.Length + methodParameters.Length)
         {
-          return MapModule.OfSeq(SeqModule.Zip(ArrayModule.Append(typeParameters, methodParameters), fSharpOption.Value));
+          return MapModule.OfSeq(SeqModule.Zip(ArrayModule.Append(typeParameters, methodParameters), typeArguments.Value));
         }
       }
 
@@ -674,36 +667,36 @@ namespace FSharp.ExpressionEvaluator
     {
       var typeDefinition = md.GetTypeDefinition(h);
       var declaringType = typeDefinition.GetDeclaringType();
-      var text = md.GetString(typeDefinition.Name);
+      var rawName = md.GetString(typeDefinition.Name);
       var representationFlags = MethodNames.representationFlags(MetadataTypes.attributes(md, typeDefinition.GetCustomAttributes()));
-      string text2;
-      string text3 = FSharpTypes.stripArity(text);
+      string shownName;
+      string bareName = FSharpTypes.stripArity(rawName);
 
       // With flag bit 4 set, a trailing "Module" is dropped, so "ListModule" is shown as "List".
       // The arity suffix is removed first so that the check sees the bare name.
-      if ((representationFlags & 4) != 0 && text3.EndsWith("Module"))
+      if ((representationFlags & 4) != 0 && bareName.EndsWith("Module"))
       {
-        text2 = text3.Substring(0, text3.Length - "Module".Length);
+        shownName = bareName.Substring(0, bareName.Length - "Module".Length);
       }
       else
       {
-        text2 = text3;
+        shownName = bareName;
       }
 
-      string text4 = FSharpTypes.displayIdent(text2);
-      string[] array = MetadataTypes.genericNames(md, typeDefinition.GetGenericParameters());
-      // Nested types repeat their parent's generic parameters in metadata. The first num are
-      // skipped so they are printed only on the parent. Math.Min guards against a nested type
-      // declaring fewer parameters than its parent.
-      int num = declaringType.IsNil ? 0 : md.GetTypeDefinition(declaringType).GetGenericParameters().Count;
-      var array2 = ArrayModule.Skip(Math.Min(num, array.Length), array);
-      string text5;
+      string ident = FSharpTypes.displayIdent(shownName);
+      string[] genericParameters = MetadataTypes.genericNames(md, typeDefinition.GetGenericParameters());
+      // Nested types repeat their parent's generic parameters in metadata. The first
+      // inheritedCount are skipped so they are printed only on the parent. Math.Min guards against
+      // a nested type declaring fewer parameters than its parent.
+      int inheritedCount = declaringType.IsNil ? 0 : md.GetTypeDefinition(declaringType).GetGenericParameters().Count;
+      var ownParameters = ArrayModule.Skip(Math.Min(inheritedCount, genericParameters.Length), genericParameters);
+      string prefix;
 
       if (!declaringType.IsNil)
       {
         // The parent is formatted with the same substitution map, since both share the inherited
         // parameter names.
-        text5 = qualifiedTypeName(md, declaringType, args) + ".";
+        prefix = qualifiedTypeName(md, declaringType, args) + ".";
       }
       else
       {
@@ -713,7 +706,7 @@ namespace FSharp.ExpressionEvaluator
         // identifier, except segments with '@', which are kept as written.
         if ((namespaceText != null) && namespaceText.Length == 0)
         {
-          text5 = "";
+          prefix = "";
         }
         else
         {
@@ -727,11 +720,11 @@ namespace FSharp.ExpressionEvaluator
             idents[i] = name.Contains("@") ? name : FSharpTypes.fsharpIdent(name);
           }
 
-          text5 = string.Join(".", idents) + ".";
+          prefix = string.Join(".", idents) + ".";
         }
       }
 
-      return text5 + text4 + MethodNames.genericArguments(args, array2);
+      return prefix + ident + MethodNames.genericArguments(args, ownParameters);
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
@@ -787,22 +780,20 @@ namespace FSharp.ExpressionEvaluator
     internal static string memberName(MetadataReader md, MethodDefinition m)
     {
       var text = md.GetString(m.Name);
-      var flag = m.Attributes.HasFlag(MethodAttributes.SpecialName);
-      FSharpOption<string> fSharpOption = null;
-      FSharpOption<AttributeData> fSharpOption2 = Types.attribute("Microsoft.FSharp.Core.CompilationSourceNameAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
+      var isSpecialName = m.Attributes.HasFlag(MethodAttributes.SpecialName);
+      FSharpOption<string> sourceName = null;
+      FSharpOption<AttributeData> attribute = Types.attribute("Microsoft.FSharp.Core.CompilationSourceNameAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
 
-      if (fSharpOption2 != null)
+      if (attribute != null)
       {
-        var listModule = fSharpOption2.Value.Args;
+        var args = attribute.Value.Args;
 
         // The source name is used only when the attribute has exactly one string argument.
-        if (listModule.TailOrNull != null && listModule.HeadOrDefault is string value && listModule.TailOrNull.TailOrNull == null)
+        if (args.TailOrNull != null && args.HeadOrDefault is string value && args.TailOrNull.TailOrNull == null)
         {
-          fSharpOption = FSharpOption<string>.Some(value);
+          sourceName = FSharpOption<string>.Some(value);
         }
       }
-
-      FSharpOption<string> fSharpOption4 = fSharpOption;
 
       if (!string.Equals(text, ".ctor", StringComparison.Ordinal))
       {
@@ -810,28 +801,24 @@ namespace FSharp.ExpressionEvaluator
         {
           // Property accessors need the SpecialName flag; a plain method called get_X keeps its
           // name.
-          if (flag && (text.StartsWith("get_") || text.StartsWith("set_")))
+          if (isSpecialName && (text.StartsWith("get_") || text.StartsWith("set_")))
           {
-            var text3 = text.StartsWith("get_") ? "get" : "set";
+            var accessor = text.StartsWith("get_") ? "get" : "set";
 
-            return text.Substring(4) + " (" + text3 + ")";
+            return text.Substring(4) + " (" + accessor + ")";
           }
 
-          FSharpOption<string> fSharpOption5 = MethodNames.operatorName(text);
+          FSharpOption<string> operatorSymbol = MethodNames.operatorName(text);
 
           // A compiled source name takes precedence over an operator symbol.
-          if (fSharpOption4 != null)
+          if (sourceName != null)
           {
-            var fSharpOption6 = fSharpOption4;
-
-            return FSharpTypes.displayIdent(fSharpOption6.Value);
+            return FSharpTypes.displayIdent(sourceName.Value);
           }
 
-          if (fSharpOption5 != null)
+          if (operatorSymbol != null)
           {
-            var fSharpOption7 = fSharpOption5;
-
-            return "(" + fSharpOption7.Value + ")";
+            return "(" + operatorSymbol.Value + ")";
           }
 
           return FSharpTypes.displayIdent(text);
@@ -848,44 +835,35 @@ namespace FSharp.ExpressionEvaluator
       string text;
       var names = format.showNames;
       var types = format.showTypes;
-      string fSharpTypeName;
 
       if (names)
       {
         if (types)
         {
-          fSharpTypeName = FSharpTypes.displayIdent(p.paramName) + ": " + MethodNames.parameterTypeName(p);
+          text = FSharpTypes.displayIdent(p.paramName) + ": " + MethodNames.parameterTypeName(p);
         }
         else
         {
-          fSharpTypeName = FSharpTypes.displayIdent(p.paramName);
+          text = FSharpTypes.displayIdent(p.paramName);
         }
       }
       else if (types)
       {
-        fSharpTypeName = MethodNames.parameterTypeName(p);
+        text = MethodNames.parameterTypeName(p);
       }
       else
       {
-        fSharpTypeName = "";
+        text = "";
       }
-      text = fSharpTypeName;
       if (value != null)
       {
-        var fSharpOption = value;
-
-        string text2;
-
         // With neither name nor type shown, only the value is printed, with no " = ".
         if (text != null && text.Length == 0)
         {
-          text2 = fSharpOption.Value;
-
-          return text2;
+          return value.Value;
         }
-        text2 = fSharpOption.Value;
 
-        return text + " = " + text2;
+        return text + " = " + value.Value;
       }
 
       return text;
@@ -910,11 +888,9 @@ namespace FSharp.ExpressionEvaluator
     {
       if (group.TailOrNull != null)
       {
-        var listModule = group;
-
         // Only groups of two or more parameters qualify, and the first must end in "_0". The
         // prefix is the name minus that suffix; for example "x_0" gives "x".
-        if (listModule.TailOrNull.TailOrNull != null && group.HeadOrDefault.paramName.EndsWith("_0"))
+        if (group.TailOrNull.TailOrNull != null && group.HeadOrDefault.paramName.EndsWith("_0"))
         {
           var prefix = group.HeadOrDefault.paramName.Substring(0, group.HeadOrDefault.paramName.Length - 2);
 
@@ -926,7 +902,7 @@ namespace FSharp.ExpressionEvaluator
             // length.
             var type = MetadataTypes.SigType.NewNamed(new MetadataTypes.TypeRef("System", "Tuple`" + group.Length.ToString(null, CultureInfo.InvariantCulture), null, FSharpList<AttributeData>.Empty), ListModule.Map(ParameterTypeSelector.Instance, group));
 
-            FSharpOption<string> fSharpOption;
+            FSharpOption<string> fSharpTypeName;
 
             // An F# display type is built only when at least one element has one; elements without
             // one fall back to their metadata type name inside parameterTypeName.
@@ -934,16 +910,14 @@ namespace FSharp.ExpressionEvaluator
             {
               FSharpList<string> values = ListModule.Map(ParameterTypeFormatter.Instance, group);
 
-              fSharpOption = FSharpOption<string>.Some(StringModule.Concat(" * ", values));
+              fSharpTypeName = FSharpOption<string>.Some(StringModule.Concat(" * ", values));
             }
             else
             {
-              fSharpOption = null;
+              fSharpTypeName = null;
             }
-            FSharpOption<string> fSharpTypeName = fSharpOption;
-            var fSharpOption2 = new Parameter(prefix, type, fSharpTypeName);
 
-            return FSharpOption<Parameter>.Some(fSharpOption2);
+            return FSharpOption<Parameter>.Some(new Parameter(prefix, type, fSharpTypeName));
           }
 
           return null;
@@ -956,20 +930,16 @@ namespace FSharp.ExpressionEvaluator
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
     internal static string formatArguments(ArgumentFormat format, FSharpList<int> groups, FSharpList<Parameter> parameters)
     {
-      FSharpOption<FSharpOption<string>[]> fSharpOption;
+      FSharpOption<FSharpOption<string>[]> values;
 
-      if (format.valueSets is FSharpOption<FSharpList<FSharpOption<string>>> fSharpOption2)
+      if (format.valueSets is FSharpOption<FSharpList<FSharpOption<string>>> valueSets)
       {
-        var fSharpOption3 = fSharpOption2;
-        var listModule = fSharpOption3.Value;
-
-        fSharpOption = FSharpOption<FSharpOption<string>[]>.Some(ArrayModule.OfList(listModule));
+        values = FSharpOption<FSharpOption<string>[]>.Some(ArrayModule.OfList(valueSets.Value));
       }
       else
       {
-        fSharpOption = null;
+        values = null;
       }
-      FSharpOption<FSharpOption<string>[]> values = fSharpOption;
 
       // With names, types and values all off, nothing is printed, not even "()".
       if (!format.showNames && !format.showTypes && format.valueSets == null)
@@ -988,74 +958,69 @@ namespace FSharp.ExpressionEvaluator
     [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
     internal static FSharpList<int> argumentGroups(MetadataReader md, MethodDefinition m, TypeDefinition declaring, int parameterCount)
     {
-      FSharpOption<FSharpList<int>> fSharpOption;
-      FSharpOption<AttributeData> fSharpOption2 = Types.attribute("Microsoft.FSharp.Core.CompilationArgumentCountsAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
+      FSharpOption<FSharpList<int>> argumentCounts;
+      FSharpOption<AttributeData> attribute = Types.attribute("Microsoft.FSharp.Core.CompilationArgumentCountsAttribute", MetadataTypes.attributes(md, m.GetCustomAttributes()));
 
-      if (fSharpOption2 != null)
+      if (attribute != null)
       {
-        var fSharpOption3 = fSharpOption2;
-        var listModule = fSharpOption3.Value.Args;
+        var args = attribute.Value.Args;
 
-        if (listModule.TailOrNull != null)
+        if (args.TailOrNull != null)
         {
-          var listModule2 = listModule;
-
           // The counts are used only when the attribute carries exactly one list argument.
-          if (listModule.HeadOrDefault is FSharpList<object> counts && listModule2.TailOrNull.TailOrNull == null)
+          if (args.HeadOrDefault is FSharpList<object> counts && args.TailOrNull.TailOrNull == null)
           {
-            fSharpOption = FSharpOption<FSharpList<int>>.Some(ListModule.Map(ToInt32Converter.Instance, counts));
+            argumentCounts = FSharpOption<FSharpList<int>>.Some(ListModule.Map(ToInt32Converter.Instance, counts));
           }
           else
           {
-            fSharpOption = null;
+            argumentCounts = null;
           }
         }
         else
         {
-          fSharpOption = null;
+          argumentCounts = null;
         }
       }
       else
       {
-        fSharpOption = null;
+        argumentCounts = null;
       }
-      var argumentCounts = fSharpOption;
 
       if (argumentCounts != null)
       {
-        var fSharpOption4 = argumentCounts;
-        var listModule4 = fSharpOption4.Value;
-        int num;
+        var groupCounts = argumentCounts.Value;
+        int total;
 
-        if (listModule4.TailOrNull == null)
+        if (groupCounts.TailOrNull == null)
         {
-          num = 0;
+          total = 0;
         }
         else
         {
-          int num2 = 0;
-          var listModule5 = listModule4;
-          var tailOrNull = listModule5.TailOrNull;
+          int sum = 0;
+          var rest = groupCounts;
+          var tail = rest.TailOrNull;
 
-          while (tailOrNull != null)
+          while (tail != null)
           {
-            int n = listModule5.HeadOrDefault;
+            int n = rest.HeadOrDefault;
 
             // A checked sum throws on overflow instead of wrapping into a count that could falsely
             // match.
-            num2 = checked(num2 + n);
-            listModule5 = tailOrNull;
-            tailOrNull = listModule5.TailOrNull;
+            sum = checked(sum + n);
+            rest = tail;
+            tail = rest.TailOrNull;
           }
 
-          num = num2;
+          total = sum;
         }
 
         // Counts that do not sum to the actual parameter count are ignored, so
         // FormatArgumentGroups never slices past the list.
-        if (num == parameterCount)
+        if (total == parameterCount)
         {
-          return fSharpOption4.Value;
+          return groupCounts;
         }
       }
 
@@ -1074,18 +1039,16 @@ namespace FSharp.ExpressionEvaluator
     {
       if (parameters.TailOrNull != null)
       {
-        var listModule = parameters;
-
         // Async code has exactly one parameter. Either it is an AsyncActivation`1 returning
         // AsyncReturn, or it is unit or compiler-named "_argN" and returns FSharpAsync`1.
-        if (listModule.TailOrNull.TailOrNull == null)
+        if (parameters.TailOrNull.TailOrNull == null)
         {
-          if (MethodNames.IsFSharpControlType("AsyncActivation`1", listModule.HeadOrDefault.Item2))
+          if (MethodNames.IsFSharpControlType("AsyncActivation`1", parameters.HeadOrDefault.Item2))
           {
             return MethodNames.IsFSharpControlType("AsyncReturn", returnType);
           }
 
-          if (isUnit(listModule.HeadOrDefault.Item2) || MethodNames.IsArgumentNameSuffix(listModule.HeadOrDefault.Item1))
+          if (isUnit(parameters.HeadOrDefault.Item2) || MethodNames.IsArgumentNameSuffix(parameters.HeadOrDefault.Item1))
           {
             return MethodNames.IsFSharpControlType("FSharpAsync`1", returnType);
           }
@@ -1188,16 +1151,15 @@ namespace FSharp.ExpressionEvaluator
         {
           return FSharpOption<string>.Some(StringModule.Concat("", ListModule.Reverse(acc)));
         }
-        var fSharpOption = ListModule.TryFind(new OperatorPrefixMatcher(rest), MethodNames.operatorChars);
+        var entry = ListModule.TryFind(new OperatorPrefixMatcher(rest), MethodNames.operatorChars);
 
-        if (fSharpOption != null)
+        if (entry != null)
         {
-          var fSharpOption2 = fSharpOption;
-          var p = fSharpOption2.Value.Item1;
-          var item = fSharpOption2.Value.Item2;
+          var fragment = entry.Value.Item1;
+          var symbol = entry.Value.Item2;
 
-          rest = rest.Substring(p.Length);
-          acc = FSharpList<string>.Cons(item, acc);
+          rest = rest.Substring(fragment.Length);
+          acc = FSharpList<string>.Cons(symbol, acc);
 
           continue;
         }
@@ -1212,8 +1174,7 @@ namespace FSharp.ExpressionEvaluator
     {
       if (values != null)
       {
-        var fSharpOption = values;
-        var array = fSharpOption.Value;
+        var array = values.Value;
 
         // Negative indices are not checked; callers pass indices from zero upward.
         if (i < array.Length)
@@ -1238,15 +1199,15 @@ namespace FSharp.ExpressionEvaluator
         // Groups are consecutive slices of the flat parameter list. Example: groups [2; 1] over
         // parameters a, b, c give slices 0..1 and 2..2. Group counts must sum to the parameter
         // count, or the slice or indexer goes out of range.
-        var group2 = parameters.GetSlice(FSharpOption<int>.Some(start), FSharpOption<int>.Some(last));
+        var slice = parameters.GetSlice(FSharpOption<int>.Some(start), FSharpOption<int>.Some(last));
         var arguments = new List<string>();
         // A group whose parameters are prefix_0, prefix_1, ... is shown as one tupled parameter
         // named prefix rather than as separate arguments.
-        var tuple = MethodNames.tupleParameter(group2);
+        var tuple = MethodNames.tupleParameter(slice);
 
         if (tuple != null)
         {
-          FSharpOption<string> value2 = null;
+          FSharpOption<string> tupleValue = null;
 
           if (format.valueSets != null)
           {
@@ -1259,10 +1220,10 @@ namespace FSharp.ExpressionEvaluator
               tupleValues.Add(Operators.DefaultArg(MethodNames.ValueAt(values, i), "?"));
             }
 
-            value2 = FSharpOption<string>.Some("(" + string.Join(", ", tupleValues) + ")");
+            tupleValue = FSharpOption<string>.Some("(" + string.Join(", ", tupleValues) + ")");
           }
 
-          arguments.Add(MethodNames.formatArgument(format, tuple.Value, value2));
+          arguments.Add(MethodNames.formatArgument(format, tuple.Value, tupleValue));
         }
         else
         {
@@ -1275,7 +1236,7 @@ namespace FSharp.ExpressionEvaluator
         // A single unit-typed argument is shown as empty parentheses: the list collapses to one
         // empty string, which the check below always wraps as " ()". This replaces any name, type
         // or value already formatted for that parameter.
-        if (head == 1 && MethodNames.isUnit(group2.Head.paramType))
+        if (head == 1 && MethodNames.isUnit(slice.Head.paramType))
         {
           arguments = new List<string> { "" };
         }
@@ -1287,11 +1248,11 @@ namespace FSharp.ExpressionEvaluator
         // Bare form, with no parentheses, applies only to a single argument shown without types,
         // and without names unless no values are requested. Example: names on and values off gives
         // " x"; names and values on gives " (x = 1)".
-        bool flag = arguments.Count == 1 && !format.showTypes && (!format.showNames || format.valueSets == null);
+        bool bare = arguments.Count == 1 && !format.showTypes && (!format.showNames || format.valueSets == null);
 
         // An empty single argument still gets parentheses, so a unit group or a fully hidden
         // argument prints as " ()" rather than a lone space.
-        if (flag && !(arguments[0] != null && arguments[0].Length == 0))
+        if (bare && !(arguments[0] != null && arguments[0].Length == 0))
         {
           stringBuilder.Append(" " + arguments[0]);
         }
@@ -1313,9 +1274,7 @@ namespace FSharp.ExpressionEvaluator
 
         if (string.Equals(tr.namespaceName, "Microsoft.FSharp.Control", StringComparison.Ordinal))
         {
-          var typeName = tr.typeName;
-
-          return string.Equals(typeName, name, StringComparison.Ordinal);
+          return string.Equals(tr.typeName, name, StringComparison.Ordinal);
         }
       }
 
@@ -1338,10 +1297,10 @@ namespace FSharp.ExpressionEvaluator
     {
       // Names are looked up by 1-based sequence number while i is 0-based; an unnamed parameter
       // falls back to "arg" plus the 0-based index, e.g. "arg0".
-      FSharpOption<string> fSharpOption = MapModule.TryFind(i + 1, names);
-      var value = "arg" + i.ToString(null, CultureInfo.InvariantCulture);
+      FSharpOption<string> name = MapModule.TryFind(i + 1, names);
+      var fallback = "arg" + i.ToString(null, CultureInfo.InvariantCulture);
 
-      return fSharpOption != null ? fSharpOption.Value : value;
+      return name != null ? name.Value : fallback;
     }
   }
 }

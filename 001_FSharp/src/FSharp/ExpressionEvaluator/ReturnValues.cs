@@ -33,9 +33,7 @@ namespace FSharp.ExpressionEvaluator
             {
                 return query;
             }
-            List<DkmClrLocalVariableInfo> localInfos;
-            ReadOnlyCollection<Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrLocalVariableInfo> info = query.LocalInfo;
-            localInfos = new List<Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation.DkmClrLocalVariableInfo>(SeqModule.Filter(ReturnValues.LocalFilter.Instance, info));
+            List<DkmClrLocalVariableInfo> localInfos = new List<DkmClrLocalVariableInfo>(SeqModule.Filter(ReturnValues.LocalFilter.Instance, query.LocalInfo));
             // Returns the same query object when nothing was dropped, so no new query is built and
             // nothing is logged.
             if (localInfos.Count == query.LocalInfo.Count)
@@ -47,7 +45,7 @@ namespace FSharp.ExpressionEvaluator
             log.Invoke("left out " + (query.LocalInfo.Count - localInfos.Count).ToString(null, CultureInfo.InvariantCulture) + " FSharp.Core return value(s)");
             // Rebuilds the query with every field copied except the kept locals, which keep their
             // original order.
-            return DkmCompiledClrLocalsQuery.Create(((DkmCompiledInspectionQuery)query).RuntimeInstance, ((DkmCompiledInspectionQuery)query).DataContainer, ((DkmCompiledInspectionQuery)query).LanguageId, query.Binary, query.TypeName, new ReadOnlyCollection<DkmClrLocalVariableInfo>(localInfos));
+            return DkmCompiledClrLocalsQuery.Create(query.RuntimeInstance, query.DataContainer, query.LanguageId, query.Binary, query.TypeName, new ReadOnlyCollection<DkmClrLocalVariableInfo>(localInfos));
         }
 
         /// <summary>
