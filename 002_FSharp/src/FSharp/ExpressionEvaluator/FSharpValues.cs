@@ -15,7 +15,7 @@ namespace FSharp.ExpressionEvaluator
   {
     internal static FSharpValues.Options defaultOptions
     {
-      get { return b.q.ExpressionEvaluator.FSharpValues.DefaultOptions; }
+      get { return StartupCode.ExpressionEvaluator.FSharpValues.DefaultOptions; }
     }
 
     /// <summary>
@@ -692,7 +692,7 @@ namespace FSharp.ExpressionEvaluator
 
     internal static FSharpSet<string> primitiveTypes
     {
-      get { return b.q.ExpressionEvaluator.FSharpValues.PrimitiveTypeNames; }
+      get { return StartupCode.ExpressionEvaluator.FSharpValues.PrimitiveTypeNames; }
     }
 
     /// <summary>

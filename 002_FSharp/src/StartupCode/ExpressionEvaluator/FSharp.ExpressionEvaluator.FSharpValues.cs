@@ -1,7 +1,7 @@
 using System.Diagnostics;
 using Microsoft.FSharp.Collections;
 
-namespace b.q.ExpressionEvaluator
+namespace StartupCode.ExpressionEvaluator
 {
     internal static class FSharpValues
     {
