@@ -1,4 +1,3 @@
-using FSharp.ExpressionEvaluator;
 using Microsoft.FSharp.Core;
 using Microsoft.VisualStudio.Debugger;
 using Microsoft.VisualStudio.Debugger.CallStack;
@@ -7,9 +6,9 @@ using Microsoft.VisualStudio.Debugger.Evaluation;
 using Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation;
 using System;
 
-namespace y
+namespace FSharp.ExpressionEvaluator
 {
-    internal static class af
+    internal static class ResultProviderHelpers
     {
         internal static DkmEvaluationAsyncResult gp(
           string resultName,
@@ -125,7 +124,7 @@ namespace y
                         // The continuation built by gt is handed the index i, so the next row
                         // starts only after this child's evaluation completes; returning here
                         // stops this pass from writing further rows.
-                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.RowLabel(child), workList, new ResultProviderStartup.GetRowResult(context, child, str, concordValue, declaredType), af.gt(workList, context, parent, rows, k, results, frame, i, child.editable));
+                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.RowLabel(child), workList, new ResultProviderStartup.GetRowResult(context, child, str, concordValue, declaredType), ResultProviderHelpers.gt(workList, context, parent, rows, k, results, frame, i, child.editable));
                         return;
                     }
                     // A child whose value is not a ConcordValue becomes a failed row carrying its
