@@ -72,23 +72,23 @@ namespace FSharp.ExpressionEvaluator
         switch (resultKind.Tag)
         {
           case 0:
-            ResultProviderHelpers.gq(result, k, new ResultProviderStartup.FSharpChildrenStep(result, workList, initialRequestSize, inspectionContext, k, ((ResultKind.FSharpResult) resultKind).Item));
+            ResultProviderHelpers.guardChildren(result, k, new ResultProviderStartup.FSharpChildrenStep(result, workList, initialRequestSize, inspectionContext, k, ((ResultKind.FSharpResult) resultKind).Item));
             break;
           case 1:
             rawViewChildren(((ResultKind.RawViewResult) resultKind).Item, workList, initialRequestSize, inspectionContext, k);
             break;
           case 2:
-            ResultProviderHelpers.gq(result, k, new ResultProviderStartup.CompilerGeneratedChildrenStep(initialRequestSize, inspectionContext, k, ((ResultKind.CompilerGeneratedResult) resultKind).Item));
+            ResultProviderHelpers.guardChildren(result, k, new ResultProviderStartup.CompilerGeneratedChildrenStep(initialRequestSize, inspectionContext, k, ((ResultKind.CompilerGeneratedResult) resultKind).Item));
             break;
           case 3:
             RetypedData retyped = ((ResultKind.RetypedResult) resultKind).Item;
             if (retyped.sequence != null)
-              ResultProviderHelpers.gq(result, k, new ResultProviderStartup.SequenceChildrenStep(workList, initialRequestSize, inspectionContext, k, retyped));
+              ResultProviderHelpers.guardChildren(result, k, new ResultProviderStartup.SequenceChildrenStep(workList, initialRequestSize, inspectionContext, k, retyped));
             else
-              ResultProviderHelpers.gr(workList, result, inspectionContext, initialRequestSize, k, retyped.original);
+              ResultProviderHelpers.engineChildren(workList, result, inspectionContext, initialRequestSize, k, retyped.original);
             break;
           default:
-            ResultProviderHelpers.gr(workList, result, inspectionContext, initialRequestSize, k, result);
+            ResultProviderHelpers.engineChildren(workList, result, inspectionContext, initialRequestSize, k, result);
             break;
         }
       }
@@ -317,7 +317,7 @@ namespace FSharp.ExpressionEvaluator
           // name.
           if (shape.Equals(shape1, genericEqualityComparer))
           {
-            string name = ResultProviderHelpers.gs(fsharpName, declaredType);
+            string name = ResultProviderHelpers.declaredTypeName(fsharpName, declaredType);
             string str = name + " {" + FSharpTypes.typeName(FSharpTypes.displayType(value.Type)) + "}";
             return str;
           }
@@ -719,7 +719,7 @@ namespace FSharp.ExpressionEvaluator
       DkmEvaluationResult[] array = ArrayModule.ZeroCreate<DkmEvaluationResult>(ArrayModule.Length<Row>(rows));
       DkmClrValue clrValue = parent.clrValue;
       DkmStackWalkFrame stackFrame = clrValue.StackFrame;
-      ResultProviderHelpers.gu(workList, context, parent, rows, k, array, stackFrame, 0);
+      ResultProviderHelpers.evaluateRowsFrom(workList, context, parent, rows, k, array, stackFrame, 0);
     }
   }
 }

@@ -10,7 +10,7 @@ namespace FSharp.ExpressionEvaluator
 {
     internal static class ResultProviderHelpers
     {
-        internal static DkmEvaluationAsyncResult gp(
+        internal static DkmEvaluationAsyncResult retypeOrKeep(
           string resultName,
           DkmInspectionContext inspectionContext,
           DkmClrType declaredType,
@@ -41,7 +41,7 @@ namespace FSharp.ExpressionEvaluator
             return evaluationAsyncResult;
         }
 
-        internal static void gq(
+        internal static void guardChildren(
           DkmEvaluationResult result,
           DkmCompletionRoutine<DkmGetChildrenAsyncResult> completionRoutine,
           FSharpFunc<Unit, Unit> f)
@@ -61,7 +61,7 @@ namespace FSharp.ExpressionEvaluator
             }
         }
 
-        internal static void gr(
+        internal static void engineChildren(
           DkmWorkList workList,
           DkmEvaluationResult result,
           DkmInspectionContext inspectionContext,
@@ -75,9 +75,9 @@ namespace FSharp.ExpressionEvaluator
         /// <summary>
         /// An explicit F# name takes precedence over the name derived from the type.
         /// </summary>
-        internal static string gs(FSharpOption<string> fsharpName, IType d) => fsharpName == null ? FSharpTypes.typeName(d) : fsharpName.Value;
+        internal static string declaredTypeName(FSharpOption<string> fsharpName, IType d) => fsharpName == null ? FSharpTypes.typeName(d) : fsharpName.Value;
 
-        internal static FSharpFunc<DkmEvaluationAsyncResult, Unit> gt(
+        internal static FSharpFunc<DkmEvaluationAsyncResult, Unit> rowContinuation(
           DkmWorkList workList,
           DkmInspectionContext context,
           FSharpResultData parent,
@@ -91,7 +91,7 @@ namespace FSharp.ExpressionEvaluator
             return new ResultProviderStartup.RowResult(workList, context, parent, rows, k, results, frame, i, editable);
         }
 
-        internal static void gu(
+        internal static void evaluateRowsFrom(
           DkmWorkList workList,
           DkmInspectionContext context,
           FSharpResultData parent,
@@ -103,7 +103,7 @@ namespace FSharp.ExpressionEvaluator
         {
             // Rows are filled in order from index i; a row that completes synchronously advances
             // here instead of recursing, and an asynchronous child returns and resumes through the
-            // continuation from gt.
+            // continuation from rowContinuation.
             while (true)
             {
                 // When every row has a result, k receives the whole array; with no rows it is
@@ -121,10 +121,10 @@ namespace FSharp.ExpressionEvaluator
                     if (value is ConcordValue concordValue)
                     {
                         DkmClrType declaredType = ResultProvider.clrType(concordValue.value.Type.AppDomain, child.declaredType);
-                        // The continuation built by gt is handed the index i, so the next row
-                        // starts only after this child's evaluation completes; returning here
-                        // stops this pass from writing further rows.
-                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.RowLabel(child), workList, new ResultProviderStartup.GetRowResult(context, child, str, concordValue, declaredType), ResultProviderHelpers.gt(workList, context, parent, rows, k, results, frame, i, child.editable));
+                        // The continuation built by rowContinuation is handed the index i, so the
+                        // next row starts only after this child's evaluation completes; returning
+                        // here stops this pass from writing further rows.
+                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.RowLabel(child), workList, new ResultProviderStartup.GetRowResult(context, child, str, concordValue, declaredType), ResultProviderHelpers.rowContinuation(workList, context, parent, rows, k, results, frame, i, child.editable));
                         return;
                     }
                     // A child whose value is not a ConcordValue becomes a failed row carrying its

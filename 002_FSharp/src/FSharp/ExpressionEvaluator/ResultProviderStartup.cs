@@ -377,7 +377,7 @@ namespace FSharp.ExpressionEvaluator
         }
 
         // The continuation moves to i + 1; each row finishes before the next one starts.
-        ResultProviderHelpers.gu(workList, context, parent, rows, k, results, frame, i + 1);
+        ResultProviderHelpers.evaluateRowsFrom(workList, context, parent, rows, k, results, frame, i + 1);
         return null;
       }
     }
@@ -465,7 +465,7 @@ namespace FSharp.ExpressionEvaluator
       internal GetResultCompletion(DkmClrValue clrValue, DkmClrType declaredType, DkmInspectionContext inspectionContext, string resultName, DkmCompletionRoutine<DkmEvaluationAsyncResult> completionRoutine, bool fsharp, FSharpOption<string> fsharpName) { this.clrValue = clrValue; this.declaredType = declaredType; this.inspectionContext = inspectionContext; this.resultName = resultName; this.completionRoutine = completionRoutine; this.fsharp = fsharp; this.fsharpName = fsharpName; }
       public override Unit Invoke(DkmEvaluationAsyncResult r) {
         if (fsharp) {
-          completionRoutine.Invoke(ResultProviderHelpers.gp(resultName, inspectionContext, declaredType, clrValue, fsharpName, r));
+          completionRoutine.Invoke(ResultProviderHelpers.retypeOrKeep(resultName, inspectionContext, declaredType, clrValue, fsharpName, r));
         }
         else {
           completionRoutine.Invoke(r);
