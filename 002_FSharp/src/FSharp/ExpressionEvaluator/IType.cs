@@ -10,16 +10,16 @@ namespace FSharp.ExpressionEvaluator
 internal sealed class AttributeData : System.IEquatable<AttributeData>, System.Collections.IStructuralEquatable
 {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly string ga;
+internal readonly string _typeName;
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly Microsoft.FSharp.Collections.FSharpList<object> gb;
+internal readonly Microsoft.FSharp.Collections.FSharpList<object> _args;
 [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
 internal string TypeName
 {
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.ga;
+    return this._typeName;
   }
 }
 
@@ -29,15 +29,15 @@ internal Microsoft.FSharp.Collections.FSharpList<object> Args
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gb;
+    return this._args;
   }
 }
 
 [System.Diagnostics.CodeAnalysis.DynamicDependency(System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(AttributeData))]
 internal AttributeData(string typeName, Microsoft.FSharp.Collections.FSharpList<object> args)
 {
-  this.ga = typeName;
-  this.gb = args;
+  this._typeName = typeName;
+  this._args = args;
 }
 
 public override string ToString()
@@ -54,9 +54,9 @@ int c = 0;
     // Hashes are combined with the golden-ratio constant and shifts, folding the last field first
     // and the first field last. Field order changes the hash, so keep it matching the order of the
     // equality checks.
-    c = ((-1640531527) + (this.gb.GetHashCode(comp) + ((c << 6) + (c >> 2))));
+    c = ((-1640531527) + (this._args.GetHashCode(comp) + ((c << 6) + (c >> 2))));
     int d = (-1640531527);
-    string a = this.ga;
+    string a = this._typeName;
     // A null name hashes to 0 instead of throwing. String.Equals in Equals likewise treats two
     // null names as equal.
     int f = (((a) != null) ? a.GetHashCode() : 0);
@@ -81,9 +81,9 @@ internal bool Equals(AttributeData obj, System.Collections.IEqualityComparer com
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.ga, obj.ga))
+  if (global::System.String.Equals(this._typeName, obj._typeName))
 {
-    return this.gb.Equals(obj.gb, comp);
+    return this._args.Equals(obj._args, comp);
 }
   else
 {
@@ -114,9 +114,9 @@ public bool Equals(AttributeData obj)
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.ga, obj.ga))
+  if (global::System.String.Equals(this._typeName, obj._typeName))
 {
-    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<object>>(this.gb, obj.gb);
+    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<object>>(this._args, obj._args);
 }
   else
 {
@@ -152,18 +152,18 @@ return ((((object)(a)) != ((object)null)) && Equals(a));
 internal sealed class Field : System.IEquatable<Field>, System.Collections.IStructuralEquatable
 {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly string gc;
+internal readonly string _name;
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly IType gd;
+internal readonly IType _fieldType;
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly bool ge;
+internal readonly bool _isStatic;
 [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
 internal string Name
 {
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gc;
+    return this._name;
   }
 }
 
@@ -173,7 +173,7 @@ internal IType FieldType
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gd;
+    return this._fieldType;
   }
 }
 
@@ -183,16 +183,16 @@ internal bool IsStatic
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.ge;
+    return this._isStatic;
   }
 }
 
 [System.Diagnostics.CodeAnalysis.DynamicDependency(System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(Field))]
 internal Field(string name, IType fieldType, bool isStatic)
 {
-  this.gc = name;
-  this.gd = fieldType;
-  this.ge = isStatic;
+  this._name = name;
+  this._fieldType = fieldType;
+  this._isStatic = isStatic;
 }
 
 public override string ToString()
@@ -205,13 +205,13 @@ public int GetHashCode(System.Collections.IEqualityComparer comp)
   if ((((object)(this)) != ((object)null)))
 {
 int c = 0;
-    c = (((((-1640531527) + ((this.ge ? 1 : 0))) + ((c << 6)) + ((c >> 2)))));
+    c = (((((-1640531527) + ((this._isStatic ? 1 : 0))) + ((c << 6)) + ((c >> 2)))));
     // The field type is hashed through the comparer, so IType implementations that define
     // structural hashing are honoured. Without that, hashing falls back to whatever the IType
     // provides.
-    c = ((-1640531527) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<IType>(comp, this.gd) + ((c << 6) + (c >> 2))));
+    c = ((-1640531527) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<IType>(comp, this._fieldType) + ((c << 6) + (c >> 2))));
     int d = (-1640531527);
-    string a = this.gc;
+    string a = this._name;
     int f = (((a) != null) ? a.GetHashCode() : 0);
     int e = (d + f);
     c = ((e + ((c << 6)) + ((c >> 2))));
@@ -234,11 +234,11 @@ internal bool Equals(Field obj, System.Collections.IEqualityComparer comp)
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.gc, obj.gc))
+  if (global::System.String.Equals(this._name, obj._name))
 {
-  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<IType>(comp, this.gd, obj.gd))
+  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<IType>(comp, this._fieldType, obj._fieldType))
 {
-    return (this.ge == obj.ge);
+    return (this._isStatic == obj._isStatic);
 }
   else
 {
@@ -273,11 +273,11 @@ public bool Equals(Field obj)
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.gc, obj.gc))
+  if (global::System.String.Equals(this._name, obj._name))
 {
-  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<IType>(this.gd, obj.gd))
+  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<IType>(this._fieldType, obj._fieldType))
 {
-    return (this.ge == obj.ge);
+    return (this._isStatic == obj._isStatic);
 }
   else
 {
@@ -317,18 +317,18 @@ return ((((object)(a)) != ((object)null)) && Equals(a));
 internal sealed class Property : System.IEquatable<Property>, System.Collections.IStructuralEquatable
 {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly string gf;
+internal readonly string _name;
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly IType gg;
+internal readonly IType _propertyType;
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly Microsoft.FSharp.Collections.FSharpList<AttributeData> gh;
+internal readonly Microsoft.FSharp.Collections.FSharpList<AttributeData> _attributes;
 [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
 internal string Name
 {
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gf;
+    return this._name;
   }
 }
 
@@ -338,7 +338,7 @@ internal IType PropertyType
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gg;
+    return this._propertyType;
   }
 }
 
@@ -348,16 +348,16 @@ internal Microsoft.FSharp.Collections.FSharpList<AttributeData> Attributes
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gh;
+    return this._attributes;
   }
 }
 
 [System.Diagnostics.CodeAnalysis.DynamicDependency(System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(Property))]
 internal Property(string name, IType propertyType, Microsoft.FSharp.Collections.FSharpList<AttributeData> attributes)
 {
-  this.gf = name;
-  this.gg = propertyType;
-  this.gh = attributes;
+  this._name = name;
+  this._propertyType = propertyType;
+  this._attributes = attributes;
 }
 
 public override string ToString()
@@ -370,10 +370,10 @@ public int GetHashCode(System.Collections.IEqualityComparer comp)
   if ((((object)(this)) != ((object)null)))
 {
 int c = 0;
-    c = ((-1640531527) + (this.gh.GetHashCode(comp) + ((c << 6) + (c >> 2))));
-    c = ((-1640531527) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<IType>(comp, this.gg) + ((c << 6) + (c >> 2))));
+    c = ((-1640531527) + (this._attributes.GetHashCode(comp) + ((c << 6) + (c >> 2))));
+    c = ((-1640531527) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<IType>(comp, this._propertyType) + ((c << 6) + (c >> 2))));
     int d = (-1640531527);
-    string a = this.gf;
+    string a = this._name;
     int f = (((a) != null) ? a.GetHashCode() : 0);
     int e = (d + f);
     c = ((e + ((c << 6)) + ((c >> 2))));
@@ -396,11 +396,11 @@ internal bool Equals(Property obj, System.Collections.IEqualityComparer comp)
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.gf, obj.gf))
+  if (global::System.String.Equals(this._name, obj._name))
 {
-  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<IType>(comp, this.gg, obj.gg))
+  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<IType>(comp, this._propertyType, obj._propertyType))
 {
-    return this.gh.Equals(obj.gh, comp);
+    return this._attributes.Equals(obj._attributes, comp);
 }
   else
 {
@@ -435,11 +435,11 @@ public bool Equals(Property obj)
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.gf, obj.gf))
+  if (global::System.String.Equals(this._name, obj._name))
 {
-  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<IType>(this.gg, obj.gg))
+  if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<IType>(this._propertyType, obj._propertyType))
 {
-    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<AttributeData>>(this.gh, obj.gh);
+    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<AttributeData>>(this._attributes, obj._attributes);
 }
   else
 {
@@ -479,18 +479,18 @@ return ((((object)(a)) != ((object)null)) && Equals(a));
 internal sealed class Method : System.IEquatable<Method>, System.Collections.IStructuralEquatable
 {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly string gi;
+internal readonly string _name;
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly bool gj;
+internal readonly bool _isStatic;
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-internal readonly Microsoft.FSharp.Collections.FSharpList<AttributeData> gk;
+internal readonly Microsoft.FSharp.Collections.FSharpList<AttributeData> _attributes;
 [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
 internal string Name
 {
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gi;
+    return this._name;
   }
 }
 
@@ -500,7 +500,7 @@ internal bool IsStatic
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gj;
+    return this._isStatic;
   }
 }
 
@@ -510,16 +510,16 @@ internal Microsoft.FSharp.Collections.FSharpList<AttributeData> Attributes
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gk;
+    return this._attributes;
   }
 }
 
 [System.Diagnostics.CodeAnalysis.DynamicDependency(System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicFields | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties | System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(Method))]
 internal Method(string name, bool isStatic, Microsoft.FSharp.Collections.FSharpList<AttributeData> attributes)
 {
-  this.gi = name;
-  this.gj = isStatic;
-  this.gk = attributes;
+  this._name = name;
+  this._isStatic = isStatic;
+  this._attributes = attributes;
 }
 
 public override string ToString()
@@ -532,12 +532,12 @@ public int GetHashCode(System.Collections.IEqualityComparer comp)
   if ((((object)(this)) != ((object)null)))
 {
 int c = 0;
-    c = ((-1640531527) + (this.gk.GetHashCode(comp) + ((c << 6) + (c >> 2))));
+    c = ((-1640531527) + (this._attributes.GetHashCode(comp) + ((c << 6) + (c >> 2))));
     // A bool adds 1 or 0, so flipping the static flag shifts the hash by exactly 1 before the
     // later mixing.
-    c = (((((-1640531527) + ((this.gj ? 1 : 0))) + ((c << 6)) + ((c >> 2)))));
+    c = (((((-1640531527) + ((this._isStatic ? 1 : 0))) + ((c << 6)) + ((c >> 2)))));
     int d = (-1640531527);
-    string a = this.gi;
+    string a = this._name;
     int f = (((a) != null) ? a.GetHashCode() : 0);
     int e = (d + f);
     c = ((e + ((c << 6)) + ((c >> 2))));
@@ -560,11 +560,11 @@ internal bool Equals(Method obj, System.Collections.IEqualityComparer comp)
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.gi, obj.gi))
+  if (global::System.String.Equals(this._name, obj._name))
 {
-  if ((this.gj == obj.gj))
+  if ((this._isStatic == obj._isStatic))
 {
-    return this.gk.Equals(obj.gk, comp);
+    return this._attributes.Equals(obj._attributes, comp);
 }
   else
 {
@@ -599,11 +599,11 @@ public bool Equals(Method obj)
 {
   if ((((object)(obj)) != ((object)null)))
 {
-  if (global::System.String.Equals(this.gi, obj.gi))
+  if (global::System.String.Equals(this._name, obj._name))
 {
-  if ((this.gj == obj.gj))
+  if ((this._isStatic == obj._isStatic))
 {
-    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<AttributeData>>(this.gk, obj.gk);
+    return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Microsoft.FSharp.Collections.FSharpList<AttributeData>>(this._attributes, obj._attributes);
 }
   else
 {
@@ -643,10 +643,10 @@ internal class LmrTypesData : Microsoft.VisualStudio.Debugger.DkmDataItem
 /// This maps each metadata type to its one description. Attached as a DkmDataItem, it lives and
 /// dies with the object it is attached to, so cached descriptions never outlive that runtime.
 /// </summary>
-internal readonly System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> gl;
+internal readonly System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> types;
 internal LmrTypesData()
 {
-  this.gl = new System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType>();
+  this.types = new System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType>();
 }
 
 internal System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> Types
@@ -654,7 +654,7 @@ internal System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStud
   [System.Diagnostics.DebuggerNonUserCodeAttribute]
   get
 {
-    return this.gl;
+    return this.types;
   }
 }
 
