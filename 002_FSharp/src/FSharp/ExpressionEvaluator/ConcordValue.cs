@@ -26,7 +26,7 @@ namespace FSharp.ExpressionEvaluator {
         /// <summary>
         /// Static-init progress counter. FallbackDisplay refuses to run until it reaches 2.
         /// </summary>
-        internal static int gn;
+        internal static int initProgress;
         
         /// <summary>
         /// Touching LmrTypeClosures.initialized forces that module's static initialisation before any
@@ -158,7 +158,7 @@ namespace FSharp.ExpressionEvaluator {
             DkmInspectionContext context = this.context;
             // Throws if static initialisation hasn't finished, rather than reading
             // noFormatSpecifiers before it is set.
-            if ((Volatile.Read(ref ConcordValue.gn) < 2)) {
+            if ((Volatile.Read(ref ConcordValue.initProgress) < 2)) {
                 LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
             }
             

@@ -669,7 +669,7 @@ internal readonly Microsoft.VisualStudio.Debugger.Metadata.Type t;
 // static val gate: obj
 internal static object gate;
 // static-init progress: 2 once gate is set
-internal static int gm;
+internal static int initProgress;
 // the names of the types in each app domain, built on first use
 internal static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Microsoft.VisualStudio.Debugger.Clr.DkmClrAppDomain, System.Lazy<System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type>>> typeNames = new System.Runtime.CompilerServices.ConditionalWeakTable<Microsoft.VisualStudio.Debugger.Clr.DkmClrAppDomain, System.Lazy<System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Debugger.Metadata.Type>>>();
 // val ofType: Microsoft.VisualStudio.Debugger.Metadata.Type -> IType
@@ -708,7 +708,7 @@ internal LmrType(Microsoft.VisualStudio.Debugger.Metadata.Type t, System.Collect
 /// </summary>
 internal static System.Collections.Concurrent.ConcurrentDictionary<Microsoft.VisualStudio.Debugger.Metadata.Type, IType> typesOf(Microsoft.VisualStudio.Debugger.Clr.DkmClrRuntimeInstance runtime)
 {
-  if (System.Threading.Volatile.Read(ref LmrType.gm) < 2) {
+  if (System.Threading.Volatile.Read(ref LmrType.initProgress) < 2) {
     Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
 }
   lock (LmrType.gate) {

@@ -17,18 +17,18 @@ namespace FSharp.ExpressionEvaluator
 
         static LmrTypeClosures()
         {
-            // The lock object is created before gm is published, so code that sees gm as 2 also
-            // sees the gate.
+            // The lock object is created before initProgress is published, so code that sees
+            // initProgress as 2 also sees the gate.
             LmrType.gate = new object();
             // Volatile.Write keeps the gate assignment above from being reordered after this
             // store.
-            Volatile.Write(ref LmrType.gm, 2);
+            Volatile.Write(ref LmrType.initProgress, 2);
             // One shared read-only empty collection, so callers never get null and cannot add to
             // it.
             ConcordValue.noFormatSpecifiers = new ReadOnlyCollection<string>(Array.Empty<string>());
-            // Published after noFormatSpecifiers is assigned, so a reader that sees gn as 2 never
-            // gets an unset collection.
-            Volatile.Write(ref ConcordValue.gn, 2);
+            // Published after noFormatSpecifiers is assigned, so a reader that sees initProgress
+            // as 2 never gets an unset collection.
+            Volatile.Write(ref ConcordValue.initProgress, 2);
         }
 
         [Serializable]

@@ -23,7 +23,7 @@ namespace FSharp.ExpressionEvaluator
     internal static FSharpFunc<DkmClrCustomTypeInfo, FSharpOption<FSharpList<string>>> compilerGeneratedNames;
     internal static FSharpFunc<DkmInspectionContext, DkmInspectionContext> rawContext;
     // Static-init progress, raised by ResultProviderStartup as each value above is set.
-    internal static int go;
+    internal static int initProgress;
 
     /// <summary>
     /// Touching ResultProviderStartup.init runs the static initialisation that sets the values

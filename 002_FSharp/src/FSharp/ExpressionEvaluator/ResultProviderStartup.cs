@@ -27,30 +27,30 @@ namespace FSharp.ExpressionEvaluator
     internal static int init;
 
     /// <summary>
-    /// Each field is assigned before go is raised with a volatile write, so a reader that sees go
-    /// at or above a threshold also sees every field assigned before it. Keep each assignment ahead
-    /// of its matching write when reordering.
+    /// Each field is assigned before initProgress is raised with a volatile write, so a reader that
+    /// sees initProgress at or above a threshold also sees every field assigned before it. Keep
+    /// each assignment ahead of its matching write when reordering.
     /// </summary>
     static ResultProviderStartup()
     {
       ResultProvider.log = LogMessage.Instance;
-      // go reaches 1 once log is set, so logging is usable from this point; the values 1, 3, 7, 8
-      // and 20 only need to keep rising in this order.
-      Volatile.Write(ref ResultProvider.go, 1);
+      // initProgress reaches 1 once log is set, so logging is usable from this point; the values
+      // 1, 3, 7, 8 and 20 only need to keep rising in this order.
+      Volatile.Write(ref ResultProvider.initProgress, 1);
       ResultProvider.log.Invoke("ResultProvider loaded");
       // One shared empty, read-only list, passed wherever no format specifiers apply, so no new
       // list is allocated for each row.
       ResultProvider.noFormatSpecifiers = new ReadOnlyCollection<string>(Array.Empty<string>());
-      // Readers that need noFormatSpecifiers check for go at or above 3, so this write has to
-      // follow that assignment.
-      Volatile.Write(ref ResultProvider.go, 3);
+      // Readers that need noFormatSpecifiers check for initProgress at or above 3, so this write
+      // has to follow that assignment.
+      Volatile.Write(ref ResultProvider.initProgress, 3);
       ResultProvider.fsharpTypeName = FSharpTypeName.Instance;
-      Volatile.Write(ref ResultProvider.go, 7);
+      Volatile.Write(ref ResultProvider.initProgress, 7);
       ResultProvider.compilerGeneratedNames = CompilerGeneratedNames.Instance;
-      Volatile.Write(ref ResultProvider.go, 8);
+      Volatile.Write(ref ResultProvider.initProgress, 8);
       ResultProvider.rawContext = RawContext.Instance;
       // 20 is the last value, reached only after every field has been assigned.
-      Volatile.Write(ref ResultProvider.go, 20);
+      Volatile.Write(ref ResultProvider.initProgress, 20);
     }
 
     /// <summary>
@@ -265,8 +265,8 @@ namespace FSharp.ExpressionEvaluator
       internal GetRawViewResult(FSharpResultData parent, DkmInspectionContext context) { this.parent = parent; this.context = context; }
       public override Unit Invoke(WorkList workList, DkmCompletionRoutine<DkmEvaluationAsyncResult> k) {
         // Fails fast if the static initializer has not yet published noFormatSpecifiers; the
-        // startup constructor raises go to 3 only after that field is assigned.
-        if (Volatile.Read(ref ResultProvider.go) < 3) LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
+        // startup constructor raises initProgress to 3 only after that field is assigned.
+        if (Volatile.Read(ref ResultProvider.initProgress) < 3) LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
         parent.clrValue.GetResult(workList, parent.declaredType, null, context, ResultProvider.noFormatSpecifiers, "Raw View", ResultProvider.rawFullName(parent), k);
         return null;
       }
@@ -403,7 +403,7 @@ namespace FSharp.ExpressionEvaluator
       /// Same initialization guard as GetRawViewResult: noFormatSpecifiers must be published first.
       /// </summary>
       public override Unit Invoke(WorkList workList, DkmCompletionRoutine<DkmEvaluationAsyncResult> k) {
-        if (Volatile.Read(ref ResultProvider.go) < 3) LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
+        if (Volatile.Read(ref ResultProvider.initProgress) < 3) LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
         // The child's name is used as the row name, and fullName is passed as given.
         v.value.GetResult(workList, declared, null, context, ResultProvider.noFormatSpecifiers, child.name, fullName, k);
         return null;
