@@ -227,11 +227,11 @@ namespace FSharp.ExpressionEvaluator {
         }
         
         /// <summary>
-        /// Row case holding one child value. The debugger shows it through proxy z.
+        /// Row case holding one child value. The debugger shows it through ChildRowDebugProxy.
         /// </summary>
         [Serializable()]
         [SpecialName()]
-        [DebuggerTypeProxy(typeof(Row.z))]
+        [DebuggerTypeProxy(typeof(Row.ChildRowDebugProxy))]
         [DebuggerDisplay("{__DebugDisplay(),nq}")]
         internal class ChildRow : Row {
             
@@ -259,7 +259,7 @@ namespace FSharp.ExpressionEvaluator {
         /// </summary>
         [Serializable()]
         [SpecialName()]
-        [DebuggerTypeProxy(typeof(Row.aa))]
+        [DebuggerTypeProxy(typeof(Row.RawViewRowDebugProxy))]
         [DebuggerDisplay("{__DebugDisplay(),nq}")]
         internal class _RawViewRow : Row {
             
@@ -273,14 +273,14 @@ namespace FSharp.ExpressionEvaluator {
         /// Debugger proxy that shows only the child item of a ChildRow.
         /// </summary>
         [SpecialName()]
-        internal class z {
+        internal class ChildRowDebugProxy {
             
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             internal Row.ChildRow _obj;
             
             [DynamicDependency(((DynamicallyAccessedMemberTypes.PublicFields | (DynamicallyAccessedMemberTypes.NonPublicFields | (DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties)))), typeof(Row))]
             [DebuggerNonUserCode()]
-            public z(Row.ChildRow obj) {
+            public ChildRowDebugProxy(Row.ChildRow obj) {
                 this._obj = obj;
             }
             
@@ -298,14 +298,14 @@ namespace FSharp.ExpressionEvaluator {
         /// Debugger proxy for RawViewRow. It shows no members because the case has no fields.
         /// </summary>
         [SpecialName()]
-        internal class aa {
+        internal class RawViewRowDebugProxy {
             
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             internal Row._RawViewRow _obj;
             
             [DynamicDependency(((DynamicallyAccessedMemberTypes.PublicFields | (DynamicallyAccessedMemberTypes.NonPublicFields | (DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties)))), typeof(Row))]
             [DebuggerNonUserCode()]
-            public aa(Row._RawViewRow obj) {
+            public RawViewRowDebugProxy(Row._RawViewRow obj) {
                 this._obj = obj;
             }
         }
