@@ -119,51 +119,44 @@ namespace FSharp.ExpressionEvaluator
 
     DkmClrValue IDkmClrResultProvider.GetClrValue(DkmSuccessEvaluationResult successResult)
     {
-      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = successResult;
-      ResultKind resultKind = ResultKind.Of(dkmSuccessEvaluationResult);
+      ResultKind resultKind = ResultKind.Of(successResult);
       // Each result kind stores its value in a different place. Retyped rows must go back to the
       // original result, because the row shown was rebuilt with a new data item.
       switch (resultKind.Tag)
       {
         case 1:
         case 4:
-          DkmClrValue clrValue = successResult.GetClrValue();
-          return clrValue;
+          return successResult.GetClrValue();
         case 2:
           ResultKind.CompilerGeneratedResult compilerGeneratedResult = (ResultKind.CompilerGeneratedResult) resultKind;
           CompilerGeneratedData compilerGeneratedData = compilerGeneratedResult.Item;
-          DkmClrValue clrValue1 = compilerGeneratedData.clrValue;
-          return clrValue1;
+          return compilerGeneratedData.clrValue;
         case 3:
           ResultKind.RetypedResult retypedResult = (ResultKind.RetypedResult) resultKind;
           RetypedData retypedData = retypedResult.Item;
           // The original is always a success result, since retype only wraps
           // DkmSuccessEvaluationResult.
-          DkmClrValue clrValue2 = ((DkmSuccessEvaluationResult) retypedData.original).GetClrValue();
-          return clrValue2;
+          return ((DkmSuccessEvaluationResult) retypedData.original).GetClrValue();
         default:
           ResultKind.FSharpResult fsharpResult = (ResultKind.FSharpResult) resultKind;
           FSharpResultData fsharpResultData = fsharpResult.Item;
-          DkmClrValue clrValue3 = fsharpResultData.clrValue;
-          return clrValue3;
+          return fsharpResultData.clrValue;
       }
     }
 
     string IDkmClrResultProvider.GetUnderlyingString(DkmEvaluationResult result)
     {
-      DkmEvaluationResult dkmEvaluationResult = result;
       // A retyped row shows a rewritten value, so the underlying string (for example the text
       // opened in a string visualizer) must come from the original result, not from the rebuilt
       // row.
-      RetypedData dataItem = dkmEvaluationResult.GetDataItem<RetypedData>();
+      RetypedData dataItem = result.GetDataItem<RetypedData>();
       if (dataItem == null)
       {
         return result.GetUnderlyingString();
       }
       else
       {
-        RetypedData retypedData = dataItem;
-        DkmEvaluationResult original = retypedData.original;
+        DkmEvaluationResult original = dataItem.original;
         return original.GetUnderlyingString();
       }
     }
@@ -179,9 +172,7 @@ namespace FSharp.ExpressionEvaluator
       // A null specifier collection means no format specifiers, so the check returns false.
       if (specifiers != null)
       {
-        ReadOnlyCollection<string> readOnlyCollection = specifiers;
-        bool flag = readOnlyCollection.Contains(name);
-        return flag;
+        return specifiers.Contains(name);
       }
       else
       {
@@ -197,11 +188,10 @@ namespace FSharp.ExpressionEvaluator
       }
       else
       {
-        DkmClrType dkmClrType = t;
         // Any failure while resolving the metadata type becomes None, so a type that cannot be
         // loaded drops the declared type instead of failing the evaluation.
         return Lmr.safe<FSharpOption<IType>>(FSharpOption<IType>.None, FSharpFunc<Unit, FSharpOption<IType>>.FromConverter(unit =>
-        FSharpOption<IType>.Some(Lmr.type(dkmClrType))));
+        FSharpOption<IType>.Some(Lmr.type(t))));
       }
     }
 
@@ -217,18 +207,12 @@ namespace FSharp.ExpressionEvaluator
       }
       else
       {
-        DkmClrCustomTypeInfo dkmClrCustomTypeInfo = customTypeInfo;
         try
         {
-          Guid payloadTypeId = dkmClrCustomTypeInfo.PayloadTypeId;
+          Guid payloadTypeId = customTypeInfo.PayloadTypeId;
           // The payload is copied into an array before it is handed to the decoder.
-          byte[] array = SeqModule.ToArray<byte>((IEnumerable<byte>) dkmClrCustomTypeInfo.Payload);
-          FSharpFunc<Guid, FSharpFunc<byte[], FSharpOption<T>>> func = tryDecode;
-          Guid guid = payloadTypeId;
-          byte[] bytes = array;
-          FSharpFunc<Guid, FSharpFunc<byte[], FSharpOption<T>>> func1 = func;
-          FSharpOption<T> fsharpOption = FSharpFunc<Guid, byte[]>.InvokeFast<FSharpOption<T>>(func1, guid, bytes);
-          return fsharpOption;
+          byte[] bytes = SeqModule.ToArray<byte>((IEnumerable<byte>) customTypeInfo.Payload);
+          return FSharpFunc<Guid, byte[]>.InvokeFast<FSharpOption<T>>(tryDecode, payloadTypeId, bytes);
         }
         catch (Exception e)
         {
@@ -245,8 +229,7 @@ namespace FSharp.ExpressionEvaluator
     /// </summary>
     internal static DkmSuccessEvaluationResult groupRow(DkmInspectionContext context, DkmStackWalkFrame frame, string name, string fullName, DkmDataItem data)
     {
-      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(context, frame, name, fullName, DkmEvaluationResultFlags.ReadOnly | DkmEvaluationResultFlags.Expandable, "", (string) null, "", DkmEvaluationResultCategory.Data, DkmEvaluationResultAccessType.None, DkmEvaluationResultStorageType.None, DkmEvaluationResultTypeModifierFlags.None, (DkmDataAddress) null, (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null, (ReadOnlyCollection<DkmModuleInstance>) null, data);
-      return dkmSuccessEvaluationResult;
+      return DkmSuccessEvaluationResult.Create(context, frame, name, fullName, DkmEvaluationResultFlags.ReadOnly | DkmEvaluationResultFlags.Expandable, "", (string) null, "", DkmEvaluationResultCategory.Data, DkmEvaluationResultAccessType.None, DkmEvaluationResultStorageType.None, DkmEvaluationResultTypeModifierFlags.None, (DkmDataAddress) null, (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null, (ReadOnlyCollection<DkmModuleInstance>) null, data);
     }
 
     internal static DkmGetChildrenAsyncResult staticRows(DkmEvaluationResult[] rows, int initialRequestSize, DkmStackWalkFrame frame, DkmInspectionContext context)
@@ -255,8 +238,7 @@ namespace FSharp.ExpressionEvaluator
       // are returned now. The rest are read from SequenceRowsData when the debugger asks for more
       // pages.
       DkmEvaluationResultEnumContext enumContext = DkmEvaluationResultEnumContext.Create(rows.Length, frame, context, (DkmDataItem) new SequenceRowsData(rows));
-      DkmGetChildrenAsyncResult dkmGetChildrenAsyncResult = new DkmGetChildrenAsyncResult(ArrayModule.Truncate<DkmEvaluationResult>(initialRequestSize, rows), enumContext);
-      return dkmGetChildrenAsyncResult;
+      return new DkmGetChildrenAsyncResult(ArrayModule.Truncate<DkmEvaluationResult>(initialRequestSize, rows), enumContext);
     }
 
     /// <summary>
@@ -266,20 +248,16 @@ namespace FSharp.ExpressionEvaluator
     /// </summary>
     internal static T[] page<T>(int startIndex, int count, T[] rows)
     {
-      T[] array = rows;
       int num;
-      if (startIndex < ArrayModule.Length<T>(array))
+      if (startIndex < ArrayModule.Length<T>(rows))
       {
         num = startIndex;
       }
       else
       {
-        num = ArrayModule.Length<T>(array);
+        num = ArrayModule.Length<T>(rows);
       }
-      int startIndex2 = num;
-      T[] rows1 = array;
-      T[] array1 = ArrayModule.Truncate<T>(count, ArrayModule.Skip<T>(startIndex2, rows1));
-      return array1;
+      return ArrayModule.Truncate<T>(count, ArrayModule.Skip<T>(num, rows));
     }
 
     internal static DkmSuccessEvaluationResult compilerGeneratedRow(DkmClrValue clrValue, DkmInspectionContext context, string name, FSharpList<string> names)
@@ -287,8 +265,7 @@ namespace FSharp.ExpressionEvaluator
       DkmStackWalkFrame stackFrame = clrValue.StackFrame;
       // Compiler-generated groups get a null full name, so no expression can be built from them
       // and they cannot be added to watch.
-      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = groupRow(context, stackFrame, name, (string) null, (DkmDataItem) new CompilerGeneratedData(clrValue, names));
-      return dkmSuccessEvaluationResult;
+      return groupRow(context, stackFrame, name, (string) null, (DkmDataItem) new CompilerGeneratedData(clrValue, names));
     }
 
     internal static DkmGetChildrenAsyncResult compilerGeneratedChildren(CompilerGeneratedData data, int initialRequestSize, DkmInspectionContext context)
@@ -297,16 +274,14 @@ namespace FSharp.ExpressionEvaluator
       DkmStackWalkFrame stackFrame = clrValue.StackFrame;
       FSharpList<string> names = data.names;
       DkmEvaluationResult[] rows = ArrayModule.OfList<DkmEvaluationResult>(ListModule.Map<string, DkmEvaluationResult>(FSharpFunc<string, DkmEvaluationResult>.FromConverter(name => new ResultProviderStartup.IntermediateResult(context, stackFrame).Invoke(name)), names));
-      DkmGetChildrenAsyncResult dkmGetChildrenAsyncResult = staticRows(rows, initialRequestSize, stackFrame, context);
-      return dkmGetChildrenAsyncResult;
+      return staticRows(rows, initialRequestSize, stackFrame, context);
     }
 
     internal static string typeColumn(FSharpOption<string> fsharpName, FSharpOption<IType> declared, IValue value)
     {
       if (declared != null)
       {
-        FSharpOption<IType> type = declared;
-        IType declaredType = type.Value;
+        IType declaredType = declared.Value;
         if (!value.IsNull)
         {
           FSharpTypes.Shape shape = FSharpTypes.shape(declaredType);
@@ -318,8 +293,7 @@ namespace FSharp.ExpressionEvaluator
           if (shape.Equals(shape1, genericEqualityComparer))
           {
             string name = ResultProviderHelpers.declaredTypeName(fsharpName, declaredType);
-            string str = name + " {" + FSharpTypes.typeName(FSharpTypes.displayType(value.Type)) + "}";
-            return str;
+            return name + " {" + FSharpTypes.typeName(FSharpTypes.displayType(value.Type)) + "}";
           }
         }
       }
@@ -337,12 +311,10 @@ namespace FSharp.ExpressionEvaluator
 
     internal static FSharpOption<DkmSuccessEvaluationResult> tryCreate(DkmClrValue clrValue, DkmClrType declaredType, FSharpOption<string> fsharpName, DkmInspectionContext context, string name, string fullName)
     {
-      IValue concordValue = new ConcordValue(clrValue, context);
-      IValue value = concordValue;
+      IValue value = new ConcordValue(clrValue, context);
       FSharpOption<IType> lmrType = ResultProvider.lmrType(declaredType);
-      FSharpOption<IType> declared = lmrType;
       FSharpValues.Options options = ResultProvider.optionsFor(context);
-      FSharpOption<string> fsharpOption = FSharpValues.tryPreview(options, declared, value);
+      FSharpOption<string> fsharpOption = FSharpValues.tryPreview(options, lmrType, value);
       // With no preview available, None is returned so the caller can fall back to the default
       // display.
       if (fsharpOption == null)
@@ -351,41 +323,25 @@ namespace FSharp.ExpressionEvaluator
       }
       else
       {
-        FSharpOption<string> fsharpOption1 = fsharpOption;
-        string preview = fsharpOption1.Value;
-        string str = preview;
+        string preview = fsharpOption.Value;
         // Rows made here are always read-only. They are expandable only when the value has
         // children.
         DkmEvaluationResultFlags flags = DkmEvaluationResultFlags.ReadOnly;
-        string str1 = str;
         DkmEvaluationResultFlags dkmEvaluationResultFlags;
         if (FSharpValues.hasChildren(value))
         {
-          DkmEvaluationResultFlags dkmEvaluationResultFlags1 = flags;
-          dkmEvaluationResultFlags = dkmEvaluationResultFlags1 | DkmEvaluationResultFlags.Expandable;
+          dkmEvaluationResultFlags = flags | DkmEvaluationResultFlags.Expandable;
         }
         else
         {
           dkmEvaluationResultFlags = flags;
         }
-        DkmEvaluationResultFlags dkmEvaluationResultFlags2 = dkmEvaluationResultFlags;
         string str3 = typeColumn(fsharpName, lmrType, value);
-        DkmEvaluationResultFlags evaluationResultFlags = dkmEvaluationResultFlags2;
-        string str5 = str1;
-        string str6 = str3;
-        DkmEvaluationResultCategory category = DkmEvaluationResultCategory.Data;
-        DkmEvaluationResultAccessType none = DkmEvaluationResultAccessType.None;
-        DkmEvaluationResultStorageType evaluationResultStorageType = DkmEvaluationResultStorageType.None;
-        DkmEvaluationResultStorageType storageType = evaluationResultStorageType;
-        DkmEvaluationResultTypeModifierFlags evaluationResultTypeModifierFlags = DkmEvaluationResultTypeModifierFlags.None;
-        DkmDataAddress dataAddress = clrValue.Address;
-        DkmDataAddress address = dataAddress;
-        ReadOnlyCollection<DkmCustomUIVisualizerInfo> customUIVisualizerInfos = (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null;
-        ReadOnlyCollection<DkmModuleInstance> dkmModuleInstances = (ReadOnlyCollection<DkmModuleInstance>) null;
+        DkmDataAddress address = clrValue.Address;
         // The full name is kept with the row so that child and raw-view full names can be built
         // from it later. It may be null.
         FSharpResultData fsharpResultData = new FSharpResultData(clrValue, value, declaredType, fullName);
-        DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(context, clrValue.StackFrame, name, fullName, evaluationResultFlags, str5, (string) null, str6, category, none, storageType, evaluationResultTypeModifierFlags, address, customUIVisualizerInfos, dkmModuleInstances, (DkmDataItem) fsharpResultData);
+        DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(context, clrValue.StackFrame, name, fullName, dkmEvaluationResultFlags, preview, (string) null, str3, DkmEvaluationResultCategory.Data, DkmEvaluationResultAccessType.None, DkmEvaluationResultStorageType.None, DkmEvaluationResultTypeModifierFlags.None, address, (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null, (ReadOnlyCollection<DkmModuleInstance>) null, (DkmDataItem) fsharpResultData);
         return FSharpOption<DkmSuccessEvaluationResult>.Some(dkmSuccessEvaluationResult);
       }
     }
@@ -394,16 +350,12 @@ namespace FSharp.ExpressionEvaluator
     {
       if (result is DkmSuccessEvaluationResult successEvaluationResult)
       {
-        IValue concordValue = new ConcordValue(clrValue, context);
-        IValue value = concordValue;
-        FSharpOption<IType> lmrType = ResultProvider.lmrType(declaredType);
-        FSharpOption<IType> declared = lmrType;
+        IValue value = new ConcordValue(clrValue, context);
+        FSharpOption<IType> declared = ResultProvider.lmrType(declaredType);
         FSharpOption<string> typeColumnOption = FSharpValues.csharpTypeColumn(fsharpName, declared, value);
-        string str2 = successEvaluationResult.Type;
-        string str = typeColumnOption != null ? typeColumnOption.Value : str2;
+        string str = typeColumnOption != null ? typeColumnOption.Value : successEvaluationResult.Type;
         FSharpValues.Options options = ResultProvider.optionsFor(context);
-        FSharpValues.Options options1 = options;
-        FSharpOption<string> fsharpOption = FSharpValues.trySeqPreview(options1, value);
+        FSharpOption<string> fsharpOption = FSharpValues.trySeqPreview(options, value);
         FSharpOption<Tuple<string, string>> fsharpOption2;
         DkmEvaluationResultFlags flags = successEvaluationResult.Flags;
         // The primitive columns are only tried when there is no sequence preview and the engine
@@ -411,7 +363,7 @@ namespace FSharp.ExpressionEvaluator
         // over primitive formatting.
         if (fsharpOption == null && !flags.HasFlag(DkmEvaluationResultFlags.IsBuiltInType))
         {
-          fsharpOption2 = FSharpValues.tryPrimitiveColumns(options1.hex, value);
+          fsharpOption2 = FSharpValues.tryPrimitiveColumns(options.hex, value);
         }
         else
         {
@@ -435,9 +387,7 @@ namespace FSharp.ExpressionEvaluator
         // editable. This keeps a read-only original from gaining an edit box.
         if (fsharpOption2 != null && successEvaluationResult.EditableValue != null)
         {
-          Tuple<string, string> tuple2 = fsharpOption2.Value;
-          string editableValue = tuple2.Item2;
-          str7 = editableValue;
+          str7 = fsharpOption2.Value.Item2;
         }
         else
         {
@@ -453,8 +403,7 @@ namespace FSharp.ExpressionEvaluator
         }
         else
         {
-          string fullName = successEvaluationResult.FullName;
-          fsharpResultData = new FSharpResultData(clrValue, value, declaredType, fullName);
+          fsharpResultData = new FSharpResultData(clrValue, value, declaredType, successEvaluationResult.FullName);
         }
         // When nothing shown to the user would change, the engine's own result is returned
         // untouched, so the row keeps its original data item and no RetypedData wrapper is added.
@@ -477,8 +426,7 @@ namespace FSharp.ExpressionEvaluator
           ReadOnlyCollection<DkmCustomUIVisualizerInfo> customUIVisualizers = successEvaluationResult.CustomUIVisualizers;
           ReadOnlyCollection<DkmModuleInstance> externalModules = successEvaluationResult.ExternalModules;
           RetypedData retypedData = new RetypedData(successEvaluationResult, fsharpResultData);
-          DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName1, flags2, str3, str7, str, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData);
-          return dkmSuccessEvaluationResult;
+          return DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName1, flags2, str3, str7, str, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData);
         }
       }
       else
@@ -489,43 +437,36 @@ namespace FSharp.ExpressionEvaluator
 
     internal static FSharpValues.Paged<Row> rows(DkmInspectionContext context, FSharpResultData data)
     {
-      FSharpOption<string> fullName = null;
       string fullName1 = data.fullName;
-      FSharpOption<string> fsharpOption;
+      FSharpOption<string> fullName;
       if (fullName1 == null)
       {
-        fsharpOption = null;
+        fullName = null;
       }
       else
       {
-        fsharpOption = FSharpOption<string>.Some(fullName1);
+        fullName = FSharpOption<string>.Some(fullName1);
       }
-      fullName = fsharpOption;
       FSharpValues.Options options = ResultProvider.optionsFor(context);
       FSharpOption<FSharpValues.Paged<FSharpValues.Child>> fsharpOption1 = FSharpValues.tryChildPages(options, fullName, data.value);
-      FSharpValues.Paged<FSharpValues.Child> paged;
+      FSharpValues.Paged<FSharpValues.Child> children;
       if (fsharpOption1 == null)
       {
         // When child pages cannot be produced, an empty page list is used, so the row still
         // expands and may show only its raw view.
-        paged = FSharpValues.Paged.ofList<FSharpValues.Child>(FSharpList<FSharpValues.Child>.Empty);
+        children = FSharpValues.Paged.ofList<FSharpValues.Child>(FSharpList<FSharpValues.Child>.Empty);
       }
       else
       {
-        paged = fsharpOption1.Value;
+        children = fsharpOption1.Value;
       }
-      FSharpValues.Paged<FSharpValues.Child> children = paged;
-      FSharpValues.Paged<FSharpValues.Child> paged1 = children;
       // The raw view adds one extra row after the children. For example, 10 children plus a raw
       // view give a count of 11. A value with no child pages still gets the raw view row if it has
       // one.
-      int count = paged1.count;
-      int num = count;
+      int count = children.count;
       bool rawView = FSharpValues.hasRawView(data.value);
       int num2 = ((!rawView) ? 0 : 1);
-      int count1 = num + num2;
-      FSharpValues.Paged<Row> result = new FSharpValues.Paged<Row>(count1, new ResultProviderStartup.ChildOrRawViewRow(children));
-      return result;
+      return new FSharpValues.Paged<Row>(count + num2, new ResultProviderStartup.ChildOrRawViewRow(children));
     }
 
     internal static DkmClrType clrType(DkmClrAppDomain appDomain, FSharpOption<IType> t)
@@ -536,11 +477,9 @@ namespace FSharp.ExpressionEvaluator
       }
       else
       {
-        FSharpOption<IType> type = t;
-        IType safeType = type.Value;
+        IType safeType = t.Value;
         // As in lmrType, a failed conversion gives null instead of throwing.
-        DkmClrType dkmClrType = Lmr.safe<DkmClrType>((DkmClrType) null, FSharpFunc<Unit, DkmClrType>.FromConverter(unit => Lmr.clrType(appDomain, safeType)));
-        return dkmClrType;
+        return Lmr.safe<DkmClrType>((DkmClrType) null, FSharpFunc<Unit, DkmClrType>.FromConverter(unit => Lmr.clrType(appDomain, safeType)));
       }
     }
 
@@ -556,8 +495,7 @@ namespace FSharp.ExpressionEvaluator
         string fullName = parent.fullName;
         // The raw view full name adds the ", raw" format specifier to the parent's expression. A
         // parent with no full name gives a raw row with none either.
-        string str1 = fullName + ", raw";
-        return str1;
+        return fullName + ", raw";
       }
     }
 
@@ -573,8 +511,7 @@ namespace FSharp.ExpressionEvaluator
     internal static DkmEvaluationResult rawViewRow(DkmInspectionContext context, DkmStackWalkFrame frame, FSharpResultData parent)
     {
       string fullName = rawFullName(parent);
-      DkmSuccessEvaluationResult dkmSuccessEvaluationResult = groupRow(context, frame, "Raw View", fullName, (DkmDataItem) new RawViewData(parent));
-      return dkmSuccessEvaluationResult;
+      return groupRow(context, frame, "Raw View", fullName, (DkmDataItem) new RawViewData(parent));
     }
 
     internal static void sequenceChildren(RetypedData retyped, DkmWorkList workList, int initialRequestSize, DkmInspectionContext context, DkmCompletionRoutine<DkmGetChildrenAsyncResult> k)
@@ -590,16 +527,15 @@ namespace FSharp.ExpressionEvaluator
 
     internal static void logFullNames(string parentFullName, DkmEvaluationResult[] rows)
     {
-      string str;
+      string parent;
       if (parentFullName == null)
       {
-        str = "(none)";
+        parent = "(none)";
       }
       else
       {
-        str = parentFullName;
+        parent = parentFullName;
       }
-      string parent = str;
       // Names are logged only when full-name logging is switched on. Null rows are skipped, and a
       // null array logs nothing.
       if (Log.fullNames.Value)
@@ -611,32 +547,26 @@ namespace FSharp.ExpressionEvaluator
             DkmEvaluationResult dkmEvaluationResult = rows[index];
             if (dkmEvaluationResult != null)
             {
-              DkmEvaluationResult dkmEvaluationResult1 = dkmEvaluationResult;
               DkmSuccessEvaluationResult successEvaluationResult = dkmEvaluationResult as DkmSuccessEvaluationResult;
-              string str1;
+              string str2;
               if (successEvaluationResult != null && successEvaluationResult.Flags.HasFlag(DkmEvaluationResultFlags.ReadOnly))
               {
-                str1 = " (read-only)";
+                str2 = " (read-only)";
               }
               else
               {
-                str1 = "";
+                str2 = "";
               }
-              string str2 = str1;
-              string str4 = dkmEvaluationResult1.FullName;
-              string str3;
-              if (str4 == null)
+              string child;
+              if (dkmEvaluationResult.FullName == null)
               {
-                str3 = "(none)";
+                child = "(none)";
               }
               else
               {
-                string fullName = dkmEvaluationResult1.FullName;
-                str3 = "<" + fullName + ">";
+                child = "<" + dkmEvaluationResult.FullName + ">";
               }
-              string child = str3;
-              FSharpFunc<string, Unit> log2 = log;
-              log2.Invoke("full name of '" + parent + "' / '" + dkmEvaluationResult1.Name + "'" + str2 + ": " + child);
+              log.Invoke("full name of '" + parent + "' / '" + dkmEvaluationResult.Name + "'" + str2 + ": " + child);
             }
           }
           return;
@@ -652,7 +582,7 @@ namespace FSharp.ExpressionEvaluator
         if (!flags.HasFlag(DkmEvaluationResultFlags.ReadOnly))
         {
           DkmSuccessEvaluationResult succ = successEvaluationResult;
-          FSharpOption<RetypedData> fsharpOption;
+          FSharpOption<RetypedData> data;
           ResultKind resultKind = ResultKind.Of(succ);
           // Only retyped results (tag 3) and tag 4 results are rewrapped here. For every other
           // kind no data is built and the result goes back unchanged, even though it is not
@@ -665,23 +595,20 @@ namespace FSharp.ExpressionEvaluator
               // A fresh RetypedData that still points at the same original is built, so
               // GetClrValue and GetUnderlyingString keep resolving through the original after the
               // row is recreated.
-              FSharpOption<RetypedData> fsharpOption1 = FSharpOption<RetypedData>.Some(new RetypedData(retyped.original, retyped.sequence));
-              fsharpOption = fsharpOption1;
+              data = FSharpOption<RetypedData>.Some(new RetypedData(retyped.original, retyped.sequence));
               break;
             case 4:
               // A tag 4 result becomes its own original with no sequence data, so later lookups
               // reach its value through RetypedData.original.
-              fsharpOption = FSharpOption<RetypedData>.Some(new RetypedData(succ, (FSharpResultData) null));
+              data = FSharpOption<RetypedData>.Some(new RetypedData(succ, (FSharpResultData) null));
               break;
             default:
-              fsharpOption = null;
+              data = null;
               break;
           }
-          FSharpOption<RetypedData> data = fsharpOption;
           if (data != null)
           {
-            FSharpOption<RetypedData> fsharpOption2 = data;
-            RetypedData retypedData = fsharpOption2.Value;
+            RetypedData retypedData = data.Value;
             DkmInspectionContext inspectionContext = succ.InspectionContext;
             DkmStackWalkFrame stackFrame = succ.StackFrame;
             string name = succ.Name;
@@ -697,11 +624,9 @@ namespace FSharp.ExpressionEvaluator
             DkmDataAddress address = succ.Address;
             ReadOnlyCollection<DkmCustomUIVisualizerInfo> customUIVisualizers = succ.CustomUIVisualizers;
             ReadOnlyCollection<DkmModuleInstance> externalModules = succ.ExternalModules;
-            RetypedData retypedData1 = retypedData;
             // Every field is copied from the incoming row and only ReadOnly is added, so the
             // value, type and editable text shown stay the same.
-            DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName, flags1 | DkmEvaluationResultFlags.ReadOnly, value, editableValue, type, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData1);
-            return dkmSuccessEvaluationResult;
+            return DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName, flags1 | DkmEvaluationResultFlags.ReadOnly, value, editableValue, type, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData);
           }
           else
           {
