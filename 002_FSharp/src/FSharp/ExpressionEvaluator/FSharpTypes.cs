@@ -373,8 +373,7 @@ namespace FSharp.ExpressionEvaluator
         internal static IType displayType(IType t)
         {
             var tShape = shape(t);
-            // Tag 4 is the UnionShape case.
-            if (tShape.Tag == 4)
+            if (tShape.Tag == Shape.Tags.UnionShape)
             {
                 return ((Shape.UnionShape)tShape).item.Type;
             }
@@ -398,11 +397,11 @@ namespace FSharp.ExpressionEvaluator
             var kind = CompilationMapping.kind(t.Attributes);
             if (kind != null)
             {
-                if (kind.Value == 1)
+                if (kind.Value == (int)SourceConstructFlags.SumType)
                 {
                     return Shape.NewUnionShape(unionInfo(t));
                 }
-                if (kind.Value == 2)
+                if (kind.Value == (int)SourceConstructFlags.RecordType)
                 {
                     // Checked before the anonymous record name test, so a ref cell is never
                     // reported as a plain record.
@@ -416,7 +415,7 @@ namespace FSharp.ExpressionEvaluator
                     }
                     return Shape.NewRecordShape(RecordKind.Record);
                 }
-                if (kind.Value == 5)
+                if (kind.Value == (int)SourceConstructFlags.Exception)
                 {
                     return Shape.NewRecordShape(RecordKind.FSharpException);
                 }
@@ -425,7 +424,7 @@ namespace FSharp.ExpressionEvaluator
             if (baseType != null)
             {
                 var baseKind = CompilationMapping.kind(baseType.Value.Attributes);
-                if (baseKind != null && baseKind.Value == 1)
+                if (baseKind != null && baseKind.Value == (int)SourceConstructFlags.SumType)
                 {
                     return Shape.NewUnionShape(unionInfo(baseType.Value));
                 }
@@ -513,12 +512,12 @@ namespace FSharp.ExpressionEvaluator
                 scope = t.Namespace + ".";
             }
             // A set bit 4 in the representation flags is enough on its own, and no lookup is made.
-            if ((representationFlags(t) & 4) != 0)
+            if ((representationFlags(t) & (int)CompilationRepresentationFlags.ModuleSuffix) != 0)
             {
                 return true;
             }
             var kind = CompilationMapping.kind(t.Attributes);
-            if (kind != null && kind.Value == 7)
+            if (kind != null && kind.Value == (int)SourceConstructFlags.Module)
             {
                 // Probes for the base name with no arity suffix and with suffixes `1 through `4,
                 // which is Enumerable.Range(0, 5). A companion type with five or more generic
@@ -939,7 +938,7 @@ namespace FSharp.ExpressionEvaluator
                 foreach (var m in u.Methods)
                 {
                     var mapping = CompilationMapping.tryGet(m.Attributes);
-                    if (m.IsStatic && mapping != null && mapping.Value.Length == 2 && (mapping.Value.Head & 31) == 8)
+                    if (m.IsStatic && mapping != null && mapping.Value.Length == 2 && (mapping.Value.Head & (int)SourceConstructFlags.KindMask) == (int)SourceConstructFlags.UnionCase)
                     {
                         var nullary = m.Name.StartsWith("get_");
                         var name = nullary ? m.Name.Substring(4) : m.Name.StartsWith("New") ? m.Name.Substring(3) : m.Name;
@@ -947,7 +946,7 @@ namespace FSharp.ExpressionEvaluator
                     }
                 }
                 var cases = ListModule.SortBy<Tuple<UnionCase, bool>, int>(CaseIndex.Instance, ListModule.OfSeq(found));
-                var nullCase = (FSharpTypes.representationFlags(u) & 8) != 0 ? ListModule.TryFind<Tuple<UnionCase, bool>>(CaseHasTag.Instance, cases) : null;
+                var nullCase = (FSharpTypes.representationFlags(u) & (int)CompilationRepresentationFlags.UseNullAsTrueValue) != 0 ? ListModule.TryFind<Tuple<UnionCase, bool>>(CaseHasTag.Instance, cases) : null;
                 return new UnionInfo(u, ArrayModule.OfList(ListModule.Map<Tuple<UnionCase, bool>, UnionCase>(FSharpFunc<Tuple<UnionCase, bool>, UnionCase>.FromConverter(x => x.Item1), cases)), nullCase == null ? null : FSharpOption<UnionCase>.Some(nullCase.Value.Item1), Types.tryField(u, "_tag") != null);
             }
             internal static readonly UnionInfoBuilder Instance = new UnionInfoBuilder();
@@ -1021,7 +1020,7 @@ namespace FSharp.ExpressionEvaluator
             public override FSharpOption<Tuple<int,ShapeField>> Invoke(Property p)
             {
                 var mapping = CompilationMapping.tryGet(p.Attributes);
-                if (mapping != null && (mapping.Value.Head & 31) == 4)
+                if (mapping != null && (mapping.Value.Head & (int)SourceConstructFlags.KindMask) == (int)SourceConstructFlags.Field)
                 {
                     var tag = matches.Invoke(mapping.Value.Tail);
                     if (tag == null)

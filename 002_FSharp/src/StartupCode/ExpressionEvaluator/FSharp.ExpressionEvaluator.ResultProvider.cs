@@ -386,7 +386,7 @@ namespace FSharp.ExpressionEvaluator
       // Only the low five bits name the construct kind; higher bits carry extra flags. For
       // example, 34 (NonPublicRepresentation 32 plus RecordType 2) gives 34 & 31 = 2, which is
       // RecordType.
-      return FSharpOption<int>.Some(flags & 31);
+      return FSharpOption<int>.Some(flags & (int)SourceConstructFlags.KindMask);
     }
 
     /// <summary>
