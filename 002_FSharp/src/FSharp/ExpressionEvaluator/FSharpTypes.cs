@@ -702,8 +702,8 @@ namespace FSharp.ExpressionEvaluator
                 internal const int ExceptionRecord = 3;
             }
             [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]internal int Tag => _tag;
-            [SpecialName, DebuggerNonUserCode]internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,string>)new PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,string>("%+0.8A")).Invoke(this); }
-            public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,RecordKind>)new PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,RecordKind>("%+A")).Invoke(this); }
+            [SpecialName, DebuggerNonUserCode]internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,string>("%+0.8A")).Invoke(this); }
+            public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<RecordKind, string>,Unit,string,string,RecordKind>("%+A")).Invoke(this); }
             /// <summary>
             /// Orders by tag alone, so kinds sort in their declaration order: Record,
             /// AnonymousRecord, RefCell, FSharpException.
@@ -773,8 +773,8 @@ namespace FSharp.ExpressionEvaluator
                 internal const int OtherShape = 11;
             }
             [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]internal int Tag => _tag;
-            [SpecialName, DebuggerNonUserCode]internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,string>)new PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,string>("%+0.8A")).Invoke(this); }
-            public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,Shape>)new PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,Shape>("%+A")).Invoke(this); }
+            [SpecialName, DebuggerNonUserCode]internal object __DebugDisplay() { return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,string>("%+0.8A")).Invoke(this); }
+            public override string ToString() { return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<Shape, string>,Unit,string,string,Shape>("%+A")).Invoke(this); }
             /// <summary>
             /// Cases that carry data mix their payload into the hash. Cases without data hash to
             /// their tag alone.

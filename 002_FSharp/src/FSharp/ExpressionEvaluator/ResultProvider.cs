@@ -211,7 +211,7 @@ namespace FSharp.ExpressionEvaluator
         {
           Guid payloadTypeId = customTypeInfo.PayloadTypeId;
           // The payload is copied into an array before it is handed to the decoder.
-          byte[] bytes = SeqModule.ToArray<byte>((IEnumerable<byte>) customTypeInfo.Payload);
+          byte[] bytes = SeqModule.ToArray<byte>(customTypeInfo.Payload);
           return FSharpFunc<Guid, byte[]>.InvokeFast<FSharpOption<T>>(tryDecode, payloadTypeId, bytes);
         }
         catch (Exception e)
@@ -237,7 +237,7 @@ namespace FSharp.ExpressionEvaluator
       // The enumeration context reports every row, while only the first initialRequestSize rows
       // are returned now. The rest are read from SequenceRowsData when the debugger asks for more
       // pages.
-      DkmEvaluationResultEnumContext enumContext = DkmEvaluationResultEnumContext.Create(rows.Length, frame, context, (DkmDataItem) new SequenceRowsData(rows));
+      DkmEvaluationResultEnumContext enumContext = DkmEvaluationResultEnumContext.Create(rows.Length, frame, context, new SequenceRowsData(rows));
       return new DkmGetChildrenAsyncResult(ArrayModule.Truncate<DkmEvaluationResult>(initialRequestSize, rows), enumContext);
     }
 
@@ -265,7 +265,7 @@ namespace FSharp.ExpressionEvaluator
       DkmStackWalkFrame stackFrame = clrValue.StackFrame;
       // Compiler-generated groups get a null full name, so no expression can be built from them
       // and they cannot be added to watch.
-      return groupRow(context, stackFrame, name, (string) null, (DkmDataItem) new CompilerGeneratedData(clrValue, names));
+      return groupRow(context, stackFrame, name, (string) null, new CompilerGeneratedData(clrValue, names));
     }
 
     internal static DkmGetChildrenAsyncResult compilerGeneratedChildren(CompilerGeneratedData data, int initialRequestSize, DkmInspectionContext context)
@@ -341,7 +341,7 @@ namespace FSharp.ExpressionEvaluator
         // The full name is kept with the row so that child and raw-view full names can be built
         // from it later. It may be null.
         FSharpResultData fsharpResultData = new FSharpResultData(clrValue, value, declaredType, fullName);
-        DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(context, clrValue.StackFrame, name, fullName, dkmEvaluationResultFlags, preview, (string) null, str3, DkmEvaluationResultCategory.Data, DkmEvaluationResultAccessType.None, DkmEvaluationResultStorageType.None, DkmEvaluationResultTypeModifierFlags.None, address, (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null, (ReadOnlyCollection<DkmModuleInstance>) null, (DkmDataItem) fsharpResultData);
+        DkmSuccessEvaluationResult dkmSuccessEvaluationResult = DkmSuccessEvaluationResult.Create(context, clrValue.StackFrame, name, fullName, dkmEvaluationResultFlags, preview, (string) null, str3, DkmEvaluationResultCategory.Data, DkmEvaluationResultAccessType.None, DkmEvaluationResultStorageType.None, DkmEvaluationResultTypeModifierFlags.None, address, (ReadOnlyCollection<DkmCustomUIVisualizerInfo>) null, (ReadOnlyCollection<DkmModuleInstance>) null, fsharpResultData);
         return FSharpOption<DkmSuccessEvaluationResult>.Some(dkmSuccessEvaluationResult);
       }
     }
@@ -426,7 +426,7 @@ namespace FSharp.ExpressionEvaluator
           ReadOnlyCollection<DkmCustomUIVisualizerInfo> customUIVisualizers = successEvaluationResult.CustomUIVisualizers;
           ReadOnlyCollection<DkmModuleInstance> externalModules = successEvaluationResult.ExternalModules;
           RetypedData retypedData = new RetypedData(successEvaluationResult, fsharpResultData);
-          return DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName1, flags2, str3, str7, str, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData);
+          return DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName1, flags2, str3, str7, str, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, retypedData);
         }
       }
       else
@@ -479,7 +479,7 @@ namespace FSharp.ExpressionEvaluator
       {
         IType safeType = t.Value;
         // As in lmrType, a failed conversion gives null instead of throwing.
-        return Lmr.safe<DkmClrType>((DkmClrType) null, FSharpFunc<Unit, DkmClrType>.FromConverter(unit => Lmr.clrType(appDomain, safeType)));
+        return Lmr.safe<DkmClrType>(null, FSharpFunc<Unit, DkmClrType>.FromConverter(unit => Lmr.clrType(appDomain, safeType)));
       }
     }
 
@@ -511,7 +511,7 @@ namespace FSharp.ExpressionEvaluator
     internal static DkmEvaluationResult rawViewRow(DkmInspectionContext context, DkmStackWalkFrame frame, FSharpResultData parent)
     {
       string fullName = rawFullName(parent);
-      return groupRow(context, frame, "Raw View", fullName, (DkmDataItem) new RawViewData(parent));
+      return groupRow(context, frame, "Raw View", fullName, new RawViewData(parent));
     }
 
     internal static void sequenceChildren(RetypedData retyped, DkmWorkList workList, int initialRequestSize, DkmInspectionContext context, DkmCompletionRoutine<DkmGetChildrenAsyncResult> k)
@@ -600,7 +600,7 @@ namespace FSharp.ExpressionEvaluator
             case 4:
               // A tag 4 result becomes its own original with no sequence data, so later lookups
               // reach its value through RetypedData.original.
-              data = FSharpOption<RetypedData>.Some(new RetypedData(succ, (FSharpResultData) null));
+              data = FSharpOption<RetypedData>.Some(new RetypedData(succ, null));
               break;
             default:
               data = null;
@@ -626,7 +626,7 @@ namespace FSharp.ExpressionEvaluator
             ReadOnlyCollection<DkmModuleInstance> externalModules = succ.ExternalModules;
             // Every field is copied from the incoming row and only ReadOnly is added, so the
             // value, type and editable text shown stay the same.
-            return DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName, flags1 | DkmEvaluationResultFlags.ReadOnly, value, editableValue, type, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, (DkmDataItem) retypedData);
+            return DkmSuccessEvaluationResult.Create(inspectionContext, stackFrame, name, fullName, flags1 | DkmEvaluationResultFlags.ReadOnly, value, editableValue, type, category, access, storageType, typeModifierFlags, address, customUIVisualizers, externalModules, retypedData);
           }
           else
           {

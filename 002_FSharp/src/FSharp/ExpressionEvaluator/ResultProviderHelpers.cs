@@ -48,7 +48,7 @@ namespace FSharp.ExpressionEvaluator
         {
             try
             {
-                f.Invoke((Unit)null);
+                f.Invoke(null);
             }
             catch (Exception ex)
             {
