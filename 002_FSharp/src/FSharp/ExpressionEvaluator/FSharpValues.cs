@@ -104,7 +104,7 @@ namespace FSharp.ExpressionEvaluator
       int direct = count < 7 ? count : 7;
       List<IValue> items = new List<IValue>();
       for (int i = 1; i <= direct; i++)
-        items.Add(v.Field(prefix + "Item" + i.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture)));
+        items.Add(v.Field(prefix + "Item" + i.ToString((string)null, CultureInfo.InvariantCulture)));
       FSharpList<IValue> result = ListModule.OfSeq<IValue>(items);
       if (count == 8)
         return ListModule.Append<IValue>(result, tupleItems(v.Field(prefix + "Rest")));
@@ -204,7 +204,7 @@ namespace FSharp.ExpressionEvaluator
       if (c == quote)
         return "\\" + c.ToString();
       if (char.IsControl(c))
-        return "\\u" + string.Format((IFormatProvider)CultureInfo.InvariantCulture, "{0:X4}", (int)c);
+        return "\\u" + string.Format(CultureInfo.InvariantCulture, "{0:X4}", (int)c);
       return c.ToString();
     }
 
@@ -479,7 +479,7 @@ namespace FSharp.ExpressionEvaluator
               FSharpOption<BigInteger> big = bigintValue(v);
               if (big == null)
                 return v.FallbackDisplay();
-              return big.Value.ToString((IFormatProvider)CultureInfo.InvariantCulture) + "I";
+              return big.Value.ToString(CultureInfo.InvariantCulture) + "I";
             }
           case FSharpTypes.Shape.Tags.LazyShape:
             {
@@ -911,7 +911,7 @@ namespace FSharp.ExpressionEvaluator
     {
       if (sample is char)
         return (object)(char)(int)n;
-      return Convert.ChangeType((object)n, sample.GetType(), (IFormatProvider)CultureInfo.InvariantCulture);
+      return Convert.ChangeType(n, sample.GetType(), CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -1040,7 +1040,7 @@ namespace FSharp.ExpressionEvaluator
         i = i - 7;
       }
       int position = i + 1;
-      return FSharpValues.FullNames.memberAccess(parent, "Item" + position.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture));
+      return FSharpValues.FullNames.memberAccess(parent, "Item" + position.ToString((string)null, CultureInfo.InvariantCulture));
     }
 
     /// <summary>
@@ -2013,7 +2013,7 @@ namespace FSharp.ExpressionEvaluator
       }
       public override FSharpValues.Child Invoke(int i, IValue item)
       {
-        string str = "[" + i.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture) + "]";
+        string str = "[" + i.ToString((string)null, CultureInfo.InvariantCulture) + "]";
         FSharpOption<IType> declaredType = FSharpOption<IType>.Some(this.element);
         FSharpOption<string> fullName = FSharpValues.fullNameIndex(this.parentFullName, i);
         return new FSharpValues.Child(str, LazyExtensions.CreateFromValue<IValue>(item), declaredType, fullName, false);
@@ -2042,7 +2042,7 @@ namespace FSharp.ExpressionEvaluator
       {
         string str1 = "Item";
         int num1 = i + 1;
-        string str2 = str1 + num1.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture);
+        string str2 = str1 + num1.ToString((string)null, CultureInfo.InvariantCulture);
         FSharpOption<IType> declaredType = ListModule.TryItem<IType>(i, this.types);
         FSharpOption<string> option;
         if (this.parentFullName != null)
@@ -2213,7 +2213,7 @@ namespace FSharp.ExpressionEvaluator
       public override FSharpValues.Child Invoke(int i, Tuple<IValue, FSharpOption<IValue>> tupledArg)
       {
         IValue k = tupledArg.Item1;
-        string name = "[" + i.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture) + "]";
+        string name = "[" + i.ToString((string)null, CultureInfo.InvariantCulture) + "]";
         FSharpOption<IType> declaredType = FSharpOption<IType>.Some(this.element);
         FSharpOption<string> option;
         if (this.parentFullName != null)
@@ -2240,7 +2240,7 @@ namespace FSharp.ExpressionEvaluator
       }
       public override FSharpValues.Child Invoke(int i)
       {
-        string name = "[" + i.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture) + "]";
+        string name = "[" + i.ToString((string)null, CultureInfo.InvariantCulture) + "]";
         FSharpOption<IType> declaredType = FSharpOption<IType>.Some(this.element);
         FSharpOption<string> fullName = FSharpValues.fullNameIndex(this.parentFullName, i);
         // Array elements are editable when they have a full name; the element is read only when
@@ -2334,7 +2334,7 @@ namespace FSharp.ExpressionEvaluator
       }
       internal static string index(string parent, int i)
       {
-        return FSharpValues.FullNames.parenthesize(parent) + "[" + i.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture) + "]";
+        return FSharpValues.FullNames.parenthesize(parent) + "[" + i.ToString((string)null, CultureInfo.InvariantCulture) + "]";
       }
       internal static string exceptionField(string parent, IType exceptionType, int index, int count)
       {
@@ -2374,7 +2374,7 @@ namespace FSharp.ExpressionEvaluator
       /// </summary>
       internal static string item(string parent, int index)
       {
-        return "Seq.item " + index.ToString((string)null, (IFormatProvider)CultureInfo.InvariantCulture) + " " + FSharpValues.FullNames.parenthesize(parent);
+        return "Seq.item " + index.ToString((string)null, CultureInfo.InvariantCulture) + " " + FSharpValues.FullNames.parenthesize(parent);
       }
       [Serializable()]
       internal sealed class IsSimpleChar : FSharpFunc<char, bool>
