@@ -154,15 +154,13 @@ namespace FSharp.ExpressionEvaluator {
         }
         
         string IValue.FallbackDisplay() {
-            DkmClrValue _input = this.value;
-            DkmInspectionContext context = this.context;
             // Throws if static initialisation hasn't finished, rather than reading
             // noFormatSpecifiers before it is set.
             if ((Volatile.Read(ref ConcordValue.initProgress) < 2)) {
                 LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
             }
             
-            return _input.GetValueString(context, ConcordValue.noFormatSpecifiers);
+            return this.value.GetValueString(this.context, ConcordValue.noFormatSpecifiers);
         }
     }
 }

@@ -2044,12 +2044,11 @@ namespace FSharp.ExpressionEvaluator
         int num1 = i + 1;
         string str2 = str1 + num1.ToString((string)null, CultureInfo.InvariantCulture);
         FSharpOption<IType> declaredType = ListModule.TryItem<IType>(i, this.types);
-        FSharpOption<string> option;
+        FSharpOption<string> fullName;
         if (this.parentFullName != null)
-          option = FSharpOption<string>.Some(FSharpValues.tupleItemFullName(this.isStruct, this.items, this.parentFullName.Value, i));
+          fullName = FSharpOption<string>.Some(FSharpValues.tupleItemFullName(this.isStruct, this.items, this.parentFullName.Value, i));
         else
-          option = null;
-        FSharpOption<string> fullName = option;
+          fullName = null;
         return new FSharpValues.Child(str2, LazyExtensions.CreateFromValue<IValue>(item), declaredType, fullName, false);
       }
     }
@@ -2174,7 +2173,7 @@ namespace FSharp.ExpressionEvaluator
         FSharpOption<IValue> v = tupledArg.Item2;
         // Depth 1 here limits how deep nested keys are expanded in the child's name.
         string str1 = FSharpValues.preview(this.options, 1, FSharpOption<IType>.Some(this.args[0]), k);
-        FSharpOption<string> option1;
+        FSharpOption<string> fullName;
         if (this.parentFullName != null)
         {
           string parentFullName = this.parentFullName.Value;
@@ -2184,11 +2183,10 @@ namespace FSharp.ExpressionEvaluator
             str2 = FSharpValues.FullNames.mapEntry(parentFullName, option2.Value);
           else
             str2 = FSharpValues.FullNames.memberAccess(FSharpValues.FullNames.item(parentFullName, i), "Value");
-          option1 = FSharpOption<string>.Some(str2);
+          fullName = FSharpOption<string>.Some(str2);
         }
         else
-          option1 = null;
-        FSharpOption<string> fullName = option1;
+          fullName = null;
         string name = "[" + str1 + "]";
         FSharpOption<IType> declaredType = FSharpOption<IType>.Some(this.args[1]);
         // Reads v.Value, so map entries must come from treeItems with withValue true.
@@ -2215,12 +2213,11 @@ namespace FSharp.ExpressionEvaluator
         IValue k = tupledArg.Item1;
         string name = "[" + i.ToString((string)null, CultureInfo.InvariantCulture) + "]";
         FSharpOption<IType> declaredType = FSharpOption<IType>.Some(this.element);
-        FSharpOption<string> option;
+        FSharpOption<string> fullName;
         if (this.parentFullName != null)
-          option = FSharpOption<string>.Some(FSharpValues.FullNames.item(this.parentFullName.Value, i));
+          fullName = FSharpOption<string>.Some(FSharpValues.FullNames.item(this.parentFullName.Value, i));
         else
-          option = null;
-        FSharpOption<string> fullName = option;
+          fullName = null;
         return new FSharpValues.Child(name, LazyExtensions.CreateFromValue<IValue>(k), declaredType, fullName, false);
       }
     }
