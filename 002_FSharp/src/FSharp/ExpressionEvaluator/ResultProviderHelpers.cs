@@ -1,4 +1,3 @@
-using FSharp.ExpressionEvaluator;
 using Microsoft.FSharp.Core;
 using Microsoft.VisualStudio.Debugger;
 using Microsoft.VisualStudio.Debugger.CallStack;
@@ -7,11 +6,11 @@ using Microsoft.VisualStudio.Debugger.Evaluation;
 using Microsoft.VisualStudio.Debugger.Evaluation.ClrCompilation;
 using System;
 
-namespace y
+namespace FSharp.ExpressionEvaluator
 {
-    internal static class af
+    internal static class ResultProviderHelpers
     {
-        internal static DkmEvaluationAsyncResult gp(
+        internal static DkmEvaluationAsyncResult retypeOrKeep(
           string resultName,
           DkmInspectionContext inspectionContext,
           DkmClrType declaredType,
@@ -42,14 +41,14 @@ namespace y
             return evaluationAsyncResult;
         }
 
-        internal static void gq(
+        internal static void guardChildren(
           DkmEvaluationResult result,
           DkmCompletionRoutine<DkmGetChildrenAsyncResult> completionRoutine,
           FSharpFunc<Unit, Unit> f)
         {
             try
             {
-                f.Invoke((Unit)null);
+                f.Invoke(null);
             }
             catch (Exception ex)
             {
@@ -62,7 +61,7 @@ namespace y
             }
         }
 
-        internal static void gr(
+        internal static void engineChildren(
           DkmWorkList workList,
           DkmEvaluationResult result,
           DkmInspectionContext inspectionContext,
@@ -76,9 +75,9 @@ namespace y
         /// <summary>
         /// An explicit F# name takes precedence over the name derived from the type.
         /// </summary>
-        internal static string gs(FSharpOption<string> fsharpName, IType d) => fsharpName == null ? FSharpTypes.typeName(d) : fsharpName.Value;
+        internal static string declaredTypeName(FSharpOption<string> fsharpName, IType d) => fsharpName == null ? FSharpTypes.typeName(d) : fsharpName.Value;
 
-        internal static FSharpFunc<DkmEvaluationAsyncResult, Unit> gt(
+        internal static FSharpFunc<DkmEvaluationAsyncResult, Unit> rowContinuation(
           DkmWorkList workList,
           DkmInspectionContext context,
           FSharpResultData parent,
@@ -92,7 +91,7 @@ namespace y
             return new ResultProviderStartup.RowResult(workList, context, parent, rows, k, results, frame, i, editable);
         }
 
-        internal static void gu(
+        internal static void evaluateRowsFrom(
           DkmWorkList workList,
           DkmInspectionContext context,
           FSharpResultData parent,
@@ -104,7 +103,7 @@ namespace y
         {
             // Rows are filled in order from index i; a row that completes synchronously advances
             // here instead of recursing, and an asynchronous child returns and resumes through the
-            // continuation from gt.
+            // continuation from rowContinuation.
             while (true)
             {
                 // When every row has a result, k receives the whole array; with no rows it is
@@ -122,10 +121,10 @@ namespace y
                     if (value is ConcordValue concordValue)
                     {
                         DkmClrType declaredType = ResultProvider.clrType(concordValue.value.Type.AppDomain, child.declaredType);
-                        // The continuation built by gt is handed the index i, so the next row
-                        // starts only after this child's evaluation completes; returning here
-                        // stops this pass from writing further rows.
-                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.RowLabel(child), workList, new ResultProviderStartup.GetRowResult(context, child, str, concordValue, declaredType), af.gt(workList, context, parent, rows, k, results, frame, i, child.editable));
+                        // The continuation built by rowContinuation is handed the index i, so the
+                        // next row starts only after this child's evaluation completes; returning
+                        // here stops this pass from writing further rows.
+                        WorkLists.complete<DkmEvaluationAsyncResult>("RP", new ResultProviderStartup.RowLabel(child), workList, new ResultProviderStartup.GetRowResult(context, child, str, concordValue, declaredType), ResultProviderHelpers.rowContinuation(workList, context, parent, rows, k, results, frame, i, child.editable));
                         return;
                     }
                     // A child whose value is not a ConcordValue becomes a failed row carrying its
