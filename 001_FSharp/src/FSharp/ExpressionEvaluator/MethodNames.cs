@@ -674,7 +674,7 @@ namespace FSharp.ExpressionEvaluator
 
       // With flag bit 4 set, a trailing "Module" is dropped, so "ListModule" is shown as "List".
       // The arity suffix is removed first so that the check sees the bare name.
-      if ((representationFlags & 4) != 0 && bareName.EndsWith("Module"))
+      if ((representationFlags & (int)CompilationRepresentationFlags.ModuleSuffix) != 0 && bareName.EndsWith("Module"))
       {
         shownName = bareName.Substring(0, bareName.Length - "Module".Length);
       }
