@@ -292,7 +292,7 @@ namespace FSharp.ExpressionEvaluator
           // name.
           if (shape.Equals(shape1, genericEqualityComparer))
           {
-            string name = ResultProviderHelpers.declaredTypeName(fsharpName, declaredType);
+            string name = FSharpValues.declaredName(fsharpName, declaredType);
             return name + " {" + FSharpTypes.typeName(FSharpTypes.displayType(value.Type)) + "}";
           }
         }
